@@ -1,0 +1,37 @@
+using System;
+using System.Diagnostics;
+using System.Resources;
+using System.Windows.Forms;
+using WindowsBackup.Controller;
+
+namespace WindowsBackup {
+    public partial class FormMsgPOPUP : Form {
+
+        #region FormMsgPOPUP
+
+        public FormMsgPOPUP() {
+
+            InitializeComponent();
+            this.MinimizeBox = false;
+            this.MaximizeBox = false;
+        }
+        #endregion
+
+        #region 開啟官方網站升級方案
+
+        /// <summary>
+        /// The button's DialogResult is OK, so a modally shown dialog also closes with OK after the
+        /// page opens.
+        /// </summary>
+        private void btn_upgrade_Click(object sender, EventArgs e) {
+            string u = Controller.Account.GetURLMarketing("12");
+            Process.Start(u);
+
+        }
+
+
+        #endregion
+
+
+    }
+}
