@@ -25,7 +25,7 @@ namespace GaltaNia
 
                    // Empty or null fields are written as empty strings, since Sync_password
                    // returns empty for them.
-                   Utility.SetRegistryKey(RKeyHWPath, "Manufacturer", Utility.Sync_password(temp_.Manufacturer));
+                   Utility.SetRegistryKey(RKeyHWPath, "manufacturer", Utility.Sync_password(temp_.Manufacturer));
                    Utility.SetRegistryKey(RKeyHWPath, "productname", Utility.Sync_password(temp_.productname));
                    Utility.SetRegistryKey(RKeyHWPath, "uuid", Utility.Sync_password(temp_.uuid));
                    Utility.SetRegistryKey(RKeyHWPath, "machineid", Utility.Sync_password(temp_.machineid));
