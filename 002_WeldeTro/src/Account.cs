@@ -199,7 +199,7 @@ namespace WeldeTro
                             {
                                 if (getValue.Length != FolderName.Length)
                                 {
-                                    if (getValue.Length < FolderName.Length)
+                                    if (FolderName.Length != 3)
                                         SetRegistryKey(UserBackupPlanRegistryPath, checkValue, "-99|-99");
                                     else
                                     {
