@@ -73,8 +73,8 @@ namespace WindowsBackup.Controller
             }
             else if (schedule == "1")
             {
-                // Id 7 (Sunday) is DayOfWeek 0.
-                int Weekly = string.IsNullOrEmpty(weekly) ? 1 : Convert.ToInt16(weekly) % 7;
+                // Id 7 (Sunday) counts as DayOfWeek 0 through the modulo.
+                int Weekly = string.IsNullOrEmpty(weekly) ? 1 : Convert.ToInt16(weekly);
                 nextBackupTimestamp = now.Date.AddDays((Weekly - (int)now.DayOfWeek + 7) % 7).AddHours(hour);
                 if (nextBackupTimestamp <= now)
                 {
