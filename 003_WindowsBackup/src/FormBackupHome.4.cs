@@ -9,7 +9,6 @@ using WindowsBackup.Controller;
 using LidorSystems.IntegralUI.Lists.Collections;
 using LidorSystems.IntegralUI.Lists;
 using System.IO;
-using WindowsBackup.Modules.Language;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using static WindowsBackup.Program;

@@ -10,14 +10,10 @@ using LidorSystems.IntegralUI.Lists;
 using System.Runtime.InteropServices;
 using System.Data;
 using WindowsBackup.Controller;
-using WindowsBackup.Service;
 using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Controls;
-using WindowsBackup.Models;
 using WindowsBackup.Views;
 using System.Data.SqlTypes;
-using WindowsBackup.com.BRIVERIA_Cloud.Controllers;
-using WindowsBackup.com.BRIVERIA_Cloud.Controller;
 
 namespace WindowsBackup
 {

@@ -10,7 +10,6 @@ using static WindowsBackup.Controller.SyncCoreReadWriteIni;
 using static WindowsBackup.Controller.ErrorValidation;
 using static WindowsBackup.Controller.Account;
 using static WindowsBackup.Controller.RKey;
-using static WindowsBackup.Controller.ErrLogger;
 using static WindowsBackup.Controller.GetCountry;
 
 namespace WindowsBackup

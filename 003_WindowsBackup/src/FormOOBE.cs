@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WindowsBackup.Views;
-using WindowsBackup.Resources;
-using WindowsBackup.AccessData;
 
 namespace WindowsBackup
 {

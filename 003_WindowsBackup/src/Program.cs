@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
 
-using WindowsBackup.Compress;
 using WindowsBackup.Controller;
 using WindowsBackup.Views;
-using WindowsBackup.Models;
 
 using ASUSCloudLib_dll;
 using System.Runtime.InteropServices;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using FormLoader;
+using static WindowsBackup.FormLoader;
 using WindowsBackup.Controller;
 
 namespace WindowsBackup

@@ -10,8 +10,6 @@ using System.Security.Cryptography;
 using Microsoft.Win32;
 using WindowsBackup;
 using WindowsBackup.Utility;
-using WindowsBackup.Helper;
-using WindowsBackup.CommonUseController;
 using WindowsBackup.Views;
 using ASUSCLOUDLIB;
 
@@ -74,6 +72,10 @@ namespace WindowsBackup.Controller
 
                 return temp;
             }
+        }
+        public static string GetRegistryKey(string path, string keyName)
+        {
+            return GetRegistryKey(path, keyName, "");
         }
         /// <summary>
         /// Registry - Write

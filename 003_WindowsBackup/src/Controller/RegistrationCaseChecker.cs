@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 using LidorSystems.IntegralUI.Controls;
 using Newtonsoft.Json;
+using WindowsBackup.Views;
 
 namespace WindowsBackup.Controller
 {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static FormBackupHome;
+using static WindowsBackup.FormBackupHome;
 using static SyncRequest;
 using System.Management;
 using System.Globalization;
@@ -17,7 +17,6 @@ using AltoControls;
 using System.Drawing;
 using System.Collections;
 using Obsaza.Utility;
-using WindowsBackup.Predownload;
 using WindowsBackup.Views;
 using WindowsBackup.Controller;
 

@@ -11,8 +11,6 @@ using Microsoft.Win32;
 
 using WindowsBackup;
 using WindowsBackup.Utility;
-using WindowsBackup.Helper;
-using WindowsBackup.CommonUseController;
 using WindowsBackup.Views;
 using ASUSCLOUDLIB;
 

@@ -165,9 +165,9 @@ namespace WindowsBackup.Controller
                             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(delegate(object a)
                             {
                                  string[] gkv = getkeyvalue.Split('|');
-                                 returnvalue = IniSetFileIni.INIGetStringValue(filepath, "STATUS", itemvalue, "default");
-                                 rt_progress = IniSetFileIni.INIGetStringValue(filepath, "SCHEDULE_RESTORE_PROGRESS", itemvalue, "-99");
-                                 rt_DownloadItem = IniSetFileIni.INIGetStringValue(filepath, "STATUS", "DownloadItem", "-99");
+                                 returnvalue = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "STATUS", itemvalue, "default");
+                                 rt_progress = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "SCHEDULE_RESTORE_PROGRESS", itemvalue, "-99");
+                                 rt_DownloadItem = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "STATUS", "DownloadItem", "-99");
                                      #region << Checking SyncCore status value [CheckRestorcancel] >>
                                      if (returnvalue != "default")
                                      {
@@ -297,7 +297,7 @@ namespace WindowsBackup.Controller
                         if (File.Exists(filepath) && !string.IsNullOrEmpty(getkeyvalue)  && !string.IsNullOrEmpty(RestorePath))
                         {
                             string[] gkv = getkeyvalue.Split('|');
-                            returnvalue = IniSetFileIni.INIGetStringValue(filepath, "STATUS", RestorePath, "default");
+                            returnvalue = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "STATUS", RestorePath, "default");
                                  // Logged on every call, including when the key is absent and
                                  // "default" is returned.
                                  SyncCore.WriteLogUiError("STATUS_restore_" + returnvalue);  

@@ -8,14 +8,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using WindowsBackup;
 using System.IO;
-using WindowsBackup.Databse;
 using WindowsBackup.Controller;
 using WindowsBackup.Views;
 using System.Text;
 using Microsoft.Win32;
 using System.Reflection;
 using LidorSystems.IntegralUI.Lists;
-using WindowsBackup.Class;
 
 namespace WindowsBackup.Views
 {

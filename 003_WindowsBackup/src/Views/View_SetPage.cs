@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI;
-using LidorSystems.IntegralUI.Lists.TreeListView;
-using LidorSystems.IntegralUI.Containers.TabControl;
-using LidorSystems.IntegralUI.Lists.ListView;
 using WindowsBackup.Controller;
 using WindowsBackup.Views;
 using System.Resources;
 using AltoControls;
-using WindowsBackup.Components;
 
 
 namespace WindowsBackup.Views

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Security.Cryptography;
 using System.Security;
-using Obsaza.Utility.Forms;
 
 namespace Obsaza.Utility
 {
