@@ -3,8 +3,9 @@
 // Sections and keys match without regard to case and surrounding blanks; a value is what follows
 // the first "=", trimmed. A missing file, section or key reads as the default ("" for a null
 // default). Writing creates the file and the section when needed and replaces the key's line;
-// a null value removes the key. A key may be a whole path. The file keeps the encoding its byte
-// order mark names, else the system's default code page. Failures are silent, as on Windows.
+// a null value removes the key, a number is written as its text. A key may be a whole path. The
+// file keeps the encoding its byte order mark names, else the system's default code page.
+// Failures are silent, as on Windows.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,7 +45,7 @@ namespace ASUSCloudLib_dll
             return defaultValue ?? string.Empty;
         }
 
-        public void WriteIniFile(string section, string key, string value)
+        public void WriteIniFile(string section, string key, object value)
         {
             try
             {
