@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
+using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Lists;
 using System.Drawing.Drawing2D;
 using WindowsBackup;

@@ -1,0 +1,244 @@
+// Stand-in for LidorSystems.IntegralUI.Containers.TabControl (a commercial WinForms control suite):
+// the WinForms TabControl holding Lidor TabPages, with Pages, SelectedPage and SelectedPageChanged;
+// the tabs are drawn with PageFormatStyle's font and the page colour styles.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Containers.Style;
+using LidorSystems.IntegralUI.Controls.Style;
+using LidorSystems.IntegralUI.Style;
+
+namespace LidorSystems.IntegralUI.Containers
+{
+    public enum TabCornerShape
+    {
+        Rounded,
+        Rectangle
+    }
+
+    public enum TabMode
+    {
+        Top,
+        Bottom,
+        Left,
+        Right
+    }
+
+    public enum TabShape
+    {
+        Rectangle,
+        Trapezoid
+    }
+
+    public class TabControl : System.Windows.Forms.TabControl, ISupportInitialize
+    {
+        private TabPageFormatStyle pageFormatStyle;
+        private TabPageColorStyle normalPageStyle, selectedPageStyle;
+        private TabMode tabMode;
+
+        public TabControl()
+        {
+            Pages = new PageCollection(this);
+            PageFormatStyle = new TabPageFormatStyle();
+            NormalPageStyle = new TabPageColorStyle();
+            SelectedPageStyle = new TabPageColorStyle();
+            HoverPageStyle = new TabPageColorStyle();
+            ColorStyle = new ControlColorStyle();
+            FormatStyle = new ControlFormatStyle();
+            TabStripStyle = new TabStripStyle();
+            ToolItemFormatStyle = new ToolItemFormatStyle();
+            SelectedTabButtonStyle = new CommandButtonColorStyle();
+            SelectedTabStripButtonStyle = new CommandButtonColorStyle();
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+            SizeMode = TabSizeMode.Normal;
+        }
+
+        public event ObjectEventHandler SelectedPageChanged;
+
+        public PageCollection Pages { get; }
+
+        public TabPage SelectedPage
+        {
+            get { return SelectedTab as TabPage; }
+            set { SelectedTab = value; }
+        }
+
+        public TabPageFormatStyle PageFormatStyle
+        {
+            get { return pageFormatStyle; }
+            set { StyleBase.Hook(ref pageFormatStyle, value, (s, e) => ApplyStyle()); ApplyStyle(); }
+        }
+
+        public TabPageColorStyle NormalPageStyle
+        {
+            get { return normalPageStyle; }
+            set { StyleBase.Hook(ref normalPageStyle, value, (s, e) => Invalidate()); Invalidate(); }
+        }
+
+        public TabPageColorStyle SelectedPageStyle
+        {
+            get { return selectedPageStyle; }
+            set { StyleBase.Hook(ref selectedPageStyle, value, (s, e) => Invalidate()); Invalidate(); }
+        }
+
+        public TabPageColorStyle HoverPageStyle { get; set; }
+
+        public ControlColorStyle ColorStyle { get; set; }
+
+        public ControlFormatStyle FormatStyle { get; set; }
+
+        public TabStripStyle TabStripStyle { get; set; }
+
+        public ToolItemFormatStyle ToolItemFormatStyle { get; set; }
+
+        public CommandButtonColorStyle SelectedTabButtonStyle { get; set; }
+
+        public CommandButtonColorStyle SelectedTabStripButtonStyle { get; set; }
+
+        public Point ScrollPos { get; set; }
+
+        public TabCornerShape TabCornerShape { get; set; }
+
+        public TabShape TabShape { get; set; }
+
+        public int TabSpacing { get; set; }
+
+        public VisualStyle VisualStyle { get; set; }
+
+        public TabMode TabMode
+        {
+            get { return tabMode; }
+            set
+            {
+                tabMode = value;
+                Alignment = value == TabMode.Bottom ? TabAlignment.Bottom : value == TabMode.Left ? TabAlignment.Left
+                    : value == TabMode.Right ? TabAlignment.Right : TabAlignment.Top;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            ApplyStyle();
+        }
+
+        private void ApplyStyle()
+        {
+            if (pageFormatStyle == null)
+                return;
+            Font font = pageFormatStyle.Font ?? Font;
+            Padding pad = pageFormatStyle.Padding;
+            Padding = new Point(Math.Max(pad.Left, pad.Right), Math.Max(pad.Top, pad.Bottom) / 2);
+            ItemSize = new Size(ItemSize.Width, font.Height + pad.Vertical);
+            Invalidate();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedPageChanged?.Invoke(this, new ObjectEventArgs(SelectedPage));
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index < 0 || e.Index >= TabPages.Count)
+                return;
+            TabPage page = TabPages[e.Index] as TabPage;
+            bool selected = e.Index == SelectedIndex;
+            TabPageColorStyle style = (selected ? page?.SelectedStyle : page?.NormalStyle) ?? (selected ? selectedPageStyle : normalPageStyle);
+            TabPageColorStyle fallback = selected ? selectedPageStyle : normalPageStyle;
+            Color back = Pick(style?.BackColor, fallback?.BackColor, SystemColors.Control);
+            Color text = Pick(style?.TextColor, fallback?.TextColor, ForeColor);
+            using (var brush = new SolidBrush(back))
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            Image image = page?.Image ?? style?.TabImage ?? fallback?.TabImage;
+            Rectangle textRect = e.Bounds;
+            if (image != null)
+            {
+                int h = Math.Min(image.Height, e.Bounds.Height);
+                e.Graphics.DrawImage(image, new Rectangle(e.Bounds.X + 2, e.Bounds.Y + (e.Bounds.Height - h) / 2, h * image.Width / Math.Max(1, image.Height), h));
+                textRect = new Rectangle(e.Bounds.X + h + 4, e.Bounds.Y, Math.Max(0, e.Bounds.Width - h - 4), e.Bounds.Height);
+            }
+            TextRenderer.DrawText(e.Graphics, page?.Text ?? TabPages[e.Index].Text, pageFormatStyle?.Font ?? Font, textRect, text,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            base.OnDrawItem(e);
+        }
+
+        private static Color Pick(Color? first, Color? second, Color last)
+        {
+            if (first.HasValue && !first.Value.IsEmpty)
+                return first.Value;
+            if (second.HasValue && !second.Value.IsEmpty)
+                return second.Value;
+            return last;
+        }
+    }
+
+    /// <summary>The pages of a TabControl, in tab order.</summary>
+    public class PageCollection : IEnumerable
+    {
+        private readonly TabControl owner;
+
+        internal PageCollection(TabControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Count
+        {
+            get { return owner.TabPages.Count; }
+        }
+
+        public TabPage this[int index]
+        {
+            get { return (TabPage)owner.TabPages[index]; }
+        }
+
+        /// <summary>Adds the page at the end; a page already on the control moves to the end.</summary>
+        public void Add(TabPage page)
+        {
+            if (owner.TabPages.Contains(page))
+                owner.TabPages.Remove(page);
+            owner.TabPages.Add(page);
+        }
+
+        public void AddRange(object[] pages)
+        {
+            TabPage selected = owner.SelectedPage;
+            foreach (TabPage page in pages)
+                Add(page);
+            if (selected != null && owner.TabPages.Contains(selected))
+                owner.SelectedPage = selected;
+        }
+
+        public void Remove(TabPage page)
+        {
+            owner.TabPages.Remove(page);
+        }
+
+        public void Clear()
+        {
+            owner.TabPages.Clear();
+        }
+
+        public bool Contains(TabPage page)
+        {
+            return owner.TabPages.Contains(page);
+        }
+
+        public int IndexOf(TabPage page)
+        {
+            return owner.TabPages.IndexOf(page);
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return owner.TabPages.GetEnumerator();
+        }
+    }
+}

@@ -1,0 +1,183 @@
+// Stand-in for LidorSystems.IntegralUI.Lists.ListView (a commercial WinForms control suite): a
+// control that shows its Columns and Items in a WinForms ListView in Details view, raises
+// ColumnClick with the clicked ListViewColumn, and places the controls its sub-items host in
+// their cells.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Style;
+using LidorSystems.IntegralUI.Lists.Style;
+using WinForms = System.Windows.Forms;
+
+namespace LidorSystems.IntegralUI.Lists
+{
+    public class ListView : Control, IColumnHost
+    {
+        internal readonly WinForms.ListView NativeList;
+        private int updateLevel;
+        private bool syncingColumns;
+        private ColumnFormatStyle columnFormatStyle;
+
+        public ListView()
+        {
+            NativeList = new WinForms.ListView
+            {
+                Dock = DockStyle.Fill,
+                View = View.Details,
+                FullRowSelect = true,
+                HideSelection = false,
+                MultiSelect = false,
+                ShowItemToolTips = true,
+                HeaderStyle = ColumnHeaderStyle.Clickable
+            };
+            NativeList.ColumnClick += (s, e) =>
+                ColumnClick?.Invoke(this, new ObjectClickEventArgs(Columns[e.Column], Control.MouseButtons, PointToClient(Control.MousePosition)));
+            NativeList.ColumnWidthChanged += (s, e) =>
+            {
+                if (!syncingColumns && e.ColumnIndex < Columns.Count)
+                    Columns[e.ColumnIndex].SetWidthSilently(NativeList.Columns[e.ColumnIndex].Width);
+                PlaceHostedControls();
+            };
+            NativeList.Resize += (s, e) => PlaceHostedControls();
+            Controls.Add(NativeList);
+            Columns = new ListViewColumnCollection(this);
+            Items = new ListViewItemCollection(this);
+            ColumnFormatStyle = new ColumnFormatStyle();
+        }
+
+        /// <summary>Raised when a column header is clicked; Object is the ListViewColumn.</summary>
+        public event ObjectClickEventHandler ColumnClick;
+
+        public ListViewColumnCollection Columns { get; }
+
+        public ListViewItemCollection Items { get; }
+
+        /// <summary>Header format of the columns whose StyleFromParent is set.</summary>
+        public ColumnFormatStyle ColumnFormatStyle
+        {
+            get { return columnFormatStyle; }
+            set
+            {
+                StyleBase.Hook(ref columnFormatStyle, value, (s, e) => ((IColumnHost)this).OnColumnsChanged());
+                ((IColumnHost)this).OnColumnsChanged();
+            }
+        }
+
+        public void SuspendUpdate()
+        {
+            if (updateLevel++ == 0)
+                NativeList.BeginUpdate();
+        }
+
+        public void ResumeUpdate()
+        {
+            if (updateLevel == 0)
+                return;
+            if (--updateLevel == 0)
+            {
+                NativeList.EndUpdate();
+                PlaceHostedControls();
+            }
+        }
+
+        public void UpdateLayout()
+        {
+            ((IColumnHost)this).OnColumnsChanged();
+            NativeList.Invalidate();
+        }
+
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            NativeList.BackColor = BackColor;
+        }
+
+        void IColumnHost.OnColumnsChanged()
+        {
+            syncingColumns = true;
+            try
+            {
+                while (NativeList.Columns.Count > Columns.Count)
+                    NativeList.Columns.RemoveAt(NativeList.Columns.Count - 1);
+                while (NativeList.Columns.Count < Columns.Count)
+                    NativeList.Columns.Add(string.Empty);
+                for (int i = 0; i < Columns.Count; i++)
+                {
+                    ListViewColumn column = Columns[i];
+                    ColumnHeader header = NativeList.Columns[i];
+                    header.Text = column.HeaderText;
+                    if (header.Width != column.Width)
+                        header.Width = column.Width;
+                    ContentAlignment align = column.StyleFromParent && columnFormatStyle != null ? columnFormatStyle.HeaderTextAlign : column.FormatStyle.HeaderTextAlign;
+                    HorizontalAlignment horizontal = ToHorizontal(align);
+                    if (i > 0 && header.TextAlign != horizontal)
+                        header.TextAlign = horizontal;
+                }
+            }
+            finally
+            {
+                syncingColumns = false;
+            }
+            PlaceHostedControls();
+        }
+
+        private static HorizontalAlignment ToHorizontal(ContentAlignment align)
+        {
+            switch (align)
+            {
+                case ContentAlignment.TopCenter:
+                case ContentAlignment.MiddleCenter:
+                case ContentAlignment.BottomCenter:
+                    return HorizontalAlignment.Center;
+                case ContentAlignment.TopRight:
+                case ContentAlignment.MiddleRight:
+                case ContentAlignment.BottomRight:
+                    return HorizontalAlignment.Right;
+                default:
+                    return HorizontalAlignment.Left;
+            }
+        }
+
+        /// <summary>Puts each control a sub-item hosts into the sub-item's cell.</summary>
+        internal void PlaceHostedControls()
+        {
+            if (updateLevel > 0)
+                return;
+            foreach (ListViewItem item in Items)
+            {
+                int x = 0;
+                Rectangle row;
+                try
+                {
+                    row = item.Native.Bounds;
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
+                for (int i = 0; i < item.SubItems.Count && i < Columns.Count; i++)
+                {
+                    ListViewSubItem sub = item.SubItems[i];
+                    int width = Columns[i].Width;
+                    foreach (Control control in sub.Controls)
+                    {
+                        if (control.Parent != NativeList)
+                            NativeList.Controls.Add(control);
+                        control.Location = new Point(row.X + x + (width - control.Width) / 2, row.Y + (row.Height - control.Height) / 2);
+                        control.Visible = sub.Visible && width > 0 && row.Height > 0 && row.Y >= 0;
+                        control.BringToFront();
+                    }
+                    x += width;
+                }
+            }
+        }
+
+        internal void RemoveHostedControls(ListViewItem item)
+        {
+            foreach (ListViewSubItem sub in item.SubItems)
+                foreach (Control control in sub.Controls)
+                    if (control.Parent == NativeList)
+                        NativeList.Controls.Remove(control);
+        }
+    }
+}
