@@ -16,7 +16,7 @@ namespace WindowsBackup
         /// <summary>
         /// Log Out
         /// </summary>
-        private void btn_logout_Click(object sender, EventArgs e)
+        public void btn_logout_Click(object sender, EventArgs e)
         {
             if (System.Windows.Forms.MessageBox.Show(FormLoader.rm.GetString("logout_message"), FormLoader.FormTitle, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -120,7 +120,7 @@ namespace WindowsBackup
         }
 
         #region plan & setup
-        private void Btn__advanced_setting_Click(object sender, EventArgs e)
+        public void Btn__advanced_setting_Click(object sender, EventArgs e)
         {
             if (FormLoader.BackupSetAD.lab_package_schedule.Text.IndexOf("%") >= 0)
             {
@@ -262,7 +262,7 @@ namespace WindowsBackup
         /// <summary>
         /// call backup sync service
         /// </summary>
-        private void btn_BackupNow_Click(object sender, EventArgs e)
+        public void btn_BackupNow_Click(object sender, EventArgs e)
         {
             // Only one backup runs at a time; WatcherType "Backup" marks one in progress.
             if (FormLoader.CP.WatcherType != "Backup")
@@ -428,7 +428,7 @@ namespace WindowsBackup
 
         #region plan_Info right btn BackUpSpace
 
-        private void pic_BackupMsg_Click(object sender, EventArgs e)
+        public void pic_BackupMsg_Click(object sender, EventArgs e)
         {
             string mAuth = Account.GetWebAuthURL(RKey.GetRegistryKey(RUtility.UserRegistryPath, "USID", ""), RKey.GetRegistryKey(RUtility.UserRegistryPath, "USPD", ""));
             System.Diagnostics.Process.Start(mAuth);

@@ -1,0 +1,212 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using WindowsBackup.Controller;
+
+namespace WindowsBackup.Views
+{
+    /// <summary>
+    /// Tray view: the tray icon (FormLoader.Icon_done), its menu, balloon tips, and the timer that
+    /// checks the update server.
+    /// </summary>
+    class View_Tool
+    {
+        public static ContextMenuStrip m_menu;
+        public static ToolStripMenuItem ts_1; // 開啟主視窗
+        public static ToolStripMenuItem ts_2; // 開啟網頁
+        public static ToolStripMenuItem ts_3; // 立即備份
+        public static ToolStripMenuItem ts_4; // 高階設定
+        public static ToolStripMenuItem ts_5; // 登出
+
+        private static System.Windows.Forms.Timer Timer_UpdateServer;
+
+        /// <summary>
+        /// 一天檢查一次更新。
+        /// </summary>
+        private const int UpdateServerInterval = 24 * 60 * 60 * 1000;
+
+        /// <summary>
+        /// Sets the tray icon for a state: "done", "uploading" or "nowifi". The icon is read from
+        /// icon_&lt;state&gt;.ico in the branding folder; without that file the program icon is used.
+        /// </summary>
+        public static void createIcon(string state, string kind)
+        {
+            NotifyIcon notifyIcon = FormLoader.Formloader.Icon_done;
+            string strIconPath = Application.StartupPath + "\\" + FormLoader.CP.PictureFloder + "\\icon_" + state + ".ico";
+            if (File.Exists(strIconPath))
+            {
+                notifyIcon.Icon = new Icon(strIconPath);
+            }
+            else
+            {
+                notifyIcon.Icon = FormLoader.Formloader.Icon;
+            }
+            notifyIcon.Text = FormLoader.CP.ClientName;
+            notifyIcon.Visible = true;
+        }
+
+        /// <summary>
+        /// Builds the tray menu again in the current language. Item 2 is "back up now" and ts_4 the
+        /// advanced settings; callers switch both on and off by those names.
+        /// </summary>
+        public static void createMenu()
+        {
+            NotifyIcon notifyIcon = FormLoader.Formloader.Icon_done;
+
+            ts_1 = new ToolStripMenuItem(FormLoader.CP.ClientName, null, ts_1_Click);
+            ts_1.Font = new Font(ts_1.Font, FontStyle.Bold);
+            ts_2 = new ToolStripMenuItem(FormLoader.rm.GetString("Open_WebStorage_BTN"), null, ts_2_Click);
+            ts_3 = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_immediately"), null, ts_3_Click);
+            ts_4 = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_advanced_setting"), null, ts_4_Click);
+            ts_5 = new ToolStripMenuItem(FormLoader.rm.GetString("Info_logout"), null, ts_5_Click);
+            // A backup already running keeps the advanced settings closed.
+            ts_4.Enabled = FormLoader.CP.WatcherType != "Backup";
+
+            ContextMenuStrip oldMenu = m_menu;
+            m_menu = new ContextMenuStrip();
+            m_menu.Items.AddRange(new ToolStripItem[] { ts_1, ts_2, ts_3, ts_4, new ToolStripSeparator(), ts_5 });
+            notifyIcon.ContextMenuStrip = m_menu;
+            if (oldMenu != null)
+            {
+                oldMenu.Dispose();
+            }
+
+            notifyIcon.MouseDoubleClick -= notifyIcon_MouseDoubleClick;
+            notifyIcon.MouseDoubleClick += notifyIcon_MouseDoubleClick;
+        }
+
+        private static void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ShowForm(FormLoader.FormBupHome, 0);
+            }
+        }
+
+        private static void ts_1_Click(object sender, EventArgs e)
+        {
+            ShowForm(FormLoader.FormBupHome, 0);
+        }
+
+        private static void ts_2_Click(object sender, EventArgs e)
+        {
+            FormLoader.FormBupHome.pic_BackupMsg_Click(sender, e);
+        }
+
+        private static void ts_3_Click(object sender, EventArgs e)
+        {
+            FormLoader.FormBupHome.btn_BackupNow_Click(sender, e);
+        }
+
+        private static void ts_4_Click(object sender, EventArgs e)
+        {
+            ShowForm(FormLoader.FormBupHome, 0);
+            FormLoader.FormBupHome.Btn__advanced_setting_Click(sender, e);
+        }
+
+        private static void ts_5_Click(object sender, EventArgs e)
+        {
+            ShowForm(FormLoader.FormBupHome, 0);
+            FormLoader.FormBupHome.btn_logout_Click(sender, e);
+        }
+
+        /// <summary>
+        /// An empty icon state marks an error notice and shows the warning sign.
+        /// </summary>
+        public static void ShowBalloonTip(string title, string text, int timeout, string iconState)
+        {
+            // A balloon needs text; a missing language entry shows none.
+            if (string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+            ToolTipIcon tipIcon = (iconState == "") ? ToolTipIcon.Warning : ToolTipIcon.Info;
+            FormLoader.Formloader.Icon_done.ShowBalloonTip(timeout, title, text, tipIcon);
+        }
+
+        /// <summary>
+        /// mode 0 brings the form up in front; mode 1 closes it to the tray.
+        /// </summary>
+        public static void ShowForm(Form form, int mode)
+        {
+            if (mode == 0)
+            {
+                form.Show();
+                if (form.WindowState == FormWindowState.Minimized)
+                {
+                    form.WindowState = FormWindowState.Normal;
+                }
+                form.Activate();
+            }
+            else
+            {
+                form.Hide();
+                FormLoader.Formloader.Icon_done.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Places the dialog in the corner above the tray.
+        /// </summary>
+        public static void SetFormPoint(Form form)
+        {
+            Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = new Point(workingArea.Right - form.Width, workingArea.Bottom - form.Height);
+        }
+
+        /// <summary>
+        /// "Now" checks the update server at once; the timer then checks it again once a day.
+        /// </summary>
+        public static void Set_Timer_UpdateServer(string type)
+        {
+            if (Timer_UpdateServer == null)
+            {
+                Timer_UpdateServer = new System.Windows.Forms.Timer();
+                Timer_UpdateServer.Interval = UpdateServerInterval;
+                Timer_UpdateServer.Tick += (sender, e) => CheckUpdateServer();
+            }
+            Timer_UpdateServer.Start();
+
+            if (type == "Now")
+            {
+                CheckUpdateServer();
+            }
+        }
+
+        /// <summary>
+        /// sync_core answers runCheckUpdate.cfg with 0 when a newer version is on the update
+        /// server; the download dialog then offers it.
+        /// </summary>
+        private static void CheckUpdateServer()
+        {
+            if (FormLoader.FormDLDialog.Visible)
+            {
+                return;
+            }
+            int statusUPMsg = -1;
+            var task = Task.Factory.StartNew(() =>
+            {
+                SyncCoreReadWriteIni.WriteIni_runCheckUpdate(RUtility.UserSyncCoreConfigPath);
+                statusUPMsg = SyncCore.Open_SyncCore("runCheckUpdate.cfg", "0");
+                return statusUPMsg;
+            });
+            task.ContinueWith((antecendent) =>
+            {
+                SyncCore.WriteLogUiError("runCheckUpdate_Status_" + statusUPMsg.ToString());
+                if (statusUPMsg == 0)
+                {
+                    FormLoader.FormDLDialog.lab_version_msg.Text = FormLoader.rm.GetString("check_version_msg4");
+                    FormLoader.FormDLDialog.btn_Check_Version.Text = FormLoader.rm.GetString("check_version_msg3");
+                    FormLoader.FormDLDialog.btn_Check_Version.Enabled = true;
+                    FormLoader.FormDLDialog.lab_loadinggif.Text = "";
+                    FormLoader.FormDLDialog.lab_loadinggif.Image = Properties.Resources.loading;
+                    FormLoader.FormDLDialog.lab_loadinggif.Visible = false;
+                    FormLoader.FormDLDialog.ShowDialog();
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
+        }
+    }
+}
