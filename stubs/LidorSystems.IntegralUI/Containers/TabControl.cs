@@ -52,7 +52,6 @@ namespace LidorSystems.IntegralUI.Containers
             SelectedTabButtonStyle = new CommandButtonColorStyle();
             SelectedTabStripButtonStyle = new CommandButtonColorStyle();
             DrawMode = TabDrawMode.OwnerDrawFixed;
-            SizeMode = TabSizeMode.Normal;
         }
 
         public event ObjectEventHandler SelectedPageChanged;
@@ -115,6 +114,7 @@ namespace LidorSystems.IntegralUI.Containers
                 tabMode = value;
                 Alignment = value == TabMode.Bottom ? TabAlignment.Bottom : value == TabMode.Left ? TabAlignment.Left
                     : value == TabMode.Right ? TabAlignment.Right : TabAlignment.Top;
+                ApplyStyle();
             }
         }
 
@@ -127,15 +127,37 @@ namespace LidorSystems.IntegralUI.Containers
             ApplyStyle();
         }
 
-        private void ApplyStyle()
+        /// <summary>Sizes the tabs to fit the widest page text in PageFormatStyle's font and padding.</summary>
+        internal void ApplyStyle()
         {
             if (pageFormatStyle == null)
                 return;
             Font font = pageFormatStyle.Font ?? Font;
             Padding pad = pageFormatStyle.Padding;
-            Padding = new Point(Math.Max(pad.Left, pad.Right), Math.Max(pad.Top, pad.Bottom) / 2);
-            ItemSize = new Size(ItemSize.Width, font.Height + pad.Vertical);
+            int width = 1;
+            foreach (System.Windows.Forms.TabPage page in TabPages)
+            {
+                int w = TextRenderer.MeasureText(page.Text, font).Width + pad.Horizontal;
+                if ((page as TabPage)?.Image != null)
+                    w += font.Height + 4;
+                width = Math.Max(width, w);
+            }
+            int height = font.Height + pad.Vertical;
+            SizeMode = TabSizeMode.Fixed;
+            ItemSize = Alignment == TabAlignment.Left || Alignment == TabAlignment.Right ? new Size(height, width) : new Size(width, height);
             Invalidate();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            ApplyStyle();
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            ApplyStyle();
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -153,7 +175,7 @@ namespace LidorSystems.IntegralUI.Containers
             TabPageColorStyle style = (selected ? page?.SelectedStyle : page?.NormalStyle) ?? (selected ? selectedPageStyle : normalPageStyle);
             TabPageColorStyle fallback = selected ? selectedPageStyle : normalPageStyle;
             Color back = Pick(style?.BackColor, fallback?.BackColor, SystemColors.Control);
-            Color text = Pick(style?.TextColor, fallback?.TextColor, ForeColor);
+            Color text = TabPages[e.Index].Enabled ? Pick(style?.TextColor, fallback?.TextColor, ForeColor) : SystemColors.GrayText;
             using (var brush = new SolidBrush(back))
                 e.Graphics.FillRectangle(brush, e.Bounds);
             Image image = page?.Image ?? style?.TabImage ?? fallback?.TabImage;

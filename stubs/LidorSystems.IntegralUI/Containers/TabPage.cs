@@ -26,7 +26,7 @@ namespace LidorSystems.IntegralUI.Containers
         public Image Image
         {
             get { return image; }
-            set { image = value; Parent?.Invalidate(); }
+            set { image = value; (Parent as TabControl)?.ApplyStyle(); }
         }
 
         public TabPageColorStyle NormalStyle
@@ -48,6 +48,12 @@ namespace LidorSystems.IntegralUI.Containers
         }
 
         public TabPageFormatStyle FormatStyle { get; set; }
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            (Parent as TabControl)?.ApplyStyle();
+        }
 
         public RectangleF TextBounds { get; set; }
 

@@ -28,8 +28,15 @@ namespace LidorSystems.IntegralUI.Lists
                 HideSelection = false,
                 MultiSelect = false,
                 ShowItemToolTips = true,
-                HeaderStyle = ColumnHeaderStyle.Clickable
+                HeaderStyle = ColumnHeaderStyle.Clickable,
+                OwnerDraw = true
             };
+            NativeList.DrawColumnHeader += DrawColumnHeader;
+            NativeList.DrawItem += (s, e) => e.DrawDefault = true;
+            NativeList.DrawSubItem += (s, e) => e.DrawDefault = true;
+            Columns = new ListViewColumnCollection(this);
+            Items = new ListViewItemCollection(this);
+            ColumnFormatStyle = new ColumnFormatStyle();
             NativeList.ColumnClick += (s, e) =>
                 ColumnClick?.Invoke(this, new ObjectClickEventArgs(Columns[e.Column], Control.MouseButtons, PointToClient(Control.MousePosition)));
             NativeList.ColumnWidthChanged += (s, e) =>
@@ -40,9 +47,6 @@ namespace LidorSystems.IntegralUI.Lists
             };
             NativeList.Resize += (s, e) => PlaceHostedControls();
             Controls.Add(NativeList);
-            Columns = new ListViewColumnCollection(this);
-            Items = new ListViewItemCollection(this);
-            ColumnFormatStyle = new ColumnFormatStyle();
         }
 
         /// <summary>Raised when a column header is clicked; Object is the ListViewColumn.</summary>
@@ -136,6 +140,34 @@ namespace LidorSystems.IntegralUI.Lists
                 default:
                     return HorizontalAlignment.Left;
             }
+        }
+
+        /// <summary>Draws a header with its column's colours, back image, font and alignment.</summary>
+        private void DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
+        {
+            if (e.ColumnIndex >= Columns.Count)
+            {
+                e.DrawDefault = true;
+                return;
+            }
+            ListViewColumn column = Columns[e.ColumnIndex];
+            ColumnColorStyle style = column.NormalStyle;
+            if (style.HeaderBackImage != null)
+                e.Graphics.DrawImage(style.HeaderBackImage, e.Bounds);
+            else if (!style.HeaderColor.IsEmpty)
+                using (var brush = new SolidBrush(style.HeaderColor))
+                    e.Graphics.FillRectangle(brush, e.Bounds);
+            else
+                e.DrawBackground();
+            ContentAlignment align = column.StyleFromParent && columnFormatStyle != null ? columnFormatStyle.HeaderTextAlign : column.FormatStyle.HeaderTextAlign;
+            HorizontalAlignment horizontal = ToHorizontal(align);
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix
+                | (horizontal == HorizontalAlignment.Center ? TextFormatFlags.HorizontalCenter : horizontal == HorizontalAlignment.Right ? TextFormatFlags.Right : TextFormatFlags.Left);
+            Color text = !Enabled ? SystemColors.GrayText : style.HeaderTextColor.IsEmpty ? ForeColor : style.HeaderTextColor;
+            TextRenderer.DrawText(e.Graphics, column.HeaderText, column.FormatStyle.HeaderFont ?? Font, e.Bounds, text, flags);
+            if (!style.HeaderBorderColor.IsEmpty)
+                using (var pen = new Pen(style.HeaderBorderColor))
+                    e.Graphics.DrawLine(pen, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
         }
 
         /// <summary>Puts each control a sub-item hosts into the sub-item's cell.</summary>
