@@ -9,7 +9,7 @@ using System.Management;
 using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
-using static RUtility;
+using static WindowsBackup.Controller.RUtility;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
