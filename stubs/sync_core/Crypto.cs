@@ -2,14 +2,13 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-using Microsoft.Win32;
 
 namespace SyncCore
 {
     /// <summary>
     /// The encodings the client uses on what it sends and reads back: Base64 paths with "=" written
-    /// as {7053eql8068}, and the machine-bound 3DES (key = last 12 characters of MachineGuid +
-    /// "BRIVERIA", zero-padded to 24 bytes, ECB, PKCS7) of DES3.des3_Sync / SyncCore.Sync_password.
+    /// as {7053eql8068}, and the machine-bound 3DES of DES3.des3_Sync / SyncCore.Sync_password,
+    /// through the project's own helpers.
     /// </summary>
     static class Crypto
     {
@@ -31,8 +30,7 @@ namespace SyncCore
         {
             if (string.IsNullOrEmpty(base64))
                 return "";
-            string path = Encoding.UTF8.GetString(Convert.FromBase64String(Untoken(base64).Trim().Trim('"')));
-            return LocalPath(path);
+            return LocalPath(Obsaza.Utility.SimpleBase64.Decode(Untoken(base64).Trim().Trim('"'), "UTF8"));
         }
 
         public static string LocalPath(string path)
@@ -40,51 +38,16 @@ namespace SyncCore
             return Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
         }
 
-        /// <summary>The machine key as SyncCore.Get_WindowsMachineGuid builds it (the 64-bit view wins).</summary>
+        /// <summary>The machine key (last 12 characters of MachineGuid + "BRIVERIA").</summary>
         public static string MachineKey()
         {
-            string guid = "";
-            foreach (RegistryView view in new[] { RegistryView.Registry32, RegistryView.Registry64 })
-            {
-                try
-                {
-                    using (RegistryKey hive = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, view))
-                    using (RegistryKey key = hive.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography", false))
-                    {
-                        object v = key == null ? null : key.GetValue("MachineGuid");
-                        if (v != null && v.ToString() != "")
-                            guid = v.ToString();
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }
-            if (guid.Length > 11)
-                guid = guid.Substring(guid.Length - 12) + "BRIVERIA";
-            return guid;
+            return GaltaNia.Utility.call_WindowsMachineGuid();
         }
 
-        static TripleDES Des3(string key)
-        {
-            byte[] k = new byte[24];
-            byte[] given = Encoding.UTF8.GetBytes(key);
-            Array.Copy(given, k, Math.Min(24, given.Length));
-            TripleDES des = new TripleDESCryptoServiceProvider();
-            des.Key = k;
-            des.Mode = CipherMode.ECB;
-            des.Padding = PaddingMode.PKCS7;
-            return des;
-        }
-
-        /// <summary>3DES with the machine key, Base64, "=" kept as is.</summary>
+        /// <summary>3DES with the machine key, as DES3.des3_Sync; Base64 with "=" kept.</summary>
         public static string Encrypt(string text)
         {
-            using (TripleDES des = Des3(MachineKey()))
-            {
-                byte[] b = Encoding.UTF8.GetBytes(text ?? "");
-                return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(b, 0, b.Length));
-            }
+            return BRIVERIACloudLib_dll.DES3.des3_Sync(text ?? "", MachineKey());
         }
 
         /// <summary>Reverse of Encrypt; null when the text is not a value of this machine.</summary>
@@ -92,18 +55,8 @@ namespace SyncCore
         {
             if (string.IsNullOrEmpty(base64))
                 return null;
-            try
-            {
-                using (TripleDES des = Des3(MachineKey()))
-                {
-                    byte[] b = Convert.FromBase64String(Untoken(base64));
-                    return Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(b, 0, b.Length));
-                }
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            string text = ASUSCloudLib_dll.DES3.Decrypt3DES(Untoken(base64), MachineKey());
+            return text == "" ? null : text;
         }
 
         public static string Md5Hex(string text)

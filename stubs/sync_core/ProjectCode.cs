@@ -1,3 +1,5 @@
+using System.Text;
+
 namespace SyncCore
 {
     /// <summary>The client's own code the engine uses to read what the client wrapped.</summary>
@@ -6,14 +8,10 @@ namespace SyncCore
         /// <summary>Text wrapped by Obsaza.Utility.SimpleEncrypt.BinaryEncrypt(bytes, true); null if not.</summary>
         public static string AesUnwrap(string wrapped)
         {
-#if PROJECT_AES
             if (string.IsNullOrEmpty(wrapped))
                 return null;
             byte[] plain = new Obsaza.Utility.SimpleEncrypt().BinaryDecrypt(wrapped, true);
-            return plain == null || plain.Length == 0 ? null : System.Text.Encoding.ASCII.GetString(plain).TrimEnd('\0');
-#else
-            return null;
-#endif
+            return plain == null || plain.Length == 0 ? null : Encoding.ASCII.GetString(plain).TrimEnd('\0');
         }
     }
 }
