@@ -179,16 +179,24 @@ namespace LidorSystems.IntegralUI.Containers
             using (var brush = new SolidBrush(back))
                 e.Graphics.FillRectangle(brush, e.Bounds);
             Image image = page?.Image ?? style?.TabImage ?? fallback?.TabImage;
-            Rectangle textRect = e.Bounds;
+            Padding pad = pageFormatStyle?.Padding ?? System.Windows.Forms.Padding.Empty;
+            Rectangle textRect = Rectangle.FromLTRB(e.Bounds.Left + pad.Left, e.Bounds.Top, Math.Max(e.Bounds.Left + pad.Left, e.Bounds.Right - pad.Right), e.Bounds.Bottom);
             if (image != null)
             {
                 int h = Math.Min(image.Height, e.Bounds.Height);
-                e.Graphics.DrawImage(image, new Rectangle(e.Bounds.X + 2, e.Bounds.Y + (e.Bounds.Height - h) / 2, h * image.Width / Math.Max(1, image.Height), h));
-                textRect = new Rectangle(e.Bounds.X + h + 4, e.Bounds.Y, Math.Max(0, e.Bounds.Width - h - 4), e.Bounds.Height);
+                e.Graphics.DrawImage(image, new Rectangle(textRect.X, e.Bounds.Y + (e.Bounds.Height - h) / 2, h * image.Width / Math.Max(1, image.Height), h));
+                textRect = Rectangle.FromLTRB(Math.Min(textRect.Right, textRect.X + h + 4), textRect.Top, textRect.Right, textRect.Bottom);
             }
-            TextRenderer.DrawText(e.Graphics, page?.Text ?? TabPages[e.Index].Text, pageFormatStyle?.Font ?? Font, textRect, text,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, pageFormatStyle?.Font ?? Font, textRect, text,
+                ToFlags(pageFormatStyle?.TabContentAlign ?? ContentAlignment.MiddleLeft) | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             base.OnDrawItem(e);
+        }
+
+        private static TextFormatFlags ToFlags(ContentAlignment align)
+        {
+            int a = (int)align;
+            TextFormatFlags flags = (a & 0x007) != 0 ? TextFormatFlags.Top : (a & 0x070) != 0 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Bottom;
+            return flags | ((a & 0x111) != 0 ? TextFormatFlags.Left : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Right);
         }
 
         private static Color Pick(Color? first, Color? second, Color last)

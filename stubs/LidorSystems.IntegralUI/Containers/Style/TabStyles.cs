@@ -25,7 +25,7 @@ namespace LidorSystems.IntegralUI.Containers.Style
     {
         private Font font;
         private Padding padding = new Padding(6, 3, 6, 3);
-        private ContentAlignment tabContentAlign = ContentAlignment.MiddleCenter;
+        private ContentAlignment tabContentAlign = ContentAlignment.MiddleLeft;
 
         public Font Font { get { return font; } set { Set(ref font, value); } }
         public Padding Padding { get { return padding; } set { Set(ref padding, value); } }
