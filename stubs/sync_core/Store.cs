@@ -11,7 +11,8 @@ namespace SyncCore
     /// SYNC_CORE_STORE, else ~/.sync_core_store. Layout:
     ///   service.ini                  [SERVICE] hosts and rules, [FREE_PLAN] the plan a new account gets
     ///   accounts/&lt;uid&gt;/account.ini   [ACCOUNT] password, profile and consents, [PLAN] the plan's keys
-    ///                                (copied into config.ini [USER_INFO]), [LOGIN]/[SESSION] state
+    ///                                (copied into config.ini [USER_INFO]; a key it lacks is the
+    ///                                free plan's), [LOGIN]/[SESSION] state
     ///   accounts/&lt;uid&gt;/devices/&lt;client guid&gt;/   what the account's devices backed up
     ///   privileges/&lt;machine&gt;.ini    the hardware-bound free-space offer given to one machine
     ///   omniutils/accesslog.log      usage reports received
@@ -176,6 +177,12 @@ namespace SyncCore
             return a;
         }
 
+        /// <summary>The id as registered (userid), else as asked for.</summary>
+        public string Id
+        {
+            get { return Get("userid") != "" ? Get("userid") : Uid; }
+        }
+
         public string Get(string key)
         {
             return Ini.Get("ACCOUNT", key);
@@ -189,6 +196,12 @@ namespace SyncCore
         public void Save()
         {
             Ini.Save();
+        }
+
+        /// <summary>A key of the account's plan; a key its [PLAN] does not give is the free plan's.</summary>
+        public string Plan(string key)
+        {
+            return Ini.Get("PLAN", key, null) ?? Store.Service.Get("FREE_PLAN", key);
         }
 
         public bool PasswordIs(string password)
@@ -220,7 +233,7 @@ namespace SyncCore
         public long TotalMB()
         {
             long plan, bonus;
-            long.TryParse(Ini.Get("PLAN", "TotalCapacity"), out plan);
+            long.TryParse(Plan("TotalCapacity"), out plan);
             long.TryParse(Get("bonus_capacity"), out bonus);
             return plan + bonus;
         }

@@ -14,7 +14,7 @@ namespace SyncCore
             Account a = Auth.ByAuthType(r, S);
             if (a == null)
                 return Auth.WrongPassword;
-            var info = new { status = 0, data = new { userid = a.Get("userid"), isNewsSubscribed = a.Get("isnewssubscribed") == "1" ? 1 : 0 } };
+            var info = new { status = 0, data = new { userid = a.Id, isNewsSubscribed = a.Get("isnewssubscribed") == "1" ? 1 : 0 } };
             Write(r, S, "member_info.json", info);
             return 0;
         }

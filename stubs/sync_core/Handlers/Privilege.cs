@@ -37,7 +37,7 @@ namespace SyncCore
             a.Set("privilege_machine", machine);
             a.Save();
             Ini given = new Ini(Store.Sub("privileges", machine + ".ini"));
-            given.Set("PRIVILEGE", "userid", a.Get("userid"));
+            given.Set("PRIVILEGE", "userid", a.Id);
             given.Set("PRIVILEGE", "time", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
             given.Save();
             return 0;

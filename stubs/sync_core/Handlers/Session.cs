@@ -48,13 +48,15 @@ namespace SyncCore
             config.Set("ENCRYPT_AAA", "gateway", Crypto.Token(Crypto.Encrypt(gateway)));
             config.Set("ENCRYPT_AAA", "token", Crypto.Token(Crypto.Encrypt(a.Ini.Get("SESSION", "token"))));
 
+            foreach (var kv in Store.Service.Keys("FREE_PLAN"))
+                config.Set("USER_INFO", kv.Key, a.Plan(kv.Key));
             foreach (var kv in a.Ini.Keys("PLAN"))
                 config.Set("USER_INFO", kv.Key, kv.Value);
             config.Set("USER_INFO", "TotalCapacity", a.TotalMB().ToString());
             config.Set("USER_INFO", "UsedCapacity", a.UsedMB().ToString());
             config.Set("USER_INFO", "SnapshotUsedDevices", a.UsedDevices().ToString());
-            config.Set("USER_INFO", "Account", a.Get("userid"));
-            config.Set("USER_INFO", "nickname", a.Get("nickname") != "" ? a.Get("nickname") : a.Get("userid"));
+            config.Set("USER_INFO", "Account", a.Id);
+            config.Set("USER_INFO", "nickname", a.Get("nickname") != "" ? a.Get("nickname") : a.Id);
             config.Set("USER_INFO", "googlessoState", a.Ini.Get("OIDC", "google") == "1" ? "1" : "0");
             config.Set("USER_INFO", "facebookssoState", a.Ini.Get("OIDC", "facebook") == "1" ? "1" : "0");
             config.Save();
