@@ -37,6 +37,9 @@ namespace LidorSystems.IntegralUI.Containers
         private TabPageFormatStyle pageFormatStyle;
         private TabPageColorStyle normalPageStyle, selectedPageStyle;
         private TabMode tabMode;
+        private int hoverIndex = -1;
+        private ControlColorStyle colorStyle;
+        private TabStripStyle tabStripStyle;
 
         public TabControl()
         {
@@ -84,11 +87,19 @@ namespace LidorSystems.IntegralUI.Containers
 
         public TabPageColorStyle HoverPageStyle { get; set; }
 
-        public ControlColorStyle ColorStyle { get; set; }
+        public ControlColorStyle ColorStyle
+        {
+            get { return colorStyle; }
+            set { StyleBase.Hook(ref colorStyle, value, (s, e) => ApplyColors()); ApplyColors(); }
+        }
 
         public ControlFormatStyle FormatStyle { get; set; }
 
-        public TabStripStyle TabStripStyle { get; set; }
+        public TabStripStyle TabStripStyle
+        {
+            get { return tabStripStyle; }
+            set { StyleBase.Hook(ref tabStripStyle, value, (s, e) => ApplyColors()); ApplyColors(); }
+        }
 
         public ToolItemFormatStyle ToolItemFormatStyle { get; set; }
 
@@ -127,6 +138,18 @@ namespace LidorSystems.IntegralUI.Containers
             ApplyStyle();
         }
 
+        /// <summary>The strip's colour, else the control's, is the background of the strip and of the pages.</summary>
+        private void ApplyColors()
+        {
+            Color back = tabStripStyle != null && !tabStripStyle.BackColor.IsEmpty ? tabStripStyle.BackColor : colorStyle?.BackColor ?? Color.Empty;
+            if (back.IsEmpty)
+                return;
+            BackColor = back;
+            foreach (System.Windows.Forms.TabPage page in TabPages)
+                if (!(page is TabPage own) || own.NormalStyle == null || own.NormalStyle.BackColor.IsEmpty)
+                    page.BackColor = back;
+        }
+
         /// <summary>Sizes the tabs to fit the widest page text in PageFormatStyle's font and padding.</summary>
         internal void ApplyStyle()
         {
@@ -158,6 +181,7 @@ namespace LidorSystems.IntegralUI.Containers
         {
             base.OnControlAdded(e);
             ApplyStyle();
+            ApplyColors();
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -166,19 +190,47 @@ namespace LidorSystems.IntegralUI.Containers
             SelectedPageChanged?.Invoke(this, new ObjectEventArgs(SelectedPage));
         }
 
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            int index = -1;
+            for (int i = 0; i < TabPages.Count; i++)
+                if (GetTabRect(i).Contains(e.Location))
+                    index = i;
+            SetHoverIndex(index);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            SetHoverIndex(-1);
+        }
+
+        private void SetHoverIndex(int index)
+        {
+            if (index == hoverIndex)
+                return;
+            hoverIndex = index;
+            Invalidate();
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (e.Index < 0 || e.Index >= TabPages.Count)
                 return;
             TabPage page = TabPages[e.Index] as TabPage;
             bool selected = e.Index == SelectedIndex;
-            TabPageColorStyle style = (selected ? page?.SelectedStyle : page?.NormalStyle) ?? (selected ? selectedPageStyle : normalPageStyle);
-            TabPageColorStyle fallback = selected ? selectedPageStyle : normalPageStyle;
+            // The page's own style first, then the control's style for the tab's state.
+            TabPageColorStyle style = selected ? page?.SelectedStyle : page?.NormalStyle;
+            TabPageColorStyle fallback = selected ? selectedPageStyle : e.Index == hoverIndex && HoverPageStyle != null ? HoverPageStyle : normalPageStyle;
             Color back = Pick(style?.BackColor, fallback?.BackColor, SystemColors.Control);
             Color text = TabPages[e.Index].Enabled ? Pick(style?.TextColor, fallback?.TextColor, ForeColor) : SystemColors.GrayText;
             using (var brush = new SolidBrush(back))
                 e.Graphics.FillRectangle(brush, e.Bounds);
-            Image image = page?.Image ?? style?.TabImage ?? fallback?.TabImage;
+            Image background = style?.TabImage ?? style?.BackImage ?? fallback?.TabImage ?? fallback?.BackImage;
+            if (background != null)
+                e.Graphics.DrawImage(background, e.Bounds);
+            Image image = page?.Image;
             Padding pad = pageFormatStyle?.Padding ?? System.Windows.Forms.Padding.Empty;
             Rectangle textRect = Rectangle.FromLTRB(e.Bounds.Left + pad.Left, e.Bounds.Top, Math.Max(e.Bounds.Left + pad.Left, e.Bounds.Right - pad.Right), e.Bounds.Bottom);
             if (image != null)
@@ -187,7 +239,7 @@ namespace LidorSystems.IntegralUI.Containers
                 e.Graphics.DrawImage(image, new Rectangle(textRect.X, e.Bounds.Y + (e.Bounds.Height - h) / 2, h * image.Width / Math.Max(1, image.Height), h));
                 textRect = Rectangle.FromLTRB(Math.Min(textRect.Right, textRect.X + h + 4), textRect.Top, textRect.Right, textRect.Bottom);
             }
-            TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, pageFormatStyle?.Font ?? Font, textRect, text,
+            TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, page?.FormatStyle?.Font ?? pageFormatStyle?.Font ?? Font, textRect, text,
                 ToFlags(pageFormatStyle?.TabContentAlign ?? ContentAlignment.MiddleLeft) | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             base.OnDrawItem(e);
         }
