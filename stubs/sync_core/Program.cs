@@ -36,6 +36,12 @@ namespace SyncCore
             { "runAccumulatePrivilege.json", new Handler { Run = Privilege.Accumulate } },
             { "runSendOmniutilsMsg.json", new Handler { Run = Omniutils.Run } },
             { "runCheckAndDownloadUpdate.cfg", new Handler { Run = Update.Run } },
+            { "runBackup.json", new Handler { Run = Backup.Run, Locked = false } },
+            { "runDeleteTimeFolder.json", new Handler { Run = DeleteTimeFolder.Run } },
+            { "runTimelineBackupGetHosts.json", new Handler { Run = Restore.Hosts } },
+            { "runTimelineBackupGetTimes.json", new Handler { Run = Restore.Times } },
+            { "runTimelineBackupBrowseBase.json", new Handler { Run = Restore.Browse } },
+            { "runRestore.json", new Handler { Run = Restore.Run, Locked = false } },
         };
 
         /// <summary>Exit code for a request the engine cannot answer (an unknown or unreadable file).</summary>
