@@ -124,7 +124,6 @@ namespace WindowsBackup
             this.linkLabel_ForgotPWD.TabIndex = 6;
             this.linkLabel_ForgotPWD.TabStop = true;
             this.linkLabel_ForgotPWD.Text = "忘記密碼X";
-            this.linkLabel_ForgotPWD.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.linkLabel_ForgotPWD.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_ForgotPWD_LinkClicked);
             // 
             // btn_login
@@ -262,7 +261,6 @@ namespace WindowsBackup
             this.lab_Login_No_Account.TabIndex = 13;
             this.lab_Login_No_Account.TabStop = true;
             this.lab_Login_No_Account.Text = "還沒有帳號嗎? %立即註冊%";
-            this.lab_Login_No_Account.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.lab_Login_No_Account.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lab_Login_No_Account_LinkClicked);
             // 
             // lab_VN1umber 版本號

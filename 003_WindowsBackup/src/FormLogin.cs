@@ -49,7 +49,7 @@ namespace WindowsBackup
             string password = txt_Password.Text.Trim();
             if (string.IsNullOrEmpty(userid) || string.IsNullOrEmpty(password))
             {
-                MessageBox.Show(FormLoader.rm.GetString("login_error2"), FormLoader.FormTitle); return;
+                MessageBox.Show(FormLoader.rm.GetString("Sign_In_Error_msg"), FormLoader.FormTitle); return;
             }
 
             FormLoader.CP.userid = userid;
