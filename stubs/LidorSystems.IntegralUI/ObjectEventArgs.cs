@@ -1,8 +1,6 @@
 // Stand-in for the event types of LidorSystems.IntegralUI (a commercial WinForms control suite):
 // ObjectEventArgs/ObjectClickEventArgs carry the page, node or column an event is about.
 using System;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace LidorSystems.IntegralUI
 {
@@ -22,15 +20,9 @@ namespace LidorSystems.IntegralUI
 
     public class ObjectClickEventArgs : ObjectEventArgs
     {
-        public ObjectClickEventArgs(object obj, MouseButtons button, Point position) : base(obj)
+        public ObjectClickEventArgs(object obj) : base(obj)
         {
-            Button = button;
-            Position = position;
         }
-
-        public MouseButtons Button { get; }
-
-        public Point Position { get; }
     }
 
     public enum VerticalAlignment

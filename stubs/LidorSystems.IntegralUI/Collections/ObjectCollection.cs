@@ -34,21 +34,6 @@ namespace LidorSystems.IntegralUI.Collections
                 Add(value);
         }
 
-        public void Insert(int index, object value)
-        {
-            List.Insert(index, value);
-        }
-
-        public void Remove(object value)
-        {
-            List.Remove(value);
-        }
-
-        public bool Contains(object value)
-        {
-            return List.Contains(value);
-        }
-
         public int IndexOf(object value)
         {
             return List.IndexOf(value);

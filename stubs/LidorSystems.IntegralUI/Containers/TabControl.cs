@@ -298,26 +298,6 @@ namespace LidorSystems.IntegralUI.Containers
                 owner.SelectedPage = selected;
         }
 
-        public void Remove(TabPage page)
-        {
-            owner.TabPages.Remove(page);
-        }
-
-        public void Clear()
-        {
-            owner.TabPages.Clear();
-        }
-
-        public bool Contains(TabPage page)
-        {
-            return owner.TabPages.Contains(page);
-        }
-
-        public int IndexOf(TabPage page)
-        {
-            return owner.TabPages.IndexOf(page);
-        }
-
         public IEnumerator GetEnumerator()
         {
             return owner.TabPages.GetEnumerator();

@@ -38,7 +38,7 @@ namespace LidorSystems.IntegralUI.Lists
             Items = new ListViewItemCollection(this);
             ColumnFormatStyle = new ColumnFormatStyle();
             NativeList.ColumnClick += (s, e) =>
-                ColumnClick?.Invoke(this, new ObjectClickEventArgs(Columns[e.Column], Control.MouseButtons, PointToClient(Control.MousePosition)));
+                ColumnClick?.Invoke(this, new ObjectClickEventArgs(Columns[e.Column]));
             NativeList.ColumnWidthChanged += (s, e) =>
             {
                 if (!syncingColumns && e.ColumnIndex < Columns.Count)

@@ -70,8 +70,6 @@ namespace LidorSystems.IntegralUI.Lists
             set { styleFromParent = value; Changed(); }
         }
 
-        public object Tag { get; set; }
-
         internal void SetWidthSilently(int value)
         {
             width = value;

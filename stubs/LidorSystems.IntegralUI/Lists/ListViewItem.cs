@@ -28,8 +28,6 @@ namespace LidorSystems.IntegralUI.Lists
             set { Native.ToolTipText = value; }
         }
 
-        public object Tag { get; set; }
-
         /// <summary>Copies the sub-items into the WinForms row.</summary>
         internal void Refresh()
         {
@@ -94,8 +92,6 @@ namespace LidorSystems.IntegralUI.Lists
         public ItemColorStyle SelectedStyle { get; }
 
         public bool StyleFromParent { get; set; } = true;
-
-        public object Tag { get; set; }
     }
 
     public class ListViewSubItemCollection : ObjectCollection

@@ -39,7 +39,7 @@ namespace LidorSystems.IntegralUI.Lists
         }
 
         /// <summary>The TreeListView the node is shown in, null while it is in none.</summary>
-        public TreeListView TreeListView
+        internal TreeListView TreeListView
         {
             get { return Collection?.TreeListView; }
         }

@@ -9,10 +9,5 @@ namespace LidorSystems.IntegralUI.Controls.Buttons
         public CommandButtonCollection(object owner) : base(owner)
         {
         }
-
-        public new CommandButton this[int index]
-        {
-            get { return (CommandButton)base[index]; }
-        }
     }
 }
