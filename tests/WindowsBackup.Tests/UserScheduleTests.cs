@@ -29,6 +29,9 @@ namespace WindowsBackup.Tests
 
         public void Dispose()
         {
+            // With no stored time the timer is stopped, so it does not fire in later tests.
+            Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("SetSheduleTime", "");
+            UserSchedule.SetTimeingRun();
             Thread.CurrentThread.CurrentCulture = previousCulture;
             RUtility.UserRegistryPath = previousUserPath;
             RUtility.ProgramRegistryPath = previousProgramPath;
