@@ -190,6 +190,15 @@ namespace LidorSystems.IntegralUI.Containers
             SelectedPageChanged?.Invoke(this, new ObjectEventArgs(SelectedPage));
         }
 
+        /// <summary>A click on the tab of a disabled page does not select it.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            for (int i = 0; i < TabPages.Count; i++)
+                if (!TabPages[i].Enabled && GetTabRect(i).Contains(e.Location))
+                    return;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
