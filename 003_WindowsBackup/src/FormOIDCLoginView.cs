@@ -144,7 +144,7 @@ namespace WindowsBackup
                         }
                         // Opens the default browser. Waiting for the code starts immediately,
                         // without waiting for the user.
-                        System.Diagnostics.Process.Start(keycloakURL);
+                        View_RegUI.Open_Url(keycloakURL);
                         getOpenIDCode(statepost, omniutilesa_uri);
 
                     }

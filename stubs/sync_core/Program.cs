@@ -42,6 +42,13 @@ namespace SyncCore
             { "runTimelineBackupGetTimes.json", new Handler { Run = Restore.Times } },
             { "runTimelineBackupBrowseBase.json", new Handler { Run = Restore.Browse } },
             { "runRestore.json", new Handler { Run = Restore.Run, Locked = false } },
+            { "runOpenidGetCode.json", new Handler { Run = Keycloak.GetCode, Locked = false } },
+            { "runOpenidGetAuthinfo.cfg", new Handler { Run = Keycloak.GetAuthinfo } },
+            { "runOpenidLogout.cfg", new Handler { Run = Keycloak.Logout } },
+            { "runOpenidLogin.cfg", new Handler { Run = Openid.Login } },
+            { "runOpenidBinding.cfg", new Handler { Run = Openid.Binding } },
+            { "runOpenidRegister.cfg", new Handler { Run = Openid.Register } },
+            { "runCheckSAMLEnable.cfg", new Handler { Run = Saml.Check, Locked = false } },
         };
 
         /// <summary>Exit code for a request the engine cannot answer (an unknown or unreadable file).</summary>

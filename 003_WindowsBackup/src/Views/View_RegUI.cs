@@ -135,7 +135,16 @@ namespace WindowsBackup.Views
             // Only strings starting with "https:" are opened. Null and other schemes are ignored.
             if (url != null && url.StartsWith("https:"))
             {
-                Process.Start(url);
+                // Mono's shell execute opens no URL (it finds xdg-open but does not start it), so
+                // there the desktop's xdg-open is started with the URL.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + url + "\"");
+                }
+                else
+                {
+                    Process.Start(url);
+                }
             }
         }
 
