@@ -393,7 +393,7 @@ namespace WindowsBackup
             // 
             // lab_backup
             // 
-            this.lab_backup.BackColor = System.Drawing.Color.Transparent;
+            this.lab_backup.BackColor = System.Drawing.Color.White;
             this.lab_backup.Font = new System.Drawing.Font("微軟正黑體", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(136)));
             this.lab_backup.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_backup.Location = new System.Drawing.Point(12, 12);
@@ -405,7 +405,7 @@ namespace WindowsBackup
             // 
             // pic_Advanced_setting
             // 
-            this.pic_Advanced_setting.BackColor = System.Drawing.Color.Transparent;
+            this.pic_Advanced_setting.BackColor = System.Drawing.Color.White;
             this.pic_Advanced_setting.BackgroundImage = global::WindowsBackup.Properties.Resources.settings_blue2;
             this.pic_Advanced_setting.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pic_Advanced_setting.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -418,7 +418,7 @@ namespace WindowsBackup
             // 
             // lab_Advanced_setting
             // 
-            this.lab_Advanced_setting.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Advanced_setting.BackColor = System.Drawing.Color.White;
             this.lab_Advanced_setting.Font = new System.Drawing.Font("微軟正黑體", 10.2F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Advanced_setting.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Advanced_setting.Location = new System.Drawing.Point(505, 34);
@@ -431,7 +431,7 @@ namespace WindowsBackup
             // 
             // pic_BackupMsg
             // 
-            this.pic_BackupMsg.BackColor = System.Drawing.Color.Transparent;
+            this.pic_BackupMsg.BackColor = System.Drawing.Color.White;
             this.pic_BackupMsg.BackgroundImage = global::WindowsBackup.Properties.Resources.icon_open_new_page;
             this.pic_BackupMsg.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pic_BackupMsg.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -444,7 +444,7 @@ namespace WindowsBackup
             // 
             // lab1_BackupMsg
             // 
-            this.lab1_BackupMsg.BackColor = System.Drawing.Color.Transparent;
+            this.lab1_BackupMsg.BackColor = System.Drawing.Color.White;
             this.lab1_BackupMsg.Font = new System.Drawing.Font("微軟正黑體", 10.2F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab1_BackupMsg.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab1_BackupMsg.Location = new System.Drawing.Point(660, 34);
@@ -478,7 +478,7 @@ namespace WindowsBackup
             // 
             // lab_BU4
             // 
-            this.lab_BU4.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BU4.BackColor = System.Drawing.Color.White;
             this.lab_BU4.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_BU4.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_BU4.Location = new System.Drawing.Point(10, 40);
@@ -499,7 +499,7 @@ namespace WindowsBackup
             // 
             // btn_BackupSuspend
             // 
-            this.btn_BackupSuspend.BackColor = System.Drawing.Color.Transparent;
+            this.btn_BackupSuspend.BackColor = System.Drawing.Color.White;
             this.btn_BackupSuspend.BackgroundImage = global::WindowsBackup.Properties.Resources.icon_menu_audio_pause;
             this.btn_BackupSuspend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_BackupSuspend.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -514,7 +514,7 @@ namespace WindowsBackup
             // 
             // btn_BackupStop
             // 
-            this.btn_BackupStop.BackColor = System.Drawing.Color.Transparent;
+            this.btn_BackupStop.BackColor = System.Drawing.Color.White;
             this.btn_BackupStop.BackgroundImage = global::WindowsBackup.Properties.Resources.stop;
             this.btn_BackupStop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_BackupStop.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -528,7 +528,7 @@ namespace WindowsBackup
             // 
             // lab_BU1
             // 
-            this.lab_BU1.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BU1.BackColor = System.Drawing.Color.White;
             this.lab_BU1.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_BU1.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_BU1.Location = new System.Drawing.Point(8, 3);
@@ -540,7 +540,7 @@ namespace WindowsBackup
             // 
             // lab_FilesBackup1
             // 
-            this.lab_FilesBackup1.BackColor = System.Drawing.Color.Transparent;
+            this.lab_FilesBackup1.BackColor = System.Drawing.Color.White;
             this.lab_FilesBackup1.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_FilesBackup1.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_FilesBackup1.Location = new System.Drawing.Point(420, 32);
@@ -553,7 +553,7 @@ namespace WindowsBackup
             // 
             // lab_FilesBackup2
             // 
-            this.lab_FilesBackup2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_FilesBackup2.BackColor = System.Drawing.Color.White;
             this.lab_FilesBackup2.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_FilesBackup2.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_FilesBackup2.Location = new System.Drawing.Point(540, 32);
@@ -566,7 +566,7 @@ namespace WindowsBackup
             // 
             // lab_FilesBackup3
             // 
-            this.lab_FilesBackup3.BackColor = System.Drawing.Color.Transparent;
+            this.lab_FilesBackup3.BackColor = System.Drawing.Color.White;
             this.lab_FilesBackup3.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_FilesBackup3.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_FilesBackup3.Location = new System.Drawing.Point(674, 32);
@@ -579,7 +579,7 @@ namespace WindowsBackup
             // 
             // lab_BU2
             // 
-            this.lab_BU2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BU2.BackColor = System.Drawing.Color.White;
             this.lab_BU2.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_BU2.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_BU2.Location = new System.Drawing.Point(10, 42);
@@ -590,7 +590,7 @@ namespace WindowsBackup
             // 
             // lab_LastTime
             // 
-            this.lab_LastTime.BackColor = System.Drawing.Color.Transparent;
+            this.lab_LastTime.BackColor = System.Drawing.Color.White;
             this.lab_LastTime.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_LastTime.ForeColor = System.Drawing.Color.Black;
             this.lab_LastTime.Location = new System.Drawing.Point(170, 42);
@@ -601,7 +601,7 @@ namespace WindowsBackup
             // 
             // lab_BU3
             // 
-            this.lab_BU3.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BU3.BackColor = System.Drawing.Color.White;
             this.lab_BU3.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_BU3.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_BU3.Location = new System.Drawing.Point(10, 72);
@@ -612,7 +612,7 @@ namespace WindowsBackup
             // 
             // lab_NextTime
             // 
-            this.lab_NextTime.BackColor = System.Drawing.Color.Transparent;
+            this.lab_NextTime.BackColor = System.Drawing.Color.White;
             this.lab_NextTime.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_NextTime.ForeColor = System.Drawing.Color.Black;
             this.lab_NextTime.Location = new System.Drawing.Point(170, 72);
@@ -623,7 +623,7 @@ namespace WindowsBackup
             // 
             // lab_BackupPath
             // 
-            this.lab_BackupPath.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BackupPath.BackColor = System.Drawing.Color.White;
             this.lab_BackupPath.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_BackupPath.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_BackupPath.Location = new System.Drawing.Point(10, 100);
@@ -693,7 +693,7 @@ namespace WindowsBackup
             this.btn_Backup.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.btn_Backup.Inactive1 = System.Drawing.Color.White;
             this.btn_Backup.Inactive2 = System.Drawing.Color.White;
-            this.btn_Backup.Location = new System.Drawing.Point(242, 580);
+            this.btn_Backup.Location = new System.Drawing.Point(418, 580);
             this.btn_Backup.Name = "btn_Backup";
             this.btn_Backup.Radius = 5;
             this.btn_Backup.Size = new System.Drawing.Size(166, 40);
@@ -722,6 +722,7 @@ namespace WindowsBackup
             this.Btn__Advanced_setting.TabIndex = 25;
             this.Btn__Advanced_setting.Text = "進階設定*";
             this.Btn__Advanced_setting.Transparency = false;
+            this.Btn__Advanced_setting.Visible = false;
             this.Btn__Advanced_setting.Click += new System.EventHandler(this.Btn__advanced_setting_Click);
             // 
             // btn_BackupNow
@@ -762,7 +763,7 @@ namespace WindowsBackup
             // 
             // lab_restore
             // 
-            this.lab_restore.BackColor = System.Drawing.Color.Transparent;
+            this.lab_restore.BackColor = System.Drawing.Color.White;
             this.lab_restore.Font = new System.Drawing.Font("微軟正黑體", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(136)));
             this.lab_restore.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_restore.Location = new System.Drawing.Point(12, 12);
@@ -792,7 +793,7 @@ namespace WindowsBackup
             // 
             // lab_Restore_status_title
             // 
-            this.lab_Restore_status_title.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_status_title.BackColor = System.Drawing.Color.White;
             this.lab_Restore_status_title.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Restore_status_title.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Restore_status_title.Location = new System.Drawing.Point(8, 3);
@@ -804,7 +805,7 @@ namespace WindowsBackup
             // 
             // lab_Restore_content
             // 
-            this.lab_Restore_content.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_content.BackColor = System.Drawing.Color.White;
             this.lab_Restore_content.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Restore_content.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Restore_content.Location = new System.Drawing.Point(9, 33);
@@ -815,7 +816,7 @@ namespace WindowsBackup
             // 
             // lab_Restore_status_content
             // 
-            this.lab_Restore_status_content.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_status_content.BackColor = System.Drawing.Color.White;
             this.lab_Restore_status_content.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Restore_status_content.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Restore_status_content.Location = new System.Drawing.Point(8, 45);
@@ -827,7 +828,7 @@ namespace WindowsBackup
             // 
             // lab_restore_file_count
             // 
-            this.lab_restore_file_count.BackColor = System.Drawing.Color.Transparent;
+            this.lab_restore_file_count.BackColor = System.Drawing.Color.White;
             this.lab_restore_file_count.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_restore_file_count.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_restore_file_count.Location = new System.Drawing.Point(550, 32);
@@ -840,7 +841,7 @@ namespace WindowsBackup
             // 
             // lab_restore_percent
             // 
-            this.lab_restore_percent.BackColor = System.Drawing.Color.Transparent;
+            this.lab_restore_percent.BackColor = System.Drawing.Color.White;
             this.lab_restore_percent.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_restore_percent.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_restore_percent.Location = new System.Drawing.Point(674, 32);
@@ -882,7 +883,7 @@ namespace WindowsBackup
             // 
             // picBox_restore_ripple
             // 
-            this.picBox_restore_ripple.BackColor = System.Drawing.Color.Transparent;
+            this.picBox_restore_ripple.BackColor = System.Drawing.Color.White;
             this.picBox_restore_ripple.BackgroundImage = global::WindowsBackup.Properties.Resources.loadingR;
             this.picBox_restore_ripple.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picBox_restore_ripple.Location = new System.Drawing.Point(539, 33);
@@ -894,7 +895,7 @@ namespace WindowsBackup
             // 
             // btn_RestoreSuspend
             // 
-            this.btn_RestoreSuspend.BackColor = System.Drawing.Color.Transparent;
+            this.btn_RestoreSuspend.BackColor = System.Drawing.Color.White;
             this.btn_RestoreSuspend.BackgroundImage = global::WindowsBackup.Properties.Resources.icon_menu_audio_pause;
             this.btn_RestoreSuspend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_RestoreSuspend.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -907,7 +908,7 @@ namespace WindowsBackup
             // 
             // btn_RestoreStop
             // 
-            this.btn_RestoreStop.BackColor = System.Drawing.Color.Transparent;
+            this.btn_RestoreStop.BackColor = System.Drawing.Color.White;
             this.btn_RestoreStop.BackgroundImage = global::WindowsBackup.Properties.Resources.stop;
             this.btn_RestoreStop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_RestoreStop.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -941,7 +942,7 @@ namespace WindowsBackup
             // lab_Restore_Select_Host
             // 
             this.lab_Restore_Select_Host.AutoSize = true;
-            this.lab_Restore_Select_Host.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_Select_Host.BackColor = System.Drawing.Color.White;
             this.lab_Restore_Select_Host.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Restore_Select_Host.ForeColor = System.Drawing.Color.Black;
             this.lab_Restore_Select_Host.Location = new System.Drawing.Point(16, 10);
@@ -953,7 +954,7 @@ namespace WindowsBackup
             // 
             // pic_Update_Tips
             // 
-            this.pic_Update_Tips.BackColor = System.Drawing.Color.Transparent;
+            this.pic_Update_Tips.BackColor = System.Drawing.Color.White;
             this.pic_Update_Tips.BackgroundImage = global::WindowsBackup.Properties.Resources.help;
             this.pic_Update_Tips.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pic_Update_Tips.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -966,7 +967,7 @@ namespace WindowsBackup
             // 
             // lab_Restore_Select_Time
             // 
-            this.lab_Restore_Select_Time.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_Select_Time.BackColor = System.Drawing.Color.White;
             this.lab_Restore_Select_Time.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Restore_Select_Time.ForeColor = System.Drawing.Color.Black;
             this.lab_Restore_Select_Time.Location = new System.Drawing.Point(380, 10);
@@ -1039,7 +1040,7 @@ namespace WindowsBackup
             // lab_Retrieving_Data
             // 
             this.lab_Retrieving_Data.AutoSize = true;
-            this.lab_Retrieving_Data.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Retrieving_Data.BackColor = System.Drawing.Color.White;
             this.lab_Retrieving_Data.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Retrieving_Data.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Retrieving_Data.Location = new System.Drawing.Point(310, 210);
@@ -1061,7 +1062,7 @@ namespace WindowsBackup
             // 
             // lab_restore_data_location
             // 
-            this.lab_restore_data_location.BackColor = System.Drawing.Color.Transparent;
+            this.lab_restore_data_location.BackColor = System.Drawing.Color.White;
             this.lab_restore_data_location.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_restore_data_location.ForeColor = System.Drawing.Color.Black;
             this.lab_restore_data_location.Location = new System.Drawing.Point(16, 365);
@@ -1086,7 +1087,7 @@ namespace WindowsBackup
             // 
             // picbox_path
             // 
-            this.picbox_path.BackColor = System.Drawing.Color.Transparent;
+            this.picbox_path.BackColor = System.Drawing.Color.White;
             this.picbox_path.BackgroundImage = global::WindowsBackup.Properties.Resources.browse;
             this.picbox_path.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.picbox_path.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -1115,7 +1116,7 @@ namespace WindowsBackup
             // 
             // lab_status
             // 
-            this.lab_status.BackColor = System.Drawing.Color.Transparent;
+            this.lab_status.BackColor = System.Drawing.Color.White;
             this.lab_status.Font = new System.Drawing.Font("微軟正黑體", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(136)));
             this.lab_status.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_status.Location = new System.Drawing.Point(12, 12);
@@ -1231,7 +1232,7 @@ namespace WindowsBackup
             // 
             // lab_Status_20_Records
             // 
-            this.lab_Status_20_Records.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Status_20_Records.BackColor = System.Drawing.Color.White;
             this.lab_Status_20_Records.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_Status_20_Records.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Status_20_Records.Location = new System.Drawing.Point(10, 410);
@@ -1296,7 +1297,7 @@ namespace WindowsBackup
             // 
             // lab_info
             // 
-            this.lab_info.BackColor = System.Drawing.Color.Transparent;
+            this.lab_info.BackColor = System.Drawing.Color.White;
             this.lab_info.Font = new System.Drawing.Font("微軟正黑體", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(136)));
             this.lab_info.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_info.Location = new System.Drawing.Point(12, 12);
@@ -1336,7 +1337,7 @@ namespace WindowsBackup
             // 
             // lab_Info_accountinfo
             // 
-            this.lab_Info_accountinfo.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_accountinfo.BackColor = System.Drawing.Color.White;
             this.lab_Info_accountinfo.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Info_accountinfo.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Info_accountinfo.Location = new System.Drawing.Point(16, 3);
@@ -1347,7 +1348,7 @@ namespace WindowsBackup
             // 
             // lab_Info_account
             // 
-            this.lab_Info_account.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_account.BackColor = System.Drawing.Color.White;
             this.lab_Info_account.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_account.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_account.Location = new System.Drawing.Point(16, 10);
@@ -1358,7 +1359,7 @@ namespace WindowsBackup
             // 
             // lab_account
             // 
-            this.lab_account.BackColor = System.Drawing.Color.Transparent;
+            this.lab_account.BackColor = System.Drawing.Color.White;
             this.lab_account.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_account.ForeColor = System.Drawing.Color.Black;
             this.lab_account.Location = new System.Drawing.Point(230, 10);
@@ -1369,7 +1370,7 @@ namespace WindowsBackup
             // 
             // lab_Info_OIDC_account
             // 
-            this.lab_Info_OIDC_account.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_OIDC_account.BackColor = System.Drawing.Color.White;
             this.lab_Info_OIDC_account.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_OIDC_account.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_OIDC_account.Location = new System.Drawing.Point(16, 40);
@@ -1381,7 +1382,7 @@ namespace WindowsBackup
             // 
             // lab_OIDC_account
             // 
-            this.lab_OIDC_account.BackColor = System.Drawing.Color.Transparent;
+            this.lab_OIDC_account.BackColor = System.Drawing.Color.White;
             this.lab_OIDC_account.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_OIDC_account.ForeColor = System.Drawing.Color.Black;
             this.lab_OIDC_account.Location = new System.Drawing.Point(230, 40);
@@ -1393,7 +1394,7 @@ namespace WindowsBackup
             // 
             // lab_Info_Using_Space
             // 
-            this.lab_Info_Using_Space.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_Using_Space.BackColor = System.Drawing.Color.White;
             this.lab_Info_Using_Space.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_Using_Space.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_Using_Space.Location = new System.Drawing.Point(16, 70);
@@ -1405,7 +1406,7 @@ namespace WindowsBackup
             // lab_usedcapacity
             // 
             this.lab_usedcapacity.AutoSize = true;
-            this.lab_usedcapacity.BackColor = System.Drawing.Color.Transparent;
+            this.lab_usedcapacity.BackColor = System.Drawing.Color.White;
             this.lab_usedcapacity.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_usedcapacity.ForeColor = System.Drawing.Color.Black;
             this.lab_usedcapacity.Location = new System.Drawing.Point(230, 70);
@@ -1416,7 +1417,7 @@ namespace WindowsBackup
             // 
             // lab_TotalCapacity
             // 
-            this.lab_TotalCapacity.BackColor = System.Drawing.Color.Transparent;
+            this.lab_TotalCapacity.BackColor = System.Drawing.Color.White;
             this.lab_TotalCapacity.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_TotalCapacity.ForeColor = System.Drawing.Color.Black;
             this.lab_TotalCapacity.Location = new System.Drawing.Point(330, 70);
@@ -1427,7 +1428,7 @@ namespace WindowsBackup
             // 
             // lab_Get_more_space
             // 
-            this.lab_Get_more_space.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Get_more_space.BackColor = System.Drawing.Color.White;
             this.lab_Get_more_space.Font = new System.Drawing.Font("微軟正黑體", 10.2F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Get_more_space.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Get_more_space.Location = new System.Drawing.Point(560, 70);
@@ -1441,7 +1442,7 @@ namespace WindowsBackup
             // 
             // lab_Info_Device_Maximum
             // 
-            this.lab_Info_Device_Maximum.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_Device_Maximum.BackColor = System.Drawing.Color.White;
             this.lab_Info_Device_Maximum.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_Device_Maximum.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_Device_Maximum.Location = new System.Drawing.Point(16, 100);
@@ -1452,7 +1453,7 @@ namespace WindowsBackup
             // 
             // lab_Device1
             // 
-            this.lab_Device1.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Device1.BackColor = System.Drawing.Color.White;
             this.lab_Device1.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Device1.ForeColor = System.Drawing.Color.Black;
             this.lab_Device1.Location = new System.Drawing.Point(230, 100);
@@ -1463,7 +1464,7 @@ namespace WindowsBackup
             // 
             // lab_Device2
             // 
-            this.lab_Device2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Device2.BackColor = System.Drawing.Color.White;
             this.lab_Device2.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Device2.ForeColor = System.Drawing.Color.Black;
             this.lab_Device2.Location = new System.Drawing.Point(240, 100);
@@ -1474,7 +1475,7 @@ namespace WindowsBackup
             // 
             // pictureBox_ErrorDevice
             // 
-            this.pictureBox_ErrorDevice.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBox_ErrorDevice.BackColor = System.Drawing.Color.White;
             this.pictureBox_ErrorDevice.BackgroundImage = global::WindowsBackup.Properties.Resources.alert;
             this.pictureBox_ErrorDevice.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox_ErrorDevice.Location = new System.Drawing.Point(330, 101);
@@ -1487,7 +1488,7 @@ namespace WindowsBackup
             // link_Info_Space_Full_Msg
             // 
             this.link_Info_Space_Full_Msg.ActiveLinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
-            this.link_Info_Space_Full_Msg.BackColor = System.Drawing.Color.Transparent;
+            this.link_Info_Space_Full_Msg.BackColor = System.Drawing.Color.White;
             this.link_Info_Space_Full_Msg.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.link_Info_Space_Full_Msg.ForeColor = System.Drawing.Color.Black;
             this.link_Info_Space_Full_Msg.LinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
@@ -1596,7 +1597,7 @@ namespace WindowsBackup
             // 
             // lab_Info_CurrentPackage
             // 
-            this.lab_Info_CurrentPackage.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_CurrentPackage.BackColor = System.Drawing.Color.White;
             this.lab_Info_CurrentPackage.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_CurrentPackage.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_CurrentPackage.Location = new System.Drawing.Point(16, 10);
@@ -1607,7 +1608,7 @@ namespace WindowsBackup
             // 
             // lab_CurrentPackage
             // 
-            this.lab_CurrentPackage.BackColor = System.Drawing.Color.Transparent;
+            this.lab_CurrentPackage.BackColor = System.Drawing.Color.White;
             this.lab_CurrentPackage.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_CurrentPackage.ForeColor = System.Drawing.Color.Black;
             this.lab_CurrentPackage.Location = new System.Drawing.Point(230, 10);
@@ -1618,7 +1619,7 @@ namespace WindowsBackup
             // 
             // lab_Info_Expiration_Data
             // 
-            this.lab_Info_Expiration_Data.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_Expiration_Data.BackColor = System.Drawing.Color.White;
             this.lab_Info_Expiration_Data.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Info_Expiration_Data.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Info_Expiration_Data.Location = new System.Drawing.Point(16, 45);
@@ -1629,7 +1630,7 @@ namespace WindowsBackup
             // 
             // lab_Expiration_Data
             // 
-            this.lab_Expiration_Data.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Expiration_Data.BackColor = System.Drawing.Color.White;
             this.lab_Expiration_Data.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Expiration_Data.ForeColor = System.Drawing.Color.Black;
             this.lab_Expiration_Data.Location = new System.Drawing.Point(230, 45);
@@ -1640,7 +1641,7 @@ namespace WindowsBackup
             // 
             // lab_Upgrade_plan
             // 
-            this.lab_Upgrade_plan.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Upgrade_plan.BackColor = System.Drawing.Color.White;
             this.lab_Upgrade_plan.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Upgrade_plan.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Upgrade_plan.Location = new System.Drawing.Point(16, 80);
@@ -1701,7 +1702,7 @@ namespace WindowsBackup
             // 
             // lab_Event_Name
             // 
-            this.lab_Event_Name.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Event_Name.BackColor = System.Drawing.Color.White;
             this.lab_Event_Name.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.lab_Event_Name.ForeColor = System.Drawing.Color.Black;
             this.lab_Event_Name.Location = new System.Drawing.Point(10, 20);
@@ -1713,7 +1714,7 @@ namespace WindowsBackup
             // 
             // lab_displayname
             // 
-            this.lab_displayname.BackColor = System.Drawing.Color.Transparent;
+            this.lab_displayname.BackColor = System.Drawing.Color.White;
             this.lab_displayname.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.lab_displayname.ForeColor = System.Drawing.Color.Black;
             this.lab_displayname.Location = new System.Drawing.Point(180, 20);
@@ -1725,7 +1726,7 @@ namespace WindowsBackup
             // 
             // lab_Info_Expiration_Data2
             // 
-            this.lab_Info_Expiration_Data2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_Expiration_Data2.BackColor = System.Drawing.Color.White;
             this.lab_Info_Expiration_Data2.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.lab_Info_Expiration_Data2.ForeColor = System.Drawing.Color.Black;
             this.lab_Info_Expiration_Data2.Location = new System.Drawing.Point(10, 50);
@@ -1737,7 +1738,7 @@ namespace WindowsBackup
             // 
             // lab_endtime
             // 
-            this.lab_endtime.BackColor = System.Drawing.Color.Transparent;
+            this.lab_endtime.BackColor = System.Drawing.Color.White;
             this.lab_endtime.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.lab_endtime.ForeColor = System.Drawing.Color.Black;
             this.lab_endtime.Location = new System.Drawing.Point(180, 50);
@@ -1763,7 +1764,7 @@ namespace WindowsBackup
             // lab_BRIVERIA_Terms2
             // 
             this.lab_BRIVERIA_Terms2.ActiveLinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
-            this.lab_BRIVERIA_Terms2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_BRIVERIA_Terms2.BackColor = System.Drawing.Color.White;
             this.lab_BRIVERIA_Terms2.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_BRIVERIA_Terms2.ForeColor = System.Drawing.Color.Black;
             this.lab_BRIVERIA_Terms2.LinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
@@ -1797,7 +1798,7 @@ namespace WindowsBackup
             // 
             // lab_set
             // 
-            this.lab_set.BackColor = System.Drawing.Color.Transparent;
+            this.lab_set.BackColor = System.Drawing.Color.White;
             this.lab_set.Font = new System.Drawing.Font("微軟正黑體", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(136)));
             this.lab_set.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_set.Location = new System.Drawing.Point(12, 12);
@@ -1825,7 +1826,7 @@ namespace WindowsBackup
             // 
             // lab_Info_language
             // 
-            this.lab_Info_language.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Info_language.BackColor = System.Drawing.Color.White;
             this.lab_Info_language.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Info_language.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Info_language.Location = new System.Drawing.Point(15, 4);
@@ -1891,7 +1892,7 @@ namespace WindowsBackup
             // 
             // lab_Virus_detection
             // 
-            this.lab_Virus_detection.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Virus_detection.BackColor = System.Drawing.Color.White;
             this.lab_Virus_detection.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Virus_detection.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Virus_detection.Location = new System.Drawing.Point(15, 4);
@@ -1926,7 +1927,7 @@ namespace WindowsBackup
             // 
             // lab_Alert_modify_files_message
             // 
-            this.lab_Alert_modify_files_message.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Alert_modify_files_message.BackColor = System.Drawing.Color.White;
             this.lab_Alert_modify_files_message.Font = new System.Drawing.Font("微軟正黑體", 9F);
             this.lab_Alert_modify_files_message.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Alert_modify_files_message.Location = new System.Drawing.Point(42, 31);
@@ -1937,7 +1938,7 @@ namespace WindowsBackup
             // 
             // lab_Virus_Mkt_Msg1
             // 
-            this.lab_Virus_Mkt_Msg1.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Virus_Mkt_Msg1.BackColor = System.Drawing.Color.White;
             this.lab_Virus_Mkt_Msg1.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Virus_Mkt_Msg1.ForeColor = System.Drawing.Color.Black;
             this.lab_Virus_Mkt_Msg1.Location = new System.Drawing.Point(16, 5);
@@ -1950,7 +1951,7 @@ namespace WindowsBackup
             // lab_Virus_Mkt_Msg2
             // 
             this.lab_Virus_Mkt_Msg2.ActiveLinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
-            this.lab_Virus_Mkt_Msg2.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Virus_Mkt_Msg2.BackColor = System.Drawing.Color.White;
             this.lab_Virus_Mkt_Msg2.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Virus_Mkt_Msg2.ForeColor = System.Drawing.Color.Black;
             this.lab_Virus_Mkt_Msg2.LinkColor = System.Drawing.Color.FromArgb(34, 80, 172);
@@ -1990,7 +1991,7 @@ namespace WindowsBackup
             // 
             // lab_Internet_transfer_speed
             // 
-            this.lab_Internet_transfer_speed.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Internet_transfer_speed.BackColor = System.Drawing.Color.White;
             this.lab_Internet_transfer_speed.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_Internet_transfer_speed.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_Internet_transfer_speed.Location = new System.Drawing.Point(15, 4);
@@ -2001,7 +2002,7 @@ namespace WindowsBackup
             // 
             // lab_Backup_speed_limit
             // 
-            this.lab_Backup_speed_limit.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Backup_speed_limit.BackColor = System.Drawing.Color.White;
             this.lab_Backup_speed_limit.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Backup_speed_limit.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Backup_speed_limit.Location = new System.Drawing.Point(16, 8);
@@ -2012,7 +2013,8 @@ namespace WindowsBackup
             // 
             // rb_B_maximum
             // 
-            this.rb_B_maximum.BackColor = System.Drawing.Color.Transparent;
+            this.rb_B_maximum.AutoCheck = false;
+            this.rb_B_maximum.BackColor = System.Drawing.Color.White;
             this.rb_B_maximum.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.rb_B_maximum.ForeColor = System.Drawing.Color.Black;
             this.rb_B_maximum.Location = new System.Drawing.Point(30, 38);
@@ -2026,7 +2028,8 @@ namespace WindowsBackup
             // 
             // rb_B_Customize
             // 
-            this.rb_B_Customize.BackColor = System.Drawing.Color.Transparent;
+            this.rb_B_Customize.AutoCheck = false;
+            this.rb_B_Customize.BackColor = System.Drawing.Color.White;
             this.rb_B_Customize.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.rb_B_Customize.ForeColor = System.Drawing.Color.Black;
             this.rb_B_Customize.Location = new System.Drawing.Point(240, 38);
@@ -2064,7 +2067,7 @@ namespace WindowsBackup
             // 
             // lab_B_MB
             // 
-            this.lab_B_MB.BackColor = System.Drawing.Color.Transparent;
+            this.lab_B_MB.BackColor = System.Drawing.Color.White;
             this.lab_B_MB.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_B_MB.ForeColor = System.Drawing.Color.Black;
             this.lab_B_MB.Location = new System.Drawing.Point(505, 40);
@@ -2075,7 +2078,7 @@ namespace WindowsBackup
             // 
             // lab_Restore_speed_limit
             // 
-            this.lab_Restore_speed_limit.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Restore_speed_limit.BackColor = System.Drawing.Color.White;
             this.lab_Restore_speed_limit.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_Restore_speed_limit.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lab_Restore_speed_limit.Location = new System.Drawing.Point(16, 85);
@@ -2086,7 +2089,8 @@ namespace WindowsBackup
             // 
             // rb_R_maximum
             // 
-            this.rb_R_maximum.BackColor = System.Drawing.Color.Transparent;
+            this.rb_R_maximum.AutoCheck = false;
+            this.rb_R_maximum.BackColor = System.Drawing.Color.White;
             this.rb_R_maximum.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.rb_R_maximum.ForeColor = System.Drawing.Color.Black;
             this.rb_R_maximum.Location = new System.Drawing.Point(30, 115);
@@ -2100,7 +2104,8 @@ namespace WindowsBackup
             // 
             // rb_R_Customize
             // 
-            this.rb_R_Customize.BackColor = System.Drawing.Color.Transparent;
+            this.rb_R_Customize.AutoCheck = false;
+            this.rb_R_Customize.BackColor = System.Drawing.Color.White;
             this.rb_R_Customize.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.rb_R_Customize.ForeColor = System.Drawing.Color.Black;
             this.rb_R_Customize.Location = new System.Drawing.Point(240, 115);
@@ -2138,7 +2143,7 @@ namespace WindowsBackup
             // 
             // lab_R_MB
             // 
-            this.lab_R_MB.BackColor = System.Drawing.Color.Transparent;
+            this.lab_R_MB.BackColor = System.Drawing.Color.White;
             this.lab_R_MB.Font = new System.Drawing.Font("微軟正黑體", 10.2F);
             this.lab_R_MB.ForeColor = System.Drawing.Color.Black;
             this.lab_R_MB.Location = new System.Drawing.Point(505, 117);
@@ -2165,7 +2170,7 @@ namespace WindowsBackup
             // 
             // lab_General_settings
             // 
-            this.lab_General_settings.BackColor = System.Drawing.Color.Transparent;
+            this.lab_General_settings.BackColor = System.Drawing.Color.White;
             this.lab_General_settings.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.lab_General_settings.ForeColor = System.Drawing.Color.FromArgb(34, 80, 172);
             this.lab_General_settings.Location = new System.Drawing.Point(15, 4);
@@ -2228,7 +2233,6 @@ namespace WindowsBackup
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1020, 640);
             this.Controls.Add(this.TabControl_Backup);
-            this.MinimumSize = new System.Drawing.Size(1036, 679);
             this.Name = "FormBackupHome";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Activated += new System.EventHandler(this.FormBackupHome_Activated);
