@@ -54,6 +54,10 @@ namespace WindowsBackup
                 }
 
                 SetResXResource.Res_Writer("remember_service_url", CB_remember_service_url.Checked.ToString());
+                if (CB_remember_service_url.Checked)
+                {
+                    SetResXResource.Res_Writer("SGURL", SGUrl);
+                }
 
                 FormLoader.CP.SGUrl = SGUrl;
                 FormLoader.CP.is_private_cloud = "1";
