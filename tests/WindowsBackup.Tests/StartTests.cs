@@ -18,7 +18,6 @@ namespace WindowsBackup.Tests
 
         public StartTests()
         {
-            ProgramFolder.Use();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
             {
