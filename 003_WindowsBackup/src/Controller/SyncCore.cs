@@ -905,7 +905,8 @@ namespace WindowsBackup.Controller
             {
                 // Threads that cannot be opened with SUSPEND_RESUME are skipped, so a process can
                 // end up only partly suspended.
-                IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)pT.Id);
+                // Mono lists a process's threads without their ids; the process id is its first thread's.
+                IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)(pT != null ? pT.Id : pid));
 
                 if (pOpenThread == IntPtr.Zero)
                 {
@@ -935,7 +936,8 @@ namespace WindowsBackup.Controller
 
             foreach (ProcessThread pT in process.Threads)
             {
-                IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)pT.Id);
+                // Mono lists a process's threads without their ids; the process id is its first thread's.
+                IntPtr pOpenThread = OpenThread(ThreadAccess.SUSPEND_RESUME, false, (uint)(pT != null ? pT.Id : pid));
 
                 if (pOpenThread == IntPtr.Zero)
                 {

@@ -1,0 +1,311 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Win32;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using WindowsBackup.Controller;
+using WindowsBackup.Views;
+using Xunit;
+
+namespace WindowsBackup.Tests
+{
+    // Backup and restore as the program runs them: it writes the request through its own writers,
+    // starts the sync_core stand-in placed beside it (stubs/sync_core, with a store of its own) and
+    // reads the status files the engine writes, as the backup and restore loops of
+    // SyncCore.call_BackUpSyncCore / call_RestoreSyncCore do.
+    [Collection("RUtility")]
+    public class BackupRestoreJobsTests : IDisposable
+    {
+        const string Root = @"Software\WindowsBackup.Tests";
+        const string Guid1 = "0123456789abcdef0123456789abcdef";
+        readonly string temp = Path.Combine(Path.GetTempPath(), "backup_jobs_" + Guid.NewGuid().ToString("N"));
+        readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+        readonly string[] saved = { RUtility.UserRegistryPath, RUtility.UserBackupPlanRegistryPath, RUtility.UserRestoreRegistryHistoryPath,
+            RUtility.UserErrorLogRegistryPath, RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigHistoryEventsPath, FormLoader.RUKeyPath };
+        string Store { get { return Path.Combine(temp, "store"); } }
+        string Config { get { return Path.Combine(temp, "config"); } }
+        string Docs { get { return Path.Combine(temp, "Documents"); } }
+        string Pics { get { return Path.Combine(temp, "Pictures"); } }
+        string Device { get { return Path.Combine(Store, "accounts", user, "devices", Guid1); } }
+        string StatusFolder { get { return Path.Combine(Config, "Users", user, "SyncStatus"); } }
+
+        public BackupRestoreJobsTests()
+        {
+            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", Store);
+            Directory.CreateDirectory(Path.Combine(Store, "accounts", user));
+            Directory.CreateDirectory(StatusFolder);
+            Directory.CreateDirectory(Path.Combine(Config, "Users", user, "HistoryEvents"));
+            Directory.CreateDirectory(Path.Combine(Docs, "letters"));
+            Directory.CreateDirectory(Pics);
+            File.WriteAllText(Path.Combine(Docs, "report.docx"), "quarterly report");
+            File.WriteAllText(Path.Combine(Docs, "letters", "to bob.txt"), "Dear Bob");
+            File.WriteAllText(Path.Combine(Docs, "scratch.tmp"), "excluded");
+            File.WriteAllBytes(Path.Combine(Pics, "cat.png"), Enumerable.Range(0, 70000).Select(i => (byte)i).ToArray());
+            Account("TotalCapacity=5120", "SnapshotTotalDevices=1");
+            Pace(0);
+
+            // What FormLoader_Load sets up (registry keys, language, tray menu), then the signed-in
+            // user as the program keeps it.
+            View_LoadUI.setPrivateCloudValue();
+            View_LoadUI.IniLangUI();
+            View_Tool.createMenu();
+            RUtility.UserRegistryPath = Root + "\\" + user;
+            RUtility.UserBackupPlanRegistryPath = RUtility.UserRegistryPath + @"\Backup\Snapshot";
+            RUtility.UserRestoreRegistryHistoryPath = RUtility.UserRegistryPath + @"\Restore\History";
+            RUtility.UserErrorLogRegistryPath = RUtility.UserRegistryPath + @"\ErrorLog";
+            RUtility.UserSyncCoreConfigPath = Config;
+            RUtility.UserSyncCoreConfigHistoryEventsPath = Path.Combine(Config, "Users", user, "HistoryEvents");
+            FormLoader.RUKeyPath = Root + @"\UKEY\";
+            RKey.SetRegistryKey(FormLoader.RUKeyPath, user, Guid1);
+            foreach (string[] v in new[] { new[] { "USID", user }, new[] { "entryid", "Snapshot" }, new[] { "LocalHostName", "DESKTOP-1" },
+                new[] { "SyncStatuspath", StatusFolder }, new[] { "backup_exclude_list", "TMP" }, new[] { "packageattrs", "1,P,0" } })
+                RKey.SetRegistryKey(RUtility.UserRegistryPath, v[0], v[1]);
+            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, "", "");
+            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, Docs, "0|-99");
+            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, Pics, "0|-99");
+            FormLoader.CP.userid = user;
+            SyncCore.Sync_password("Passw0rd!");
+            SyncCoreReadWriteIni.WriteIni_runGetUserInfo(Config, "0", user, FormLoader.CP.Sync_password, Guid1);
+            Assert.Equal(0, SyncCore.Open_SyncCore("runGetUserInfo.cfg", "0"));
+            FormLoader.CP.CheckBackuStop = false;
+            Status_Backup.return_backupPaths();
+        }
+
+        public void Dispose()
+        {
+            RUtility.UserRegistryPath = saved[0];
+            RUtility.UserBackupPlanRegistryPath = saved[1];
+            RUtility.UserRestoreRegistryHistoryPath = saved[2];
+            RUtility.UserErrorLogRegistryPath = saved[3];
+            RUtility.UserSyncCoreConfigPath = saved[4];
+            RUtility.UserSyncCoreConfigHistoryEventsPath = saved[5];
+            FormLoader.RUKeyPath = saved[6];
+            FormLoader.CP.CheckBackuStop = false;
+            Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
+            using (RegistryKey ukey = Registry.CurrentUser.OpenSubKey(Root + @"\UKEY", true))
+                ukey.DeleteValue(user, false);
+            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
+            try
+            {
+                Directory.Delete(temp, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        void Account(params string[] planKeys)
+        {
+            File.WriteAllText(Path.Combine(Store, "accounts", user, "account.ini"),
+                "[ACCOUNT]\r\nuserid=" + user + "\r\npassword=Passw0rd!\r\n[PLAN]\r\n" + string.Join("\r\n", planKeys) + "\r\n");
+        }
+
+        // How long the engine takes per file (service.ini of the store).
+        void Pace(int milliseconds)
+        {
+            File.WriteAllText(Path.Combine(Store, "service.ini"), "[SERVICE]\r\ntransfer_delay_ms=" + milliseconds + "\r\n");
+        }
+
+        string Status(string section, string id)
+        {
+            return BackupConfigIniManager.Singleton.Instance.GetINIString(Path.Combine(StatusFolder, "backup.cfg"), section, id, "default");
+        }
+
+        string Plan(string path)
+        {
+            return RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, path, "");
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < until)
+                Thread.Sleep(50);
+            Assert.True(done(), "timed out");
+        }
+
+        static string Stored(string file)
+        {
+            return File.Exists(file) ? Convert.ToBase64String(File.ReadAllBytes(file)) : null;
+        }
+
+        // The backup loop of call_BackUpSyncCore for one run: engine, then the status it left.
+        bool BackUp(string id)
+        {
+            Assert.Equal(0, SyncCore.GetBackupStatus(id));
+            return Status_Backup.Get_BackupReadSyncCoreStatus(id, FormLoader.CP.BackupPath);
+        }
+
+        // A backup that is left running in the background until its first file is copied.
+        Task<int> BackUpSlowly(string id)
+        {
+            Pace(400);
+            Task<int> run = Task.Run(() => SyncCore.GetBackupStatus(id));
+            WaitFor(() => Status("STATUS", id) == "3" && Status("SCHEDULE_BACKUP_PROGRESS", id).Contains("{1("));
+            return run;
+        }
+
+        string Run(string id)
+        {
+            return Directory.GetDirectories(Device).SingleOrDefault(d => Path.GetFileName(d) == id);
+        }
+
+        [Fact]
+        public void Backup_copies_the_plan_folders_less_excluded_types_and_marks_them_backed_up()
+        {
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+
+            Assert.True(BackUp(id));
+
+            Assert.Equal("0|-99", Plan(Docs));
+            Assert.Equal("0|-99", Plan(Pics));
+            Assert.Equal("3", Status("STATUS", "TotalUploadItem"));
+            Assert.Equal("3", Status("STATUS", "UploadItem"));
+            string[] copies = Directory.GetFiles(Run(id), "*", SearchOption.AllDirectories).Where(f => !f.EndsWith("run.ini")).ToArray();
+            Assert.Equal(3, copies.Length);
+            Assert.Equal(Stored(Path.Combine(Pics, "cat.png")), Stored(copies.Single(f => f.EndsWith("cat.png"))));
+            Assert.DoesNotContain(copies, f => f.EndsWith(".tmp"));
+        }
+
+        [Fact]
+        public void Restore_lists_the_device_and_its_run_browses_it_and_copies_the_chosen_items_back()
+        {
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            Assert.True(BackUp(id));
+
+            var hosts = View_RestoreList.getHostList();
+            Assert.Equal(new[] { "0", Guid1 }, hosts.Select(h => h.Id));
+            Assert.Equal("DESKTOP-1", hosts[1].Display);
+            var times = View_RestoreList.getTimeList(Guid1, new System.Collections.Generic.List<FormBackupHome.DataTimeItem>());
+            string[] time = times.Single().Id.Split('|');
+            Assert.Equal("1", time[0]);
+
+            // The tree: the run's folders, then Documents opened, as GetisNewbrowse asks for them.
+            JObject top = Browse(time[2], times.Single().Display, "");
+            string docsKey = top.Properties().Select(p => p.Name).Single(k => Obsaza.Utility.SimpleBase64.Decode(k, "UTF8") == Docs.Replace('\\', '/'));
+            JObject docs = Browse(time[2], times.Single().Display, docsKey);
+            Assert.Equal(new[] { "letters", "report.docx" }, docs.Properties().Select(p => Obsaza.Utility.SimpleBase64.Decode((string)p.Value["name"], "UTF8")).OrderBy(n => n));
+            string reportKey = docs.Properties().Single(p => (string)p.Value["isFolder"] == "0").Name;
+            string lettersKey = docs.Properties().Single(p => (string)p.Value["isFolder"] == "1").Name;
+
+            string destination = Path.Combine(temp, "restored");
+            string restoreId = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            FormLoader.FormBupHome.txt_restore_data_location.Text = destination;
+            FormLoader.FormBupHome.CB_Restore_Select_Time.DataSource = null;
+            FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Clear();
+            FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Add(times.Single().Display);
+            FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedIndex = 0;
+            FormLoader.FormBupHome.Restorepath = new[] { new SyncRequest.RESTORE_PATH { path = lettersKey, is_folder = 1 }, new SyncRequest.RESTORE_PATH { path = reportKey, is_folder = 0 } };
+            RKey.SetRegistryKey(RUtility.UserRestoreRegistryHistoryPath, restoreId, "1|report|null");
+
+            Assert.Equal(0, SyncCore.GetRestoreStatus(restoreId));
+            Assert.True(Status_Restore.Get_RestoreReadSyncCoreStatus(restoreId));
+
+            Assert.Equal("Dear Bob", File.ReadAllText(Path.Combine(destination, "letters", "to bob.txt")));
+            Assert.Equal("quarterly report", File.ReadAllText(Path.Combine(destination, "report.docx")));
+            Assert.Equal("0|report|-99", RKey.GetRegistryKey(RUtility.UserRestoreRegistryHistoryPath, restoreId, ""));
+        }
+
+        JObject Browse(string hostFolderId, string time, string key)
+        {
+            object request = SyncCoreReadWriteJson.WriteJson_runTimelineBackupBrowseBase(hostFolderId, time, key);
+            SyncRequest.SaveJSON(Path.Combine(Config, "runTimelineBackupBrowseBase.json"), JsonConvert.SerializeObject(request));
+            Assert.Equal(0, SyncCore.Open_SyncCore("runTimelineBackupBrowseBase.json", "0"));
+            return JObject.Parse(File.ReadAllText(Path.Combine(Config, "Users", user, "Folder", "browse.json")));
+        }
+
+        [Fact]
+        public void Pause_holds_the_engine_and_resume_lets_it_finish()
+        {
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            Task<int> run = BackUpSlowly(id);
+            int pid = Convert.ToInt32(FormLoader.CP.BackupID);
+
+            SyncCore.SuspendProcess(pid);
+            string before = Status("SCHEDULE_BACKUP_PROGRESS", id);
+            Thread.Sleep(1500);
+            Assert.Equal(before, Status("SCHEDULE_BACKUP_PROGRESS", id));
+            Assert.False(run.IsCompleted);
+            Assert.Equal("sync_core", Process.GetProcessById(pid).ProcessName);
+
+            SyncCore.ResumeProcess(pid);
+            Assert.Equal(0, run.Result);
+            Assert.Equal("0", Status("STATUS", id));
+        }
+
+        [Fact]
+        public void Stop_kills_the_engine_and_the_run_time_folder_is_deleted()
+        {
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "backupCurrent_time", id);
+            FormLoader.CP.WatcherBackupItemValue = id;
+            Task<int> run = BackUpSlowly(id);
+            Status_Backup.Set_BackUpWatchStatusToRKey();
+            Assert.NotNull(Run(id));
+
+            FormLoader.FormBupHome.Set_SyncStopKill("Backup");
+            run.Wait();
+            Assert.True(Status_Backup.Get_BackupReadSyncCoreStatus(id, FormLoader.CP.BackupPath));
+            Assert.Equal("-1|-99", Plan(Docs));
+            LogInHelper.SetDeleteTimeFolder("User_Stop1");
+
+            WaitFor(() => !Directory.Exists(Device));
+        }
+
+        [Fact]
+        public void Continue_after_the_engine_ended_early_completes_the_same_run()
+        {
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            Task<int> run = BackUpSlowly(id);
+            Process.GetProcessById(Convert.ToInt32(FormLoader.CP.BackupID)).Kill();
+            run.Wait();
+            Assert.False(Status_Backup.Get_BackupReadSyncCoreStatus(id, FormLoader.CP.BackupPath));
+
+            Pace(0);
+            Assert.True(BackUp(id));
+
+            Assert.Equal("0|-99", Plan(Docs));
+            Assert.Equal(3, Directory.GetFiles(Run(id), "*", SearchOption.AllDirectories).Count(f => !f.EndsWith("run.ini")));
+        }
+
+        [Theory]
+        [InlineData("224")]
+        [InlineData("9001")]
+        [InlineData("987")]
+        public void A_refused_backup_ends_with_its_code_on_every_plan_folder(string code)
+        {
+            if (code == "224")
+                Account("TotalCapacity=0", "SnapshotTotalDevices=1");
+            if (code == "9001")
+                Directory.CreateDirectory(Path.Combine(Store, "accounts", user, "devices", "another-device"));
+            if (code == "987")
+            {
+                RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_ransomware_check", "1");
+                Assert.True(BackUp(WindowsBackup.Utility.Times.CreateDateTimeNow()));
+                File.Move(Path.Combine(Docs, "report.docx"), Path.Combine(Docs, "report.docx.locky"));
+                Thread.Sleep(10);
+            }
+            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+
+            Assert.True(BackUp(id));
+
+            Assert.Equal(code + "|-99", Plan(Docs));
+            Assert.Equal(code + "|-99", Plan(Pics));
+            Assert.Null(Directory.Exists(Device) ? Run(id) : null);
+            if (code == "987")
+            {
+                View_StatusLog.SaveUserErrorLog();
+                using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserErrorLogRegistryPath))
+                {
+                    string entry = log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != "");
+                    Assert.Equal("report.docx.locky", Path.GetFileName(Obsaza.Utility.SimpleBase64.Decode(entry.Split('|')[1], "UTF8")));
+                    Assert.Equal("102|987", string.Join("|", entry.Split('|').Skip(2).Take(2)));
+                }
+            }
+        }
+    }
+}
