@@ -1,18 +1,20 @@
 /*
- * Stands in for the Windows system DLLs user32.dll and kernel32.dll, for the functions that
- * 003_WindowsBackup calls through P/Invoke (Program, FormBackupHome, View_RegUI, SyncCore,
- * SystemSleep). Mono maps the DLL names to this library with the dllmap lines in
+ * Stands in for the Windows system DLLs user32.dll, kernel32.dll and shell32.dll, for the functions
+ * that 003_WindowsBackup calls through P/Invoke (Program, FormBackupHome, View_RegUI, SyncCore,
+ * SystemSleep, KnownFolderFinder). Mono maps the DLL names to this library with the dllmap lines in
  * WindowsBackup.exe.config; the build compiles it with gcc into libwin32.so beside the exe.
  *
  * What Linux can do is done: OpenThread/SuspendThread/ResumeThread pause and continue the process
  * that owns a thread (SIGSTOP/SIGCONT, with a suspend count per thread), RegisterWindowMessage
- * gives every name the same id in every process. There are no Win32 windows here, so FindWindow
- * finds none and the window calls succeed without effect.
+ * gives every name the same id in every process, SHGetKnownFolderPath gives the user's folders
+ * (XDG user dirs). There are no Win32 windows here, so FindWindow finds none and the window calls
+ * succeed without effect.
  */
 #include <ctype.h>
 #include <signal.h>
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 #include <sys/types.h>
 #include <unistd.h>
@@ -156,4 +158,84 @@ DWORD SetThreadExecutionState(DWORD esFlags)
     if (esFlags & ES_CONTINUOUS)
         execution_state = esFlags;
     return previous;
+}
+
+/* ---------------- shell32 ---------------- */
+
+typedef struct { uint32_t Data1; uint16_t Data2; uint16_t Data3; uint8_t Data4[8]; } GUID;
+
+static const struct { GUID id; const char *xdg; const char *name; } known_folders[] = {
+    { { 0xB4BFCC3A, 0xDB2C, 0x424C, { 0xB0, 0x29, 0x7F, 0xE9, 0x9A, 0x87, 0xC6, 0x41 } }, "XDG_DESKTOP_DIR", "Desktop" },
+    { { 0xFDD39AD0, 0x238F, 0x46AF, { 0xAD, 0xB4, 0x6C, 0x85, 0x48, 0x03, 0x69, 0xC7 } }, "XDG_DOCUMENTS_DIR", "Documents" },
+    { { 0x374DE290, 0x123F, 0x4565, { 0x91, 0x64, 0x39, 0xC4, 0x92, 0x5E, 0x46, 0x7B } }, "XDG_DOWNLOAD_DIR", "Downloads" },
+    { { 0x4BD8D571, 0x6D19, 0x48D3, { 0xBE, 0x97, 0x42, 0x22, 0x20, 0x08, 0x0E, 0x43 } }, "XDG_MUSIC_DIR", "Music" },
+    { { 0x33E28130, 0x4E1E, 0x4676, { 0x83, 0x5A, 0x98, 0x39, 0x5C, 0x3B, 0xC3, 0xBB } }, "XDG_PICTURES_DIR", "Pictures" },
+    { { 0x18989B1D, 0x99B5, 0x455B, { 0x84, 0x1C, 0xAB, 0x7C, 0x74, 0xE4, 0xDD, 0xFC } }, "XDG_VIDEOS_DIR", "Videos" },
+};
+
+/* The folder as user-dirs.dirs names it ("$HOME/..." or absolute), else $HOME/<name>. */
+static void xdg_folder(const char *home, const char *xdg, const char *name, char *out, size_t size)
+{
+    char path[4096], line[4096];
+    const char *config = getenv("XDG_CONFIG_HOME");
+    FILE *f;
+    size_t n = strlen(xdg);
+    snprintf(out, size, "%s/%s", home, name);
+    if (config != NULL && *config)
+        snprintf(path, sizeof path, "%s/user-dirs.dirs", config);
+    else
+        snprintf(path, sizeof path, "%s/.config/user-dirs.dirs", home);
+    if ((f = fopen(path, "r")) == NULL)
+        return;
+    while (fgets(line, sizeof line, f)) {
+        char *value, *end;
+        if (strncmp(line, xdg, n) != 0 || line[n] != '=' || line[n + 1] != '"')
+            continue;
+        value = line + n + 2;
+        if ((end = strchr(value, '"')) == NULL)
+            break;
+        *end = '\0';
+        if (strncmp(value, "$HOME", 5) == 0)
+            snprintf(out, size, "%s%s", home, value + 5);
+        else if (*value == '/')
+            snprintf(out, size, "%s", value);
+        break;
+    }
+    fclose(f);
+}
+
+/* Returns S_OK and a UTF-16 path the caller frees (Marshal.FreeCoTaskMem), or E_INVALIDARG for a
+ * folder this system has no place for. */
+int SHGetKnownFolderPath(const GUID *rfid, DWORD dwFlags, HANDLE hToken, uint16_t **ppszPath)
+{
+    char folder[4096];
+    const char *home = getenv("HOME");
+    const unsigned char *s;
+    uint16_t *w;
+    size_t i, n = 0;
+    *ppszPath = NULL;
+    for (i = 0; i < sizeof known_folders / sizeof known_folders[0]; i++)
+        if (memcmp(rfid, &known_folders[i].id, sizeof(GUID)) == 0)
+            break;
+    if (i == sizeof known_folders / sizeof known_folders[0] || home == NULL)
+        return (int)0x80070057;
+    xdg_folder(home, known_folders[i].xdg, known_folders[i].name, folder, sizeof folder);
+    if ((w = malloc((strlen(folder) + 1) * 2 * sizeof(uint16_t))) == NULL)
+        return (int)0x8007000E;
+    for (s = (const unsigned char *)folder; *s; ) {
+        uint32_t c = *s++;
+        int more = c >= 0xF0 ? 3 : c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
+        c &= more == 3 ? 0x07 : more == 2 ? 0x0F : more == 1 ? 0x1F : 0x7F;
+        while (more-- > 0 && (*s & 0xC0) == 0x80)
+            c = (c << 6) | (*s++ & 0x3F);
+        if (c >= 0x10000) {
+            w[n++] = (uint16_t)(0xD800 + ((c - 0x10000) >> 10));
+            w[n++] = (uint16_t)(0xDC00 + ((c - 0x10000) & 0x3FF));
+        } else {
+            w[n++] = (uint16_t)c;
+        }
+    }
+    w[n] = 0;
+    *ppszPath = w;
+    return 0;
 }
