@@ -42,6 +42,8 @@ namespace SyncCore
             { "runTimelineBackupGetTimes.json", new Handler { Run = Restore.Times } },
             { "runTimelineBackupBrowseBase.json", new Handler { Run = Restore.Browse } },
             { "runRestore.json", new Handler { Run = Restore.Run, Locked = false } },
+            { "runBrowseFolder.cfg", new Handler { Run = Restore.BrowseFolder } },
+            { "runRestore.cfg", new Handler { Run = Restore.RunOld, Locked = false } },
             { "runOpenidGetCode.json", new Handler { Run = Keycloak.GetCode, Locked = false } },
             { "runOpenidGetAuthinfo.cfg", new Handler { Run = Keycloak.GetAuthinfo } },
             { "runOpenidLogout.cfg", new Handler { Run = Keycloak.Logout } },
@@ -64,7 +66,7 @@ namespace SyncCore
                 Handler handler;
                 if (!File.Exists(file) || !Handlers.TryGetValue(Path.GetFileName(file), out handler))
                 {
-                    Store.Log(Path.GetFileName(file) + " -> " + code + " (no such request)");
+                    Store.Log(file + " -> " + code + " (no such request)");
                     return code;
                 }
                 Request request = new Request(file, args.Length > 1 ? args[1] : "0");

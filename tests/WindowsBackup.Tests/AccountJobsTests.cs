@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using WindowsBackup.Controller;
+using Xunit;
+
+namespace WindowsBackup.Tests
+{
+    // The account jobs as the program runs them, against the sync_core stand-in placed beside the
+    // program (stubs/sync_core) and a store of its own: register, sign in with the consent pages
+    // and the welcome window, the account page, wrong password and captcha, the free-space offer,
+    // sign-out. Dialogs the program shows modally are answered by a timer that records them.
+    [Collection("RUtility")]
+    public class AccountJobsTests : IDisposable
+    {
+        const string ProgramKey = @"Software\OBSAZA\Snapshot\WebStorageBackup";
+        readonly string store = Path.Combine(Path.GetTempPath(), "sync_core_store_" + Guid.NewGuid().ToString("N"));
+        readonly string config = Path.Combine(Path.GetTempPath(), "sync_core_cfg_" + Guid.NewGuid().ToString("N"));
+        string user = NewUser();
+        readonly List<string> shown = new List<string>();
+        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
+        readonly Dictionary<string, string> hardware = new Dictionary<string, string>();
+        string rightPassword;
+        bool acceptOffer;
+
+        public AccountJobsTests()
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", store);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
+            {
+                key.DeleteValue("CurrentUser", false);
+                key.SetValue("NeedHasprivilege", "false");
+            }
+            FormLoader.CP.SetAutoStart = false;
+            new FormLoader().Show();
+            SyncCore.addFolderSync();
+            foreach (string name in new[] { "manufacturer", "productname", "machineid", "uuid", "mac" })
+                hardware[name] = RKey.GetRegistryKey(FormLoader.RUKeyHWPath, name, "");
+            answerer.Tick += (s, e) => Answer();
+            answerer.Start();
+        }
+
+        public void Dispose()
+        {
+            answerer.Stop();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.Visible && !(f is FormLoader))
+                    f.Hide();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
+                key.DeleteValue("CurrentUser", false);
+            foreach (var v in hardware)
+                RKey.SetRegistryKey(FormLoader.RUKeyHWPath, v.Key, v.Value);
+            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            foreach (string folder in new[] { store, config })
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+        }
+
+        // Closes the program's modal dialogs as a person would, noting each one.
+        void Answer()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Visible || !f.Modal)
+                    continue;
+                if (f == FormLoader.FormCaptcha)
+                {
+                    // The person reads the picture (the stand-in keeps its text) and types the
+                    // right password this time.
+                    shown.Add(FormLoader.FormCaptcha.pic_captcha.Image != null ? "captcha picture" : "captcha");
+                    FormLoader.Formlogin.txt_Password.Text = rightPassword;
+                    FormLoader.FormCaptcha.txt_captcha.Text = StoreValue("captcha_text");
+                    Click(FormLoader.FormCaptcha.btn_OK);
+                    continue;
+                }
+                if (f == FormLoader.FormMsgHasprivilege && acceptOffer)
+                {
+                    shown.Add(f.Name);
+                    Click(FormLoader.FormMsgHasprivilege.btn_Confirm_get);
+                    continue;
+                }
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                shown.Add(text != null ? (string)text.GetValue(f) : f.Name);
+                f.Close();
+            }
+        }
+
+        static string NewUser()
+        {
+            return "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+        }
+
+        // This machine's hardware values as GaltaNia writes them (3DES with the machine key); the
+        // uuid names the machine.
+        static void SetHardware(string uuid)
+        {
+            string key = SyncCore.Get_WindowsMachineGuid();
+            foreach (var v in new[] { new[] { "manufacturer", "Maker" }, new[] { "productname", "Model" }, new[] { "machineid", "M-1" }, new[] { "uuid", uuid }, new[] { "mac", "00AABBCCDDEE" } })
+                RKey.SetRegistryKey(FormLoader.RUKeyHWPath, v[0], BRIVERIACloudLib_dll.DES3.des3_Sync(v[1], key).Replace("=", "{7053eql8068}"));
+        }
+
+        void SignInWithOffer(string uuid)
+        {
+            SetHardware(uuid);
+            RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "NeedHasprivilege", "true");
+            SignIn("Passw0rd!");
+        }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static void PumpUntil(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        // An account given in the store: a password, the consents, and plan keys if any.
+        void GiveAccount(string password, bool consents, params string[] planKeys)
+        {
+            string folder = Path.Combine(store, "accounts", user);
+            Directory.CreateDirectory(folder);
+            string text = "[ACCOUNT]\r\npassword=" + password + "\r\nserviceagreement=" + (consents ? "1" : "0")
+                + "\r\nprivacypolicy=" + (consents ? "1" : "0") + "\r\n[PLAN]\r\n" + string.Join("\r\n", planKeys) + "\r\n";
+            File.WriteAllText(Path.Combine(folder, "account.ini"), text);
+        }
+
+        string StoreValue(string key)
+        {
+            string line = File.ReadAllLines(Path.Combine(store, "accounts", user, "account.ini")).FirstOrDefault(l => l.StartsWith(key + "="));
+            return line == null ? null : line.Substring(key.Length + 1);
+        }
+
+        void SignIn(string password, string captcha = "-1")
+        {
+            FormLoader.Formlogin.txt_UserID.Text = user;
+            FormLoader.Formlogin.txt_Password.Text = password;
+            FormLoader.Formlogin.Login_Judgment(captcha);
+        }
+
+        bool AccountPageShown()
+        {
+            return FormLoader.FormBupHome.lab_account.Text == user;
+        }
+
+        [Fact]
+        public void Register_through_the_wizard_creates_a_free_account_and_a_second_time_says_the_id_is_taken()
+        {
+            FormRegister reg = FormLoader.FormReg;
+            reg.Show();
+            reg.CB_Register_CountryList.SelectedIndex = 0;
+            reg.dtp_birthday2.Value = new DateTime(1990, 5, 1);
+            Click(reg.btn_Next1);
+            reg.txt_Sign_In_email.Text = user;
+            reg.txt_Sign_In_Password.Text = "Passw0rd!";
+            reg.txt_Sign_In_Password_again.Text = "Passw0rd!";
+            Click(reg.btn_Next2);
+            reg.CB_Sign_In_Privacy1.Checked = true;
+            reg.CB_Sign_In_Privacy2.Checked = true;
+            Click(reg.btn_Sign_In_Success);
+
+            Assert.Equal("Reg4", reg.TabControl_Register.SelectedTab.Name);
+            Assert.Equal("Passw0rd!", StoreValue("password"));
+            Assert.Equal("Free", StoreValue("PackageDisplay"));
+            Assert.Equal("0", StoreValue("serviceagreement"));
+
+            reg.TabControl_Register.SelectedTab = reg.TabControl_Register.TabPages["Reg3"];
+            Click(reg.btn_Sign_In_Success);
+            Assert.Contains(FormLoader.rm.GetString("Sign_In_Error_SameID"), shown);
+            Assert.Equal("Reg2", reg.TabControl_Register.SelectedTab.Name);
+        }
+
+        [Fact]
+        public void Sign_in_asks_for_the_terms_then_the_privacy_policy_then_welcomes_and_shows_the_account_page()
+        {
+            GiveAccount("Passw0rd!", false);
+
+            SignIn("Passw0rd!");
+            PumpUntil(() => FormLoader.FormReg.Visible);
+            Assert.Equal("Reg4", FormLoader.FormReg.TabControl_Register.SelectedTab.Name);
+            Click(FormLoader.FormReg.btn_Agree_Btn);
+            PumpUntil(() => FormLoader.FormReg.TabControl_Register.SelectedTab.Name == "Reg5");
+            Click(FormLoader.FormReg.btn_Agree_Btn2);
+            PumpUntil(AccountPageShown);
+
+            Assert.Contains("FormLogin_Success", shown);
+            Assert.Equal("1", StoreValue("privacypolicy"));
+            Assert.Equal("Free", FormLoader.FormBupHome.lab_CurrentPackage.Text);
+            Assert.Equal(" / 5 GB (0%)", FormLoader.FormBupHome.lab_TotalCapacity.Text);
+            Assert.Equal("0 / 1", FormLoader.FormBupHome.lab_Device2.Text);
+            Assert.Equal(user, RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", ""));
+            Assert.Equal("0,C,0", RKey.GetRegistryKey(RUtility.UserRegistryPath, "packageattrs", ""));
+        }
+
+        [Fact]
+        public void The_account_page_refresh_shows_a_plan_the_store_was_given_after_sign_in()
+        {
+            GiveAccount("Passw0rd!", true);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+            Assert.Equal("Free", FormLoader.FormBupHome.lab_CurrentPackage.Text);
+
+            // A purchase made on the web site: the test sets the paid plan in the store.
+            GiveAccount("Passw0rd!", true, "PackageDisplay=Premium 1TB", "packageattrs=1,P,0", "TotalCapacity=1048576",
+                "expire=2031/01/31 00:00:00", "SnapshotTotalDevices=3");
+            FormLoader.FormBupHome.lab_account.Text = "";
+            Account.SigninSuccessCallUserInfo("R").Wait(0);
+            PumpUntil(AccountPageShown);
+
+            Assert.Equal("Premium 1TB", FormLoader.FormBupHome.lab_CurrentPackage.Text);
+            Assert.Equal("2031/01/31 00:00:00", FormLoader.FormBupHome.lab_Expiration_Data.Text);
+            Assert.Equal(" / 1024 GB (0%)", FormLoader.FormBupHome.lab_TotalCapacity.Text);
+            Assert.Equal("0 / 3", FormLoader.FormBupHome.lab_Device2.Text);
+        }
+
+        [Fact]
+        public void Wrong_passwords_get_the_message_then_a_captcha_which_answered_signs_in()
+        {
+            GiveAccount("Passw0rd!", true);
+
+            SignIn("wrong-1");
+            PumpUntil(() => shown.Count == 1);
+            SignIn("wrong-2");
+            PumpUntil(() => shown.Count == 2);
+            Assert.All(shown, m => Assert.Equal(FormLoader.rm.GetString("W_login_error1"), m));
+
+            rightPassword = "Passw0rd!";
+            SignIn("wrong-3");
+            PumpUntil(AccountPageShown);
+            Assert.Contains("captcha picture", shown);
+            Assert.Equal("0", StoreValue("failed"));
+        }
+
+        [Fact]
+        public void Sign_out_ends_the_session_in_the_store_and_clears_the_signed_in_user()
+        {
+            GiveAccount("Passw0rd!", true);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+            Assert.NotEqual("", StoreValue("token"));
+
+            Account.UserlogOutMode().Wait(0);
+            PumpUntil(() => StoreValue("token") == "");
+
+            Assert.Equal("", RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", ""));
+            Assert.Contains("SetupUserStatus=3", File.ReadAllText(Path.Combine(RUtility.UserSyncCoreConfigPath, "status.cfg")));
+        }
+
+        [Fact]
+        public void The_free_space_offer_is_given_to_the_first_account_that_takes_it_on_this_machine()
+        {
+            GiveAccount("Passw0rd!", true);
+            acceptOffer = true;
+            SignInWithOffer(Guid.NewGuid().ToString());
+            PumpUntil(() => StoreValue("bonus_capacity") == "10240" && FormLoader.FormLSuccess.lab_TotalCapacity.Text == "15 GB");
+
+            Assert.Contains("FormMsgHasprivilege", shown);
+            Assert.NotNull(StoreValue("privilege_machine"));
+        }
+
+        // Exit-code branches of the offer check (LogInHelper.GetCheckHardwareHasprivilege).
+        [Fact]
+        public void Offer_check_26_the_machine_had_it_shows_the_message_and_stops_asking()
+        {
+            string machine = Guid.NewGuid().ToString();
+            GiveAccount("Passw0rd!", true);
+            SetHardware(machine);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+            LogInHelper.GetCheckAccumulatePrivilege();
+            PumpUntil(() => StoreValue("bonus_capacity") == "10240");
+            Account.UserlogOutMode().Wait(0);
+            PumpUntil(() => StoreValue("token") == "");
+
+            user = NewUser();
+            GiveAccount("Passw0rd!", true);
+            shown.Clear();
+            SignInWithOffer(machine);
+            PumpUntil(() => RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "NeedHasprivilege", "") == "false");
+
+            Assert.Contains(FormLoader.rm.GetString("accumulate_msg3"), shown);
+            Assert.Null(StoreValue("bonus_capacity"));
+        }
+
+        [Fact]
+        public void Offer_check_27_the_account_had_it_on_another_machine_stops_asking_quietly()
+        {
+            GiveAccount("Passw0rd!", true);
+            File.AppendAllText(Path.Combine(store, "accounts", user, "account.ini"), "[ACCOUNT]\r\nprivilege_machine=another\r\n");
+            SignInWithOffer(Guid.NewGuid().ToString());
+            PumpUntil(() => RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "NeedHasprivilege", "") == "false");
+
+            Assert.DoesNotContain("FormMsgHasprivilege", shown);
+            Assert.DoesNotContain(FormLoader.rm.GetString("accumulate_msg3"), shown);
+        }
+
+        // The user-info refresh is refused when the password changed on the service: the program
+        // signs out.
+        [Fact]
+        public void User_info_refused_signs_out()
+        {
+            GiveAccount("Passw0rd!", true);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+
+            GiveAccount("Changed-on-the-web", true);
+            Account.SigninSuccessCallUserInfo("R").Wait(0);
+            PumpUntil(() => RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", "") == "");
+        }
+
+        [Fact]
+        public void Usage_reports_reach_the_service_named_by_the_relay_list()
+        {
+            GiveAccount("Passw0rd!", true);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+            Assert.Equal(0, GetClientInfoHelper.GetClientInfo().status);
+
+            SetOmniutils.GetOmniutilsHost();
+            SetOmniutils.SetSyncOmniutils("101", "");
+            string log = Path.Combine(store, "omniutils", "accesslog.log");
+            PumpUntil(() => File.Exists(log));
+
+            Assert.Contains("https://localhost/omniutils/accesslog/?id=", File.ReadAllText(log));
+            Assert.Contains("&cmd=%2fTimelineBackup%2fbackup%2f", File.ReadAllText(log));
+            Assert.Contains("&ctp=101", File.ReadAllText(log));
+        }
+    }
+}
