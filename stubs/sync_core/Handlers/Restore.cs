@@ -14,7 +14,8 @@ namespace SyncCore
     /// runTimelineBackupBrowseBase.json -> browse.json (one level of a run's tree; keys are the
     /// Base64 of the local paths the run was taken from) and browse_base_&lt;time&gt;.json (the run
     /// being browsed, which runRestore.json names), runRestore.json (copies the chosen files and
-    /// folders into the destination, writing restore.cfg: 3 restoring, then 0).
+    /// folders into the destination, writing restore.cfg: 3 restoring, then 0). Runs listed as
+    /// older are browsed with runBrowseFolder.cfg and restored with runRestore.cfg.
     /// </summary>
     static class Restore
     {
@@ -64,7 +65,7 @@ namespace SyncCore
                     browse.Add(new Dictionary<string, object>
                     {
                         { "display", ini.Get("RUN", "display") },
-                        { "isNew", "1" },
+                        { "isNew", ini.Get("RUN", "isNew", "1") },
                         { "timeFolderId", ini.Get("RUN", "time_folder_id") },
                         { "hostFolderId", guid },
                     });
@@ -162,6 +163,107 @@ namespace SyncCore
             var chosen = r.GetObjects("RESTORE_PATH").Select(p => new KeyValuePair<string, bool>(
                 Crypto.DecodePath(p.ContainsKey("path") ? p["path"] : ""), p.ContainsKey("is_folder") && p["is_folder"] == "1"));
             return Copy(r, S, status, run, chosen, Crypto.DecodePath(r.Get("FOLDER_PATH", "Base64LocalFolderPath")), r.Get(S, "download_limit_speed"));
+        }
+
+        /// <summary>
+        /// runBrowseFolder.cfg, for a run listed as older (run.ini isNew=0, a run kept from the
+        /// service's former format, browsed by ids): &lt;browse_folder_id&gt;.json {"browse":[{display,
+        /// isfolder, id}]}. The run's time_folder_id lists its folders; the id of an entry is the
+        /// time_folder_id, "_" and the hex of the local path it was taken from.
+        /// </summary>
+        public static int BrowseFolder(Request r)
+        {
+            const string S = "BROWSE_FOLDER";
+            Account a = Storage.User(r, S);
+            if (a == null)
+                return Auth.WrongPassword;
+            string id = r.Get(S, "browse_folder_id");
+            string local;
+            string run = RunOfId(a, id, out local);
+            if (run == null || id.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                return Program.Failed;
+            string timeFolderId = new Ini(Path.Combine(run, "run.ini")).Get("RUN", "time_folder_id");
+            List<object> browse = new List<object>();
+            if (local == null)
+            {
+                foreach (var root in new Ini(Path.Combine(run, "run.ini")).Keys("ROOTS"))
+                    if (Directory.Exists(Path.Combine(Path.Combine(run, "files"), root.Key)))
+                        browse.Add(OldEntry(root.Value, root.Value, "1", timeFolderId));
+            }
+            else
+            {
+                string dir = Storage.StoreOf(run, local);
+                if (dir == null || !Directory.Exists(dir))
+                    return Program.Failed;
+                foreach (string sub in Directory.GetDirectories(dir))
+                    browse.Add(OldEntry(local.TrimEnd('/') + "/" + Path.GetFileName(sub), Path.GetFileName(sub), "1", timeFolderId));
+                foreach (string file in Directory.GetFiles(dir))
+                    browse.Add(OldEntry(local.TrimEnd('/') + "/" + Path.GetFileName(file), Path.GetFileName(file), "0", timeFolderId));
+            }
+            Save(Path.Combine(Folder(r, S), id + ".json"), new Dictionary<string, object> { { "browse", browse } });
+            return 0;
+        }
+
+        static Dictionary<string, object> OldEntry(string local, string display, string isFolder, string timeFolderId)
+        {
+            return new Dictionary<string, object>
+            {
+                { "display", display },
+                { "isfolder", isFolder },
+                { "id", timeFolderId + "_" + BitConverter.ToString(System.Text.Encoding.UTF8.GetBytes(local)).Replace("-", "") },
+            };
+        }
+
+        /// <summary>The run of an id of BrowseFolder, and the local path the id names (null for the run itself).</summary>
+        static string RunOfId(Account a, string id, out string local)
+        {
+            local = null;
+            string timeFolderId = id;
+            int sep = id.IndexOf('_');
+            if (sep >= 0)
+            {
+                timeFolderId = id.Substring(0, sep);
+                string hex = id.Substring(sep + 1);
+                if (hex.Length % 2 != 0 || hex.Any(c => !Uri.IsHexDigit(c)))
+                    return null;
+                byte[] bytes = new byte[hex.Length / 2];
+                for (int i = 0; i < bytes.Length; i++)
+                    bytes[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
+                local = System.Text.Encoding.UTF8.GetString(bytes);
+            }
+            if (timeFolderId != "" && Directory.Exists(a.DevicesFolder))
+                foreach (string device in Directory.GetDirectories(a.DevicesFolder))
+                    foreach (string run in Storage.Runs(device, true))
+                        if (new Ini(Path.Combine(run, "run.ini")).Get("RUN", "time_folder_id") == timeFolderId)
+                            return run;
+            return null;
+        }
+
+        /// <summary>runRestore.cfg: the [RESTORE_PATH] ids (of BrowseFolder) into Base64LocalFolderPath.</summary>
+        public static int RunOld(Request r)
+        {
+            const string S = "RESTORE_MODE";
+            Progress status = new Progress(r.GetPath(S, "Base64SyncConfigPath"), "SCHEDULE_RESTORE_PROGRESS", r.Get(S, "backup_current_time"));
+            Account a = Storage.User(r, S);
+            string run = null;
+            List<KeyValuePair<string, bool>> chosen = new List<KeyValuePair<string, bool>>();
+            if (a != null)
+                foreach (var item in r.IniFile.Keys("RESTORE_PATH"))
+                {
+                    string local;
+                    string itemRun = RunOfId(a, item.Key, out local);
+                    if (itemRun != null && local != null && (run == null || run == itemRun))
+                    {
+                        run = itemRun;
+                        chosen.Add(new KeyValuePair<string, bool>(local, item.Value == "1"));
+                    }
+                }
+            if (run == null)
+            {
+                status.Write("-1", "-99");
+                return Program.Failed;
+            }
+            return Copy(r, S, status, run, chosen, r.GetPath("FOLDER_PATH", "Base64LocalFolderPath"), r.Get(S, "download_limit_speed"));
         }
 
         /// <summary>
