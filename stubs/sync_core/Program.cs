@@ -42,6 +42,8 @@ namespace SyncCore
             { "runTimelineBackupGetTimes.json", new Handler { Run = Restore.Times } },
             { "runTimelineBackupBrowseBase.json", new Handler { Run = Restore.Browse } },
             { "runRestore.json", new Handler { Run = Restore.Run, Locked = false } },
+            { "runBrowseFolder.cfg", new Handler { Run = Restore.BrowseFolder } },
+            { "runRestore.cfg", new Handler { Run = Restore.RunOld, Locked = false } },
             { "runOpenidGetCode.json", new Handler { Run = Keycloak.GetCode, Locked = false } },
             { "runOpenidGetAuthinfo.cfg", new Handler { Run = Keycloak.GetAuthinfo } },
             { "runOpenidLogout.cfg", new Handler { Run = Keycloak.Logout } },
