@@ -76,8 +76,8 @@ namespace SyncCore
                     Storage.AddEvents(r.UserFolder(S), changed.Select(f => Storage.Event(f.Source, "102", "987", "extension changed to " + Path.GetExtension(f.Source), f.Size)).ToList());
                     string last = Progress.Count(items.Count, items.Count);
                     status.Set("SCHEDULE_RANSOMWARE_CHECK_PROGRESS", last);
-                    status.Write("987", null);
-                    status.Hold("987", null);
+                    status.Write("987", "-99");
+                    status.Hold("987", "-99");
                     return 0;
                 }
             }
@@ -139,12 +139,14 @@ namespace SyncCore
                         Directory.Delete(runs[i], true);
                 }
             }
-            status.Write(Storage.Done, Progress.Backup(doneFiles, doneBytes, items.Count, totalBytes),
-                "TotalUploadItem", items.Count.ToString(), "UploadItem", uploaded.ToString());
+            status.Write(Storage.Done, "-99", "TotalUploadItem", items.Count.ToString(), "UploadItem", uploaded.ToString());
             return 0;
         }
 
-        /// <summary>Writes a result that ends the run; 0, the client reads the result itself.</summary>
+        /// <summary>
+        /// Writes a result that ends the run, with the progress "-99" the client gives an ended
+        /// run; 0, the client reads the result itself.
+        /// </summary>
         static int Result(Progress status, string code)
         {
             status.Write(code, "-99");
