@@ -229,6 +229,11 @@ namespace WindowsBackup.Tests
             string before = Status("SCHEDULE_BACKUP_PROGRESS", id);
             Thread.Sleep(1500);
             Assert.Equal(before, Status("SCHEDULE_BACKUP_PROGRESS", id));
+            FormLoader.CP.WatcherBackupItemValue = id;
+            Status_Backup.Set_BackUpWatchStatusToRKey();
+            Assert.Equal("3|" + before, Plan(Docs));
+            string files = View_BackupList.returnBackupProgressArrays(before)[1];
+            WaitFor(() => FormLoader.FormBupHome.lab_FilesBackup1.Text == files + "/3");
             Assert.False(run.IsCompleted);
             Assert.Equal("sync_core", Process.GetProcessById(pid).ProcessName);
 
