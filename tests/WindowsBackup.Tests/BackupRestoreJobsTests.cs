@@ -277,6 +277,24 @@ namespace WindowsBackup.Tests
             Assert.Equal(3, Directory.GetFiles(Run(id), "*", SearchOption.AllDirectories).Count(f => !f.EndsWith("run.ini")));
         }
 
+        [Fact]
+        public void Version_cleanup_by_count_keeps_only_the_latest_runs()
+        {
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit", "count");
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit_by_count", "2");
+            string[] ids = new string[3];
+            for (int i = 0; i < 3; i++)
+            {
+                Thread.Sleep(5);
+                ids[i] = WindowsBackup.Utility.Times.CreateDateTimeNow();
+                Assert.True(BackUp(ids[i]));
+            }
+
+            Assert.Null(Run(ids[0]));
+            Assert.NotNull(Run(ids[1]));
+            Assert.NotNull(Run(ids[2]));
+        }
+
         [Theory]
         [InlineData("224")]
         [InlineData("9001")]
