@@ -59,7 +59,7 @@ namespace SyncCore
             {
                 // 2. The plan: devices, then capacity (what this run still has to copy).
                 int devices;
-                int.TryParse(a.Ini.Get("PLAN", "SnapshotTotalDevices"), out devices);
+                int.TryParse(a.Plan("SnapshotTotalDevices"), out devices);
                 if (!Directory.Exists(device) && devices > 0 && a.UsedDevices() >= devices)
                     return Result(status, "9001");
                 long need = items.Where(f => !Copied(f, runFolder)).Sum(f => f.Size);
