@@ -342,5 +342,40 @@ namespace WindowsBackup.Tests
             Assert.Contains("&cmd=%2fTimelineBackup%2fbackup%2f", File.ReadAllText(log));
             Assert.Contains("&ctp=101", File.ReadAllText(log));
         }
+
+        [Fact]
+        public void Update_downloads_the_newer_installer_the_store_offers_and_refuses_it_unsigned()
+        {
+            string offered = Path.Combine(store, "updates", "99.0.0.0");
+            Directory.CreateDirectory(offered);
+            File.WriteAllText(Path.Combine(offered, "Setup.exe"), "installer 99");
+            string target = WindowsBackup.Utility.KnownFolderFinder.GetFolderFromKnownFolderGUID(new Guid("374DE290-123F-4565-9164-39C4925E467B"))
+                + @"\" + SetResXResource.Res_Rest("DownloadName") + ".exe";
+            FormMsgDownloadDialog dialog = FormLoader.FormDLDialog;
+            try
+            {
+                dialog.btn_Check_Version.Text = FormLoader.rm.GetString("check_version_msg3");
+                Click(dialog.btn_Check_Version);
+                PumpUntil(() => shown.Contains(FormLoader.rm.GetString("panel_connect_error")));
+
+                Assert.Equal("installer 99", File.ReadAllText(target));
+                Assert.NotEqual(FormLoader.rm.GetString("panel_connect_error"), dialog.lab_version_msg.Text);
+            }
+            finally
+            {
+                File.Delete(target);
+            }
+        }
+
+        [Fact]
+        public void Update_with_nothing_newer_says_the_check_failed()
+        {
+            FormMsgDownloadDialog dialog = FormLoader.FormDLDialog;
+            dialog.btn_Check_Version.Text = FormLoader.rm.GetString("check_version_msg3");
+            Click(dialog.btn_Check_Version);
+            PumpUntil(() => dialog.btn_Check_Version.Text == FormLoader.rm.GetString("btn_confirm"));
+
+            Assert.Equal(FormLoader.rm.GetString("panel_connect_error"), dialog.lab_version_msg.Text);
+        }
     }
 }
