@@ -104,7 +104,8 @@ namespace SyncCore
 
         /// <summary>
         /// Holds the store for one process at a time (several engines run at once), through a lock
-        /// file created exclusively. A lock older than a minute is taken as left by a killed engine.
+        /// file created exclusively that names its process. A lock whose process is gone (the client
+        /// kills engines) is removed.
         /// </summary>
         public static IDisposable Lock()
         {
@@ -114,13 +115,18 @@ namespace SyncCore
             {
                 try
                 {
-                    return new FileStream(lockPath, FileMode.CreateNew, FileAccess.Write, FileShare.None, 1, FileOptions.DeleteOnClose);
+                    FileStream held = new FileStream(lockPath, FileMode.CreateNew, FileAccess.Write, FileShare.Read, 16, FileOptions.DeleteOnClose);
+                    byte[] pid = System.Text.Encoding.ASCII.GetBytes(System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+                    held.Write(pid, 0, pid.Length);
+                    held.Flush();
+                    return held;
                 }
                 catch (IOException)
                 {
                     try
                     {
-                        if (File.GetLastWriteTime(lockPath) < DateTime.Now.AddMinutes(-1) || DateTime.Now > until)
+                        int pid;
+                        if (DateTime.Now > until || int.TryParse(File.ReadAllText(lockPath), out pid) && !Running(pid))
                             File.Delete(lockPath);
                     }
                     catch (Exception)
@@ -128,6 +134,18 @@ namespace SyncCore
                     }
                     Thread.Sleep(50);
                 }
+            }
+        }
+
+        static bool Running(int pid)
+        {
+            try
+            {
+                return !System.Diagnostics.Process.GetProcessById(pid).HasExited;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 
