@@ -185,6 +185,7 @@ namespace WindowsBackup
                         RKey.SetRegistryKey(RUtility.UserRegistryPath, "idP", idP);
                         RKey.SetRegistryKey(RUtility.UserRegistryPath, "access_token", access_token);
                         RKey.SetRegistryKey(RUtility.UserRegistryPath, "refresh_token", refresh_token);
+                        FormLoader.CP.CheckLogout = false;
                         FormLoader.CP.nickname = FormLoader.CP.userid;//設定暱稱
                         Account.SigninSuccessCallUserInfo("S");
                         // The form is hidden directly rather than closed, because closing would
