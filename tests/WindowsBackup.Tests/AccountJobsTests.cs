@@ -165,6 +165,10 @@ namespace WindowsBackup.Tests
         {
             FormRegister reg = FormLoader.FormReg;
             reg.Show();
+            // The start binds the country list from a pool thread; the person picks once it is there.
+            PumpUntil(() => reg.CB_Register_CountryList.DataSource != null);
+            DateTime settled = DateTime.Now.AddSeconds(1);
+            PumpUntil(() => DateTime.Now > settled);
             reg.CB_Register_CountryList.SelectedIndex = 0;
             reg.dtp_birthday2.Value = new DateTime(1990, 5, 1);
             Click(reg.btn_Next1);
@@ -266,6 +270,8 @@ namespace WindowsBackup.Tests
         [Fact]
         public void The_free_space_offer_is_given_to_the_first_account_that_takes_it_on_this_machine()
         {
+            // The dialog as a fresh start has it: another test may have shown the shared one modeless.
+            FormLoader.FormMsgHasprivilege = new FormMsgHasprivilege();
             GiveAccount("Passw0rd!", true);
             acceptOffer = true;
             SignInWithOffer(Guid.NewGuid().ToString());
