@@ -63,6 +63,7 @@ namespace SyncCore
                     new[] { "SERVICE", "down_hosts", "" },
                     new[] { "SERVICE", "captcha_after_failures", "3" },
                     new[] { "SERVICE", "privilege_bonus_mb", "10240" },
+                    new[] { "SERVICE", "min_client_version", "" },
                     new[] { "FREE_PLAN", "PackageDisplay", "Free" },
                     new[] { "FREE_PLAN", "packageattrs", "0,C,0" },
                     new[] { "FREE_PLAN", "TotalCapacity", "5120" },

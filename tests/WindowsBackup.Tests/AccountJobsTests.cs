@@ -281,6 +281,19 @@ namespace WindowsBackup.Tests
             Assert.NotNull(StoreValue("privilege_machine"));
         }
 
+        // Sign-in exit 21: the service no longer takes this client version.
+        [Fact]
+        public void Sign_in_with_an_outdated_client_says_so_and_stays_signed_out()
+        {
+            GiveAccount("Passw0rd!", true);
+            File.WriteAllText(Path.Combine(store, "service.ini"), "[SERVICE]\r\nmin_client_version=99.0\r\n");
+            SignIn("Passw0rd!");
+            PumpUntil(() => shown.Count > 0);
+
+            Assert.Equal(FormLoader.rm.GetString("SG_Error_1300"), shown[0]);
+            Assert.Equal("", RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", ""));
+        }
+
         // Exit-code branches of the offer check (LogInHelper.GetCheckHardwareHasprivilege).
         [Fact]
         public void Offer_check_26_the_machine_had_it_shows_the_message_and_stops_asking()

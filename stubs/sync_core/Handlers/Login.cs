@@ -12,17 +12,23 @@ namespace SyncCore
     /// agreed yet, 9 a captcha is needed: after captcha_after_failures wrong passwords in a row the
     /// engine draws one, and puts its file:// address, validateid and sessionid into the request's
     /// [LOGIN_MODE] chaptcha_url, which the client reads back; the client then sends them again
-    /// with the typed text as second argument.
+    /// with the typed text as second argument. 21 when the client (COMMON app_version) is older than
+    /// service.ini min_client_version.
     /// </summary>
     static class Login
     {
         public const int Captcha = 9;
         public const int NoServiceTerms = 15;
         public const int NoPrivacyPolicy = 16;
+        public const int ClientTooOld = 21;
         const string S = "LOGIN_MODE";
 
         public static int Run(Request r)
         {
+            Version client, least;
+            if (Version.TryParse(Store.Setting("min_client_version"), out least)
+                && (!Version.TryParse(r.Get("COMMON", "app_version"), out client) || client < least))
+                return ClientTooOld;
             Account a = Account.Find(r.Get(S, "user_name"));
             if (a == null)
                 return Auth.WrongPassword;
