@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Win32;
@@ -25,7 +28,8 @@ namespace WindowsBackup.Tests
         readonly string temp = Path.Combine(Path.GetTempPath(), "backup_jobs_" + Guid.NewGuid().ToString("N"));
         readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
         readonly string[] saved = { RUtility.UserRegistryPath, RUtility.UserBackupPlanRegistryPath, RUtility.UserRestoreRegistryHistoryPath,
-            RUtility.UserErrorLogRegistryPath, RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigHistoryEventsPath, FormLoader.RUKeyPath };
+            RUtility.UserErrorLogRegistryPath, RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigHistoryEventsPath, FormLoader.RUKeyPath,
+            RUtility.UserStatusLogRegistryPath };
         string Store { get { return Path.Combine(temp, "store"); } }
         string Config { get { return Path.Combine(temp, "config"); } }
         string Docs { get { return Path.Combine(temp, "Documents"); } }
@@ -84,6 +88,7 @@ namespace WindowsBackup.Tests
             RUtility.UserSyncCoreConfigPath = saved[4];
             RUtility.UserSyncCoreConfigHistoryEventsPath = saved[5];
             FormLoader.RUKeyPath = saved[6];
+            RUtility.UserStatusLogRegistryPath = saved[7];
             FormLoader.CP.CheckBackuStop = false;
             Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
             using (RegistryKey ukey = Registry.CurrentUser.OpenSubKey(Root + @"\UKEY", true))
@@ -124,7 +129,10 @@ namespace WindowsBackup.Tests
         {
             DateTime until = DateTime.Now.AddSeconds(60);
             while (!done() && DateTime.Now < until)
+            {
+                System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(50);
+            }
             Assert.True(done(), "timed out");
         }
 
@@ -154,17 +162,41 @@ namespace WindowsBackup.Tests
             return Directory.GetDirectories(Device).SingleOrDefault(d => Path.GetFileName(d) == id);
         }
 
-        [Fact]
-        public void Backup_copies_the_plan_folders_less_excluded_types_and_marks_them_backed_up()
+        // A gateway on this machine that answers any request, as the backup checks it first.
+        static string Gateway()
         {
-            string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                    using (TcpClient c = listener.AcceptTcpClient())
+                    {
+                        c.GetStream().Read(new byte[4096], 0, 4096);
+                        byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 0\r\n\r\n");
+                        c.GetStream().Write(answer, 0, answer.Length);
+                    }
+            }) { IsBackground = true }.Start();
+            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
 
-            Assert.True(BackUp(id));
+        [Fact]
+        public void Back_up_now_copies_the_plan_folders_less_excluded_types_and_logs_the_run()
+        {
+            FormLoader.CP.SGUrl = Gateway();
+            FormLoader.CP.WatcherType = "";
+            RUtility.UserStatusLogRegistryPath = RUtility.UserRegistryPath + @"\StatusLog";
+            RKey.SetRegistryKey(RUtility.UserStatusLogRegistryPath, "", "");
 
+            Assert.NotEqual(IntPtr.Zero, FormLoader.FormBupHome.Handle);
+            FormLoader.FormBupHome.btn_BackupNow_Click(null, EventArgs.Empty);
+            WaitFor(() => FormLoader.CP.WatcherType == "");
+
+            string id = RKey.GetRegistryKey(RUtility.UserRegistryPath, "backupCurrent_time", "");
             Assert.Equal("0|-99", Plan(Docs));
             Assert.Equal("0|-99", Plan(Pics));
-            Assert.Equal("3", Status("STATUS", "TotalUploadItem"));
-            Assert.Equal("3", Status("STATUS", "UploadItem"));
+            using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserStatusLogRegistryPath))
+                Assert.Equal("001|" + id + "|3|3", log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != ""));
             string[] copies = Directory.GetFiles(Run(id), "*", SearchOption.AllDirectories).Where(f => !f.EndsWith("run.ini")).ToArray();
             Assert.Equal(3, copies.Length);
             Assert.Equal(Stored(Path.Combine(Pics, "cat.png")), Stored(copies.Single(f => f.EndsWith("cat.png"))));

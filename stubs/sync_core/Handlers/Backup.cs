@@ -139,6 +139,7 @@ namespace SyncCore
                         Directory.Delete(runs[i], true);
                 }
             }
+            status.Settle();
             status.Write(Storage.Done, "-99", "TotalUploadItem", items.Count.ToString(), "UploadItem", uploaded.ToString());
             return 0;
         }

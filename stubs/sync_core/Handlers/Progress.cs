@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 
 namespace SyncCore
@@ -12,6 +13,7 @@ namespace SyncCore
         readonly string path;
         readonly string section;
         readonly string id;
+        DateTime written = DateTime.MinValue;
 
         public Progress(string path, string section, string id)
         {
@@ -32,6 +34,18 @@ namespace SyncCore
             if (progress != null)
                 ini.Set(section, id, progress);
             ini.Save();
+            written = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Waits until the last write is 2.1 s old: the client handles a change of the file only
+        /// 2 s after the one it handled last, and takes a run's counters from the change it sees.
+        /// </summary>
+        public void Settle()
+        {
+            double wait = 2100 - (DateTime.Now - written).TotalMilliseconds;
+            if (wait > 0)
+                Thread.Sleep((int)wait);
         }
 
         public void Set(string otherSection, string value)
