@@ -569,7 +569,8 @@ namespace WindowsBackup
                     {
                         View_Tool.ShowBalloonTip(FormLoader.rm.GetString("BRIVERIA_Backup_Panel"), FormLoader.rm.GetString("Panel_Verification"), 1000, "done");
                         // On success the wizard moves to the service-terms page, where consent
-                        // must still be given.
+                        // must still be given; agreeing there signs in with the new account.
+                        this.auth_type = AUTH_TYPE_WEBSTORAGE_ACCOUNT_PASSOWRD;
                         TabControl_Register.SelectedTab = Reg4;
                     }
                     else

@@ -184,6 +184,9 @@ namespace WindowsBackup.Tests
             Assert.Equal("Passw0rd!", StoreValue("password"));
             Assert.Equal("Free", StoreValue("PackageDisplay"));
             Assert.Equal("0", StoreValue("serviceagreement"));
+            Click(reg.btn_Agree_Btn);
+            PumpUntil(() => reg.TabControl_Register.SelectedTab.Name == "Reg5");
+            Assert.Equal("1", StoreValue("serviceagreement"));
 
             reg.TabControl_Register.SelectedTab = reg.TabControl_Register.TabPages["Reg3"];
             Click(reg.btn_Sign_In_Success);
