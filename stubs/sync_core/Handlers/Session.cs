@@ -41,8 +41,11 @@ namespace SyncCore
         public static void WriteConfig(Request r, string section, Account a)
         {
             Ini config = new Ini(Path.Combine(r.UserFolder(section), "config.ini"));
-            string gateway = r.Get(section, "is_private_cloud") == "1" && r.Get(section, "private_cloud_gateway") != ""
-                ? r.Get(section, "private_cloud_gateway") : Store.Setting("gateway");
+            // A private cloud's request may name no gateway (the client's copy is not set yet on a
+            // first sign-in): the one the session was given stays.
+            string gateway = r.Get(section, "is_private_cloud") != "1" ? Store.Setting("gateway")
+                : r.Get(section, "private_cloud_gateway") != "" ? r.Get(section, "private_cloud_gateway")
+                : Crypto.Decrypt(config.Get("ENCRYPT_AAA", "gateway"));
             config.Set("ENCRYPT_AAA", "inforelay", Crypto.Token(Crypto.Encrypt("[\"" + Store.Setting("inforelay") + "\"]")));
             config.Set("ENCRYPT_AAA", "webrelay", Crypto.Token(Crypto.Encrypt("[\"" + Store.Setting("webrelay") + "\"]")));
             config.Set("ENCRYPT_AAA", "gateway", Crypto.Token(Crypto.Encrypt(gateway)));
