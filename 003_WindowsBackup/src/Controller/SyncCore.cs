@@ -1097,10 +1097,14 @@ namespace WindowsBackup.Controller
                 else if (type == "Contextmenu")
                 {
                     // The context menu flag file lives in the config folder, not the status
-                    // folder, and its name has no extension.
-                    watcher.Path = RUtility.UserSyncCoreConfigPath;
+                    // folder, and its name has no extension. The watcher is restarted on it (Mono
+                    // keeps the folder and filter a running watcher started with), with '/' as in
+                    // SyncStatuspath.
+                    watcher.EnableRaisingEvents = false;
+                    watcher.Path = RUtility.UserSyncCoreConfigPath.Replace(@"\", "/");
                     watcher.Filter = "Ui-AddContextMenu";
                     watcher.Changed += new FileSystemEventHandler(WatcherContextmenuEventChanged);
+                    watcher.EnableRaisingEvents = true;
                 }
             }
 
