@@ -331,13 +331,13 @@ namespace WindowsBackup
             // 完整路徑  
             string multipath_complete = string.Empty;
 
-            multipath = desktopPath.Split(new char[] { '\\' });
+            multipath = desktopPath.Split(new char[] { Path.DirectorySeparatorChar });
             if (multipath.Length > 3)
             {
                 multipath_1 = multipath[0];
-                multipath_2 = multipath_1 + "\\" + multipath[1];
-                multipath_3 = multipath_2 + "\\" + multipath[2];
-                multipath_complete = multipath_3 + "\\" + str_Compare;
+                multipath_2 = multipath_1 + Path.DirectorySeparatorChar + multipath[1];
+                multipath_3 = multipath_2 + Path.DirectorySeparatorChar + multipath[2];
+                multipath_complete = multipath_3 + Path.DirectorySeparatorChar + str_Compare;
 
                 // 獲取註冊表根節點 
                 RegistryKey hkml = Registry.CurrentUser;

@@ -270,9 +270,12 @@ namespace WindowsBackup.Tests
         [Fact]
         public void Choosing_shell_folders_in_the_add_dialog_puts_them_in_the_plan_and_the_list()
         {
+            string desktop = Path.Combine(temp, "Desktop");
+            AddToPlan(desktop);
             using (BackupSetAddPath dialog = new BackupSetAddPath())
             {
                 dialog.Show();
+                Assert.False(dialog.cb_Desktop.Enabled);
                 dialog.cb_Documents.Checked = true;
                 dialog.cb_Downloads.Checked = true;
                 Handler(dialog, "btn_Addpath_Click");
@@ -281,9 +284,9 @@ namespace WindowsBackup.Tests
             string documents = Path.Combine(temp, "Personal");
             string downloads = WindowsBackup.Utility.KnownFolderFinder.GetFolderFromKnownFolderGUID(new Guid("374DE290-123F-4565-9164-39C4925E467B"));
             Assert.NotEqual("", downloads);
-            Assert.Equal(new[] { documents, downloads }.OrderBy(p => p), PlanFolders());
+            Assert.Equal(new[] { desktop, documents, downloads }.OrderBy(p => p), PlanFolders());
             Assert.Equal("-99|-99", RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, downloads, ""));
-            Assert.Equal(new[] { documents, downloads }.OrderBy(p => p), Rows());
+            Assert.Equal(new[] { desktop, documents, downloads }.OrderBy(p => p), Rows());
         }
 
         // ---- Job 2: remove folders ----
@@ -340,20 +343,22 @@ namespace WindowsBackup.Tests
         [Fact]
         public void The_same_folder_or_one_inside_a_planned_folder_is_a_repeat()
         {
-            AddToPlan(Disk + @"\Data");
-            View_BackupPathAdd.BackupPathAdd(Disk + @"\Data");
-            View_BackupPathAdd.BackupPathAdd(Disk + @"\Data\Letters");
-            Assert.Equal(new[] { Disk + @"\Data" }, PlanFolders());
+            string data = Path.Combine(Disk, "Data");
+            AddToPlan(data);
+            View_BackupPathAdd.BackupPathAdd(data);
+            View_BackupPathAdd.BackupPathAdd(Path.Combine(data, "Letters"));
+            Assert.Equal(new[] { data }, PlanFolders());
             Assert.Equal(new[] { Message("path_repeat"), Message("path_repeat") }, shown);
         }
 
         [Fact]
-        public void A_parent_folder_takes_the_place_of_the_planned_folders_inside_it()
+        public void A_parent_folder_takes_the_place_of_the_planned_folders_inside_it_and_a_sibling_stays()
         {
-            AddToPlan(Disk + @"\Data\Letters", Disk + @"\Data\Photos\2024", Disk + @"\Music");
-            View_BackupPathAdd.BackupPathAdd(Disk + @"\Data");
-            Assert.Equal(new[] { Disk + @"\Data", Disk + @"\Music" }, PlanFolders());
-            Assert.Equal("-99|-99", RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, Disk + @"\Data", ""));
+            string data = Path.Combine(Disk, "Data");
+            AddToPlan(Path.Combine(data, "Letters"), Path.Combine(data, "Photos", "2024"), data + "2", Path.Combine(Disk, "Music"));
+            View_BackupPathAdd.BackupPathAdd(data);
+            Assert.Equal(new[] { data, data + "2", Path.Combine(Disk, "Music") }, PlanFolders());
+            Assert.Equal("-99|-99", RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, data, ""));
             Assert.Empty(shown);
         }
 

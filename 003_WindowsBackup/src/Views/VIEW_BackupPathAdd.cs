@@ -173,10 +173,10 @@ namespace WindowsBackup.Views
                                 strValName = valName;
 
                                 // Extract the path (directory) into arrays
-                                string[] str1 = valName.Split('\\');
+                                string[] str1 = valName.Split(System.IO.Path.DirectorySeparatorChar);
                                 // Segment counts tell nesting from siblings. "F:\" and "F:\Data"
                                 // both split into 2 parts.
-                                string[] str2 = FolderName.Split('\\');
+                                string[] str2 = FolderName.Split(System.IO.Path.DirectorySeparatorChar);
 
                                 // Remove the '\' if the path is only the disk with no folder e.g. F:\
                                 if (strFolderName.Length == 3)
@@ -201,15 +201,16 @@ namespace WindowsBackup.Views
 
                                 // An existing entry that lies inside the new folder is removed and
                                 // the new folder written in its place, so the parent covers it.
-                                // With equal counts, a longer prefixed sibling such as "C:\Data2"
-                                // is also replaced.
+                                // With equal counts only a drive root replaces an entry ("D:\"
+                                // replaces "D:\x"); a longer prefixed sibling such as "C:\Data2"
+                                // stays.
                                 if (valName.ToLower(CultureInfo.InvariantCulture).IndexOf(FolderName.ToLower(CultureInfo.InvariantCulture)) == 0)
                                 {
                                     if (str1.Count() != 0 && str2.Count() != 0 && str1.Count() == str2.Count())
                                     {
                                         if (valName.Length != FolderName.Length)
                                         {
-                                            if (valName.Length < FolderName.Length)
+                                            if (FolderName.Length != 3)
                                             {
                                                 RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, strValName, "-99|-99");
 
