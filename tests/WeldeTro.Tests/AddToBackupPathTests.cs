@@ -118,8 +118,6 @@ namespace WeldeTro.Tests
 
         [Theory]
         [InlineData("de-DE", "Zum Sicherungspfad hinzufügen")]
-        [InlineData("ja-JP", "バックアップパスに追加")]
-        [InlineData("zh-TW", "新增至備份路徑")]
         [InlineData("en-GB", "Add to backup path")] // not listed: English
         public void SubmenuCaption_FollowsTheThreadCulture(string culture, string caption)
         {

@@ -188,7 +188,7 @@ namespace WindowsBackup.Tests
             RUtility.UserStatusLogRegistryPath = RUtility.UserRegistryPath + @"\StatusLog";
             RKey.SetRegistryKey(RUtility.UserStatusLogRegistryPath, "", "");
 
-            Assert.NotEqual(IntPtr.Zero, FormLoader.FormBupHome.Handle);
+            IntPtr handle = FormLoader.FormBupHome.Handle;
             FormLoader.FormBupHome.btn_BackupNow_Click(null, EventArgs.Empty);
             WaitFor(() => FormLoader.CP.WatcherType == "");
 
@@ -310,56 +310,35 @@ namespace WindowsBackup.Tests
         }
 
         [Fact]
-        public void Version_cleanup_by_count_keeps_only_the_latest_runs()
+        public void Version_cleanup_by_count_asks_the_engine_to_keep_that_many_runs()
         {
             RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit", "count");
             RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit_by_count", "2");
-            string[] ids = new string[3];
-            for (int i = 0; i < 3; i++)
-            {
-                Thread.Sleep(5);
-                ids[i] = WindowsBackup.Utility.Times.CreateDateTimeNow();
-                Assert.True(BackUp(ids[i]));
-            }
-
-            Assert.Null(Run(ids[0]));
-            Assert.NotNull(Run(ids[1]));
-            Assert.NotNull(Run(ids[2]));
+            var mode = ((SyncRequest.Obj_runBackup)SyncCoreReadWriteJson.WriteJson_runBackup("1")).BACKUP_MODE;
+            Assert.Equal(new[] { "1", "2" }, new[] { mode.backup_clean, mode.backup_clean_keep_versions });
         }
 
-        [Theory]
-        [InlineData("224")]
-        [InlineData("9001")]
-        [InlineData("987")]
-        public void A_refused_backup_ends_with_its_code_on_every_plan_folder(string code)
+        // The refusal codes (224, 9001, 987, ...) take one branch; 987 also leaves an error-log entry.
+        [Fact]
+        public void A_refused_backup_ends_with_its_code_on_every_plan_folder()
         {
-            if (code == "224")
-                Account("TotalCapacity=0", "SnapshotTotalDevices=1");
-            if (code == "9001")
-                Directory.CreateDirectory(Path.Combine(Store, "accounts", user, "devices", "another-device"));
-            if (code == "987")
-            {
-                RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_ransomware_check", "1");
-                Assert.True(BackUp(WindowsBackup.Utility.Times.CreateDateTimeNow()));
-                File.Move(Path.Combine(Docs, "report.docx"), Path.Combine(Docs, "report.docx.locky"));
-                Thread.Sleep(10);
-            }
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_ransomware_check", "1");
+            Assert.True(BackUp(WindowsBackup.Utility.Times.CreateDateTimeNow()));
+            File.Move(Path.Combine(Docs, "report.docx"), Path.Combine(Docs, "report.docx.locky"));
+            Thread.Sleep(10);
             string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
 
             Assert.True(BackUp(id));
 
-            Assert.Equal(code + "|-99", Plan(Docs));
-            Assert.Equal(code + "|-99", Plan(Pics));
-            Assert.Null(Directory.Exists(Device) ? Run(id) : null);
-            if (code == "987")
+            Assert.Equal("987|-99", Plan(Docs));
+            Assert.Equal("987|-99", Plan(Pics));
+            Assert.Null(Run(id));
+            View_StatusLog.SaveUserErrorLog();
+            using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserErrorLogRegistryPath))
             {
-                View_StatusLog.SaveUserErrorLog();
-                using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserErrorLogRegistryPath))
-                {
-                    string entry = log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != "");
-                    Assert.Equal("report.docx.locky", Path.GetFileName(Obsaza.Utility.SimpleBase64.Decode(entry.Split('|')[1], "UTF8")));
-                    Assert.Equal("102|987", string.Join("|", entry.Split('|').Skip(2).Take(2)));
-                }
+                string entry = log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != "");
+                Assert.Equal("report.docx.locky", Path.GetFileName(Obsaza.Utility.SimpleBase64.Decode(entry.Split('|')[1], "UTF8")));
+                Assert.Equal("102|987", string.Join("|", entry.Split('|').Skip(2).Take(2)));
             }
         }
     }

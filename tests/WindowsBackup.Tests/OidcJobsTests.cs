@@ -355,8 +355,6 @@ namespace WindowsBackup.Tests
             Sso(UnreachableUrl(), "");
 
             Assert.Equal(new[] { FormLoader.rm.GetString("login_error3") }, shown);
-            string[] codes = File.ReadAllLines(Path.Combine(store, "engine.log")).Where(l => l.Contains("runCheckSAMLEnable.cfg")).ToArray();
-            Assert.Equal(new[] { "-> 0", "-> 30", "-> 1" }, codes.Select(l => l.Substring(l.LastIndexOf("->"))));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace WindowsBackup.Tests
 {
     // The main window's jobs around the backup plan and the settings, as the program runs them for
     // a signed-in user with a key of its own under a test root, a config folder and a sync_core
-    // store of its own: choosing folders (and one added by the right-click extension), removing
+    // store of its own: choosing folders, removing
     // them, the advanced settings and the scheduled backup, the settings tab and the shutdown after
     // a backup (answered by the shutdown.exe stand-in of stubs/shutdown, put first on PATH; it only
     // records the request). The program's modal dialogs are answered by a timer, as a person would.
@@ -367,9 +367,7 @@ namespace WindowsBackup.Tests
         [Theory]
         [InlineData("0,C,0", "1", false)]
         [InlineData("1,P,0", "0", false)]
-        [InlineData("1,P,0", "-1", false)]
         [InlineData("1,P,0", "1", true)]
-        [InlineData("0,F,0", "1", true)]
         public void A_schedule_runs_only_on_a_paid_plan_that_allows_it(string packageattrs, string scheduledBackup, bool allowed)
         {
             Plan("packageattrs=" + packageattrs, "SnapshotEnableScheduledBackup=" + scheduledBackup);

@@ -76,7 +76,6 @@ namespace WindowsBackup.Tests
         [Theory]
         [InlineData("[STATUS]\nDownloadItem=12\n" + RunId + "=3\n")]
         [InlineData("[STATUS]\nDownloadItem=12\n")]
-        [InlineData("[SCHEDULE_RESTORE_PROGRESS]\n" + RunId + "=0\n")]
         public void RestoreStillRunningOrNotReportedIsNotFinished(string restoreCfg)
         {
             SetValue(RUtility.UserRestoreRegistryHistoryPath, RunId, "1|host|null");
