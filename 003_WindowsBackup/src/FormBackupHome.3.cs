@@ -78,7 +78,7 @@ namespace WindowsBackup
         private void lab_Get_more_space_Click(object sender, EventArgs e)
         {
             string mURL = Account.GetURLMarketing("12");
-            System.Diagnostics.Process.Start(mURL);
+            View_RegUI.Open_Url(mURL);
         }
         /// <summary>
         /// lab_BRIVERIA_Terms2_LinkClicked
@@ -431,7 +431,7 @@ namespace WindowsBackup
         public void pic_BackupMsg_Click(object sender, EventArgs e)
         {
             string mAuth = Account.GetWebAuthURL(RKey.GetRegistryKey(RUtility.UserRegistryPath, "USID", ""), RKey.GetRegistryKey(RUtility.UserRegistryPath, "USPD", ""));
-            System.Diagnostics.Process.Start(mAuth);
+            View_RegUI.Open_Url(mAuth);
         }
 
         /// <summary>

@@ -340,7 +340,7 @@ namespace WindowsBackup
         private void lab_Upgrade_plan_Click(object sender, EventArgs e)
         {
             var url = Account.GetURLMarketing("12");
-            Process.Start(url);
+            View_RegUI.Open_Url(url);
         }
         #endregion
 

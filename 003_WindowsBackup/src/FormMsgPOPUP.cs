@@ -25,7 +25,7 @@ namespace WindowsBackup {
         /// </summary>
         private void btn_upgrade_Click(object sender, EventArgs e) {
             string u = Controller.Account.GetURLMarketing("12");
-            Process.Start(u);
+            Views.View_RegUI.Open_Url(u);
 
         }
 

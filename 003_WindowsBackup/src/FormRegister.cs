@@ -383,7 +383,7 @@ namespace WindowsBackup
 
         private void btn_Check_BRIVERIA_Terms_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://service.cloudterms.example/eula/");
+            View_RegUI.Open_Url("https://service.cloudterms.example/eula/");
         }
 
         private void btn_Agree_Btn_Click(object sender, EventArgs e)
@@ -441,7 +441,7 @@ namespace WindowsBackup
 
         private void btn_view_terms_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://service.cloudterms.example/privacy/");
+            View_RegUI.Open_Url("https://service.cloudterms.example/privacy/");
         }
 
         private void btn_Agree_Btn2_Click(object sender, EventArgs e)

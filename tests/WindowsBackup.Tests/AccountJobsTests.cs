@@ -290,11 +290,16 @@ namespace WindowsBackup.Tests
         {
             GiveAccount("Passw0rd!", true);
             File.WriteAllText(Path.Combine(store, "service.ini"), "[SERVICE]\r\nmin_client_version=99.0\r\n");
+            // The download page opens in the browser (stubs/browser, which writes browser.log).
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/browser")) + Path.PathSeparator + path);
             SignIn("Passw0rd!");
-            PumpUntil(() => shown.Count > 0);
+            PumpUntil(() => File.Exists(Path.Combine(store, "browser.log")));
+            Environment.SetEnvironmentVariable("PATH", path);
 
             Assert.Equal(FormLoader.rm.GetString("SG_Error_1300"), shown[0]);
             Assert.Equal("", RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", ""));
+            Assert.Equal("https://personal.filevault.example/download\n", File.ReadAllText(Path.Combine(store, "browser.log")));
         }
 
         // Exit-code branches of the offer check (LogInHelper.GetCheckHardwareHasprivilege).

@@ -130,12 +130,12 @@ namespace WindowsBackup.Controller
 				if(View_LoadUI.ToggleSwitchUI())
 				{
 					MessageBox.Show(FormLoader.rm.GetString("SG_Err_1300"), FormLoader.FormTitle);
-					System.Diagnostics.Process.Start("https://www.storagecloud.example/support.html");
+					View_RegUI.Open_Url("https://www.storagecloud.example/support.html");
 				}
 				else
 				{
 					MessageBox.Show(FormLoader.rm.GetString("SG_Error_1300"), FormLoader.FormTitle);
-					System.Diagnostics.Process.Start("https://personal.filevault.example/download");
+					View_RegUI.Open_Url("https://personal.filevault.example/download");
 				}
 			}
 			else

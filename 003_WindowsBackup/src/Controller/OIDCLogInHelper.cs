@@ -289,7 +289,7 @@ namespace WindowsBackup.Controller
             else if (loginStatus == 21)
             {
                 MessageBox.Show(FormLoader.rm.GetString("SG_Error_1300"), FormLoader.FormTitle);
-                System.Diagnostics.Process.Start("https://storage-portal.example/download");
+                View_RegUI.Open_Url("https://storage-portal.example/download");
             }
             else if (loginStatus == 25)
             {

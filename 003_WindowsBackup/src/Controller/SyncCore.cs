@@ -588,9 +588,7 @@ namespace WindowsBackup.Controller
                                 String restorePath = FormLoader.FormBupHome.txt_restore_data_location.Text;
                                 if (restorePath != "" && Directory.Exists(restorePath))
                                 {
-                                    Process pclick = new Process();
-                                    pclick.StartInfo.FileName = FormLoader.FormBupHome.txt_restore_data_location.Text;
-                                    pclick.Start();
+                                    View_RegUI.Open_Shell(restorePath);
                                 }
                             }
                         }

@@ -135,16 +135,24 @@ namespace WindowsBackup.Views
             // Only strings starting with "https:" are opened. Null and other schemes are ignored.
             if (url != null && url.StartsWith("https:"))
             {
-                // Mono's shell execute opens no URL (it finds xdg-open but does not start it), so
-                // there the desktop's xdg-open is started with the URL.
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                {
-                    Process.Start("xdg-open", "\"" + url + "\"");
-                }
-                else
-                {
-                    Process.Start(url);
-                }
+                Open_Shell(url);
+            }
+        }
+
+        /// <summary>
+        /// Opens a web page or a folder as the shell does.
+        /// </summary>
+        public static void Open_Shell(String target)
+        {
+            // Mono's shell execute opens no URL or folder (it finds xdg-open but does not start
+            // it), so there the desktop's xdg-open is started with it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + target + "\"");
+            }
+            else
+            {
+                Process.Start(target);
             }
         }
 
