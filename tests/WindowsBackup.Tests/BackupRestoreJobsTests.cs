@@ -29,7 +29,7 @@ namespace WindowsBackup.Tests
         readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
         readonly string[] saved = { RUtility.UserRegistryPath, RUtility.UserBackupPlanRegistryPath, RUtility.UserRestoreRegistryHistoryPath,
             RUtility.UserErrorLogRegistryPath, RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigHistoryEventsPath, FormLoader.RUKeyPath,
-            RUtility.UserStatusLogRegistryPath };
+            RUtility.UserStatusLogRegistryPath, RUtility.ProgramRegistryPath, FormLoader.RKeyPath };
         string Store { get { return Path.Combine(temp, "store"); } }
         string Config { get { return Path.Combine(temp, "config"); } }
         string Docs { get { return Path.Combine(temp, "Documents"); } }
@@ -89,10 +89,15 @@ namespace WindowsBackup.Tests
             RUtility.UserSyncCoreConfigHistoryEventsPath = saved[5];
             FormLoader.RUKeyPath = saved[6];
             RUtility.UserStatusLogRegistryPath = saved[7];
+            RUtility.ProgramRegistryPath = saved[8];
+            FormLoader.RKeyPath = saved[9];
             FormLoader.CP.CheckBackuStop = false;
+            FormLoader.FormBupHome.Hide();
             Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
             using (RegistryKey ukey = Registry.CurrentUser.OpenSubKey(Root + @"\UKEY", true))
                 ukey.DeleteValue(user, false);
+            using (RegistryKey root = Registry.CurrentUser.OpenSubKey(Root, true))
+                root.DeleteValue("CurrentUser", false);
             Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
             try
             {
@@ -209,10 +214,18 @@ namespace WindowsBackup.Tests
             string id = WindowsBackup.Utility.Times.CreateDateTimeNow();
             Assert.True(BackUp(id));
 
-            var hosts = View_RestoreList.getHostList();
-            Assert.Equal(new[] { "0", Guid1 }, hosts.Select(h => h.Id));
-            Assert.Equal("DESKTOP-1", hosts[1].Display);
-            var times = View_RestoreList.getTimeList(Guid1, new System.Collections.Generic.List<FormBackupHome.DataTimeItem>());
+            // The restore tab of the main window lists the devices; choosing one lists its runs.
+            RUtility.ProgramRegistryPath = FormLoader.RKeyPath = Root + "\\";
+            RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", user);
+            FormLoader.FormBupHome.Show();
+            FormLoader.FormBupHome.TabControl_Backup.SelectedPage = FormLoader.FormBupHome.TabPage_RestoreList;
+            WaitFor(() => FormLoader.FormBupHome.CB_Restore_Select_Host.Items.Count == 2 && FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 1);
+            FormLoader.FormBupHome.CB_Restore_Select_Host.SelectedIndex = 1;
+            Assert.Equal("DESKTOP-1", FormLoader.FormBupHome.CB_Restore_Select_Host.Text);
+            typeof(FormBackupHome).GetMethod("CB_Restore_Select_Host_DropDownClosed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(FormLoader.FormBupHome, new object[] { null, EventArgs.Empty });
+            WaitFor(() => FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 2);
+            var times = ((System.Collections.Generic.List<FormBackupHome.DataTimeItem>)FormLoader.FormBupHome.CB_Restore_Select_Time.DataSource).Skip(1).ToList();
             string[] time = times.Single().Id.Split('|');
             Assert.Equal("1", time[0]);
 

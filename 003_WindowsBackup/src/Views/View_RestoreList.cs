@@ -476,9 +476,9 @@ namespace WindowsBackup.Views
 
         public static void Showloading()
         {
-            // Queued on the calling thread's dispatcher, so the work runs after this method
+            // Queued on the window's message loop, so the work runs after this method
             // returns, not inline.
-            Dispatcher.CurrentDispatcher.BeginInvoke((Action)(() =>
+            FormLoader.FormBupHome.BeginInvoke((Action)(() =>
             {
                 FormLoader.FormBupHome.lab_loadinggif.BackColor = Color.Transparent;
 
