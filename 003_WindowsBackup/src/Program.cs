@@ -88,6 +88,10 @@ namespace WindowsBackup
                 View_LoadUI.setPrivateCloudValue();
 
                 Application.EnableVisualStyles();
+                // An exception that no code catches is shown by the program's own handlers; one
+                // in a window's handler then leaves the program running.
+                Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
                 bool createdNew;
                 // The mutex is named after the product and held for the whole using block, which
