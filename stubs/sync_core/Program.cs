@@ -36,6 +36,7 @@ namespace SyncCore
             { "runAccumulatePrivilege.json", new Handler { Run = Privilege.Accumulate } },
             { "runSendOmniutilsMsg.json", new Handler { Run = Omniutils.Run } },
             { "runCheckAndDownloadUpdate.cfg", new Handler { Run = Update.Run } },
+            { "runCheckUpdate.cfg", new Handler { Run = Update.Check } },
             { "runBackup.json", new Handler { Run = Backup.Run, Locked = false } },
             { "runDeleteTimeFolder.json", new Handler { Run = DeleteTimeFolder.Run } },
             { "runTimelineBackupGetHosts.json", new Handler { Run = Restore.Hosts } },
