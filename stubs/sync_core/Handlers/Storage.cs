@@ -113,15 +113,15 @@ namespace SyncCore
         }
 
         /// <summary>
-        /// Copies a file at the pace of the service (transfer_delay_ms) and, when a limit in KB/s
+        /// Copies a file at the pace of the service (transfer_delay_ms) and, when a limit in MB/s
         /// is given, no faster than it.
         /// </summary>
-        public static void Transfer(string from, string to, string limitKBs)
+        public static void Transfer(string from, string to, string limitMBs)
         {
             string delay = Store.Setting("transfer_delay_ms");
             Thread.Sleep(delay == "" ? 300 : Store.SettingInt("transfer_delay_ms"));
             int limit;
-            int.TryParse(limitKBs, out limit);
+            int.TryParse(limitMBs, out limit);
             Directory.CreateDirectory(Path.GetDirectoryName(to));
             byte[] buffer = new byte[64 * 1024];
             DateTime start = DateTime.Now;
@@ -136,7 +136,7 @@ namespace SyncCore
                     sent += n;
                     if (limit > 0)
                     {
-                        double due = sent / 1024.0 / limit * 1000 - (DateTime.Now - start).TotalMilliseconds;
+                        double due = sent / 1024.0 / 1024.0 / limit * 1000 - (DateTime.Now - start).TotalMilliseconds;
                         if (due > 0)
                             Thread.Sleep((int)due);
                     }
