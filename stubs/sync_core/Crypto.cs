@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: the client's encodings (Base64 paths with its "=" token, the
+// machine-bound 3DES).
 using System;
 using System.IO;
 using System.Security.Cryptography;

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: INI files, read and written as the client's IniManager does.
 using System;
 using System.Collections.Generic;
 using System.IO;

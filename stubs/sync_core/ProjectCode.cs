@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: the client's own code that unwraps what the client wrapped.
 using System.Text;
 
 namespace SyncCore

@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: one request file the client wrote (.cfg or .json), read by
+// section and key.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: the local folder that stands in for the cloud, its settings, lock
+// and log, and its accounts.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

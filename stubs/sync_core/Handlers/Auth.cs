@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: how the service tells who sends a request.
 using System;
 using System.IO;
 using System.Web.Script.Serialization;

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runBackup.json, a backup run copied into the store.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runGetClientInfo.cfg, the description of this machine.
 using System;
 using System.IO;
 using System.Text;

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runUpdateServiceConsentterms.cfg, an account's consents.
 namespace SyncCore
 {
     /// <summary>

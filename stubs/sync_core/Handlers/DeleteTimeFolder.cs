@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runDeleteTimeFolder.json, removing a run that did not complete.
 using System.IO;
 
 namespace SyncCore

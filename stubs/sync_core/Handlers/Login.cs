@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runLogin.cfg, the password sign-in and its captcha.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

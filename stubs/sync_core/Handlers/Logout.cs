@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runLogout.cfg, the sign-out.
 namespace SyncCore
 {
     /// <summary>runLogout.cfg: ends the user's session; status.cfg says signed out (3).</summary>

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: the web portal's member record (news subscription, merchandise).
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Script.Serialization;

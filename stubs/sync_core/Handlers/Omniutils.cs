@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runSendOmniutilsMsg.json, the usage reports.
 using System;
 using System.Globalization;
 using System.IO;

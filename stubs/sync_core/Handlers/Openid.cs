@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: the account side of a Keycloak sign-in (sign-in, linking,
+// registration).
 using System;
 using System.IO;
 using System.Linq;

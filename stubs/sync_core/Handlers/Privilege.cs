@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: the hardware-bound free-space offer.
 using System;
 using System.Globalization;
 using System.IO;

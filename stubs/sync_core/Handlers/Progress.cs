@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: the status file the client watches while a backup or restore
+// runs.
 using System;
 using System.Threading;
 

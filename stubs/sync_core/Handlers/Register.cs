@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runRegister.cfg, a new account.
 using System;
 using System.Xml;
 

@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: the relay directory and the health check of its hosts.
 using System;
 using System.IO;
 using System.Linq;

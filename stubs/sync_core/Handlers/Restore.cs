@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: browsing the stored runs and restoring from them.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: runCheckSAMLEnable.cfg, whether a private-cloud gateway offers
+// SAML sign-in.
 using System;
 using System.Linq;
 using System.Net;

@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: a signed-in session, given to the client in config.ini and
+// status.cfg.
 using System;
 using System.Globalization;
 using System.IO;

@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: what backup, restore, browse and delete share (runs, file copies,
+// error log).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

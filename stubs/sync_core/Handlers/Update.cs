@@ -1,3 +1,5 @@
+// Part of the sync_core stand-in: the update check and download, from the store's
+// updates/<version>/ folders.
 using System;
 using System.IO;
 using System.Linq;

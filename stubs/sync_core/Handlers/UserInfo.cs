@@ -1,3 +1,4 @@
+// Part of the sync_core stand-in: runGetUserInfo.cfg, the user info refreshed from the store.
 namespace SyncCore
 {
     /// <summary>
