@@ -388,16 +388,17 @@ namespace WindowsBackup.Tests
         {
             GetLanguage.initCbxLanguage();
             string question = Message("Info_Change_Language");
-            FormLoader.FormBupHome.Cb_Language.SelectedValue = "zh-tw";
+            FormLoader.FormBupHome.Cb_Language.SelectedValue = "de-de";
             Handler(FormLoader.FormBupHome, "Button_ChangeLanguage_Click");
 
             Assert.Equal(question, shown.First());
-            Assert.Equal("zh-tw", Value("language"));
-            Assert.Equal("zh_TW", Value("backup_finish_send_email_language"));
-            ResXResourceSetText zh = new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "zh-tw.resx"));
-            Assert.Equal(zh["Backup_immediately"], FormLoader.rm.GetString("Backup_immediately"));
-            Assert.Contains(FormLoader.Formloader.Icon_done.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == zh["Backup_advanced_setting"]);
-            Assert.NotEqual(FormLoader.rm.GetString("Backup_immediately"), new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "en-us.resx"))["Backup_immediately"]);
+            Assert.Equal("de-de", Value("language"));
+            Assert.Equal("de_DE", Value("backup_finish_send_email_language"));
+            // German, not the zh-tw file the loader falls back to when a language has none.
+            ResXResourceSetText de = new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "de-de.resx"));
+            Assert.Equal(de["Backup_immediately"], FormLoader.FormBupHome.btn_BackupNow.Text);
+            Assert.Contains(FormLoader.Formloader.Icon_done.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == de["Backup_advanced_setting"]);
+            Assert.NotEqual(FormLoader.rm.GetString("Backup_immediately"), new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "zh-tw.resx"))["Backup_immediately"]);
         }
 
         sealed class ResXResourceSetText
