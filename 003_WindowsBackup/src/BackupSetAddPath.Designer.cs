@@ -540,13 +540,7 @@ namespace WindowsBackup
             this.Hide();
 
             // 開啟自訂路徑  
-            System.Threading.Thread t = new System.Threading.Thread(To_BackupPathAdd_ShowFolderBrowserDialog);
-
-            // 開啟STA執行緒 
-            t.SetApartmentState(System.Threading.ApartmentState.STA);
-
-            // 啟動執行緒  
-            t.Start();
+            this.To_BackupPathAdd_ShowFolderBrowserDialog();
         }
 
         // BackupPathAdd_ShowFolderBrowserDialog視窗顯示   
@@ -577,10 +571,10 @@ namespace WindowsBackup
                     dialog.RootFolder = Environment.SpecialFolder.Desktop;
 
                     // 顯示Dialog  
-                    DialogResult result = dialog.ShowDialog();
+                    DialogResult result = dialog.ShowDialog(this);
 
-                    // 子執行緒啟動  
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(state =>
+                    // 主視窗執行緒稍後執行  
+                    FormLoader.FormBupHome.BeginInvoke(new MethodInvoker(() =>
                     {
                         // 完成後設定 Owner 回去主程式  
                         FormLoader.BackupSetAddPath.Owner = FormLoader.FormBupHome;

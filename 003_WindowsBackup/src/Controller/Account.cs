@@ -510,6 +510,7 @@ namespace WindowsBackup.Controller
                     Filter = "status.cfg",
                     IncludeSubdirectories = false,
                     EnableRaisingEvents = true,
+                    SynchronizingObject = FormLoader.FormBupHome,
                 };
 
                 watcher.Changed += (senderObject, e) =>
@@ -535,7 +536,7 @@ namespace WindowsBackup.Controller
 
             if (File.Exists(filepath))
             {
-                ThreadPool.QueueUserWorkItem(a =>
+                FormLoader.FormBupHome.BeginInvoke((MethodInvoker)delegate
                 {
                     SETUP_USER_STATUS = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "SETUP_USER_STATUS", "SetupUserStatus", "");
                     if (!String.IsNullOrEmpty(SETUP_USER_STATUS) && SETUP_USER_STATUS != "0")                    //0=up|3=log-out|7=login error|

@@ -454,7 +454,7 @@ namespace WindowsBackup.Controller
                             backupPathStatus = RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, backuppath[0], ""); 
                         }
                         //UI_Update
-                        System.Threading.ThreadPool.QueueUserWorkItem(delegate
+                        FormLoader.FormBupHome.BeginInvoke((MethodInvoker)delegate
                         {
                             if (backupPathStatus != "")
                             {             
@@ -481,11 +481,14 @@ namespace WindowsBackup.Controller
                                         FormLoader.CP.BackupCheck8001 = true;
                                         FormLoader.FormLSuccess.CreateUKey("8001");
                                        
+                                        ThreadPool.QueueUserWorkItem(b =>
+                                        {
                                         Thread.Sleep(1000);
-                                        WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupNow");
+                                        FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupNow")));
                                         SyncCore.GetBackupStatus(FormLoader.CP.BackupCurrent_time);
-                                        WindowsBackup.Views.View_BackupList.ShowBackup_ListView("0");
-                                        WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupFinish");
+                                        FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackup_ListView("0")));
+                                        FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupFinish")));
+                                        });
 
                                     }
                                 }

@@ -160,9 +160,9 @@ namespace WindowsBackup.Controller
 
                         if (File.Exists(filepath) && !string.IsNullOrEmpty(getkeyvalue) && !string.IsNullOrEmpty(itemvalue))
                         {
-                            // The status file is read off the calling thread. The locals above are
+                            // The status file is read later, on the UI thread. The locals above are
                             // captured, so this callback is the only place that fills them in.
-                            System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(delegate(object a)
+                            FormLoader.FormBupHome.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate
                             {
                                  string[] gkv = getkeyvalue.Split('|');
                                  returnvalue = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "STATUS", itemvalue, "default");

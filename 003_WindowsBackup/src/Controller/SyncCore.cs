@@ -161,6 +161,10 @@ namespace WindowsBackup.Controller
                                 // returns while the backup is still running.
                                 ThreadPool.QueueUserWorkItem(a =>
                                 {
+                                    // The controls are changed on the main window's thread; the
+                                    // engine is waited on here.
+                                    FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                                    {
                                     View_BackupList.ShowBackupPanelStatus("BackupNow");
 
 
@@ -181,6 +185,7 @@ namespace WindowsBackup.Controller
                                         FormLoader.FormBupHome.lab_FilesBackup3.Text = "";
                                         FormLoader.FormBupHome.lab_BU3.Text = "";
                                     }
+                                    });
 
                                     //開啟User Status Log監看
                                     FileSystemWatcher watcher = null;
@@ -229,7 +234,7 @@ namespace WindowsBackup.Controller
 
                                         if (FormLoader.CP.isStopButtonClicked || statusReadBackup)
                                         {
-                                            View_BackupList.ShowBackup_ListView("0");
+                                            FormLoader.FormBupHome.Invoke((MethodInvoker)(() => View_BackupList.ShowBackup_ListView("0")));
                                             break;
                                         }
                                         else
@@ -336,6 +341,8 @@ namespace WindowsBackup.Controller
                                         watcher.EnableRaisingEvents = false;
                                     }
 
+                                    FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                                    {
                                     // When 8001 was flagged, the finish panel and done icon are
                                     // not shown.
                                     if (!FormLoader.CP.BackupCheck8001)
@@ -405,6 +412,7 @@ namespace WindowsBackup.Controller
                                         }
 
                                     }
+                                    });
 
                                 });
                             }
@@ -532,7 +540,7 @@ namespace WindowsBackup.Controller
                                     statusMsg = GetRestoreStatus(current_time);
                                 }
 
-                                FormLoader.FormBupHome.btn_RestoreStop.Visible = true;
+                                FormLoader.FormBupHome.Invoke((MethodInvoker)(() => FormLoader.FormBupHome.btn_RestoreStop.Visible = true));
                             }
                             else
                             {
@@ -564,6 +572,8 @@ namespace WindowsBackup.Controller
                         }
 
                         //1.設定頁面
+                        FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                        {
                         if (statusMsg != -99)
                         {
                             View_RestoreList.ShowRestorePanelStatus("RestoreFinish");
@@ -594,6 +604,7 @@ namespace WindowsBackup.Controller
                                 }
                             }
                         }
+                        });
 
                         FormLoader.CP.WatcherType = "";
                         FormBackupHome.isBlocked = false;
@@ -693,6 +704,8 @@ namespace WindowsBackup.Controller
                         //防止系統睡眠，防止螢幕睡眠
                         Obsaza.Utility.SystemSleep.Systemtray_Setup("set");
 
+                        FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                        {
                         FormLoader.FormBupHome.btn_BackupSuspend.Visible = true;
                         FormLoader.FormBupHome.btn_BackupStop.Visible = true;
                         FormLoader.FormBupHome.btn_Status_Cancel_Error_Log.Visible = false;
@@ -702,6 +715,7 @@ namespace WindowsBackup.Controller
                         FormLoader.FormBupHome.pic_Advanced_setting.Enabled = false;
                         FormLoader.FormBupHome.lab_Advanced_setting.Enabled = false;
                         View_Tool.ts_4.Enabled = false;
+                        });
 
                         proc.Exited += processBackup_Exited;
                     }
@@ -709,6 +723,8 @@ namespace WindowsBackup.Controller
                     {
                         FormLoader.CP.RestoreID = proc.Id.ToString();
 
+                        FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                        {
                         FormLoader.FormBupHome.CB_Restore_Select_Host.Enabled = false;
                         FormLoader.FormBupHome.CB_Restore_Select_Time.Enabled = false;
                         FormLoader.FormBupHome.treeListView_RestoreSET.Enabled = false;
@@ -716,6 +732,7 @@ namespace WindowsBackup.Controller
                         FormLoader.FormBupHome.picbox_path.Enabled = false;
                         FormLoader.FormBupHome.treeListView_RestoreSET.NormalColumnStyle.HeaderTextColor = Color.FromArgb(204, 204, 204);
                         FormLoader.FormBupHome.treeListView_RestoreSET.ResumeUpdate();
+                        });
 
                         Obsaza.Utility.SystemSleep.Systemtray_Setup("set");
 
@@ -1074,6 +1091,8 @@ namespace WindowsBackup.Controller
                     Filter = "*.cfg",
                     IncludeSubdirectories = false,
                     EnableRaisingEvents = true,
+                    // Its events arrive on the main window's thread.
+                    SynchronizingObject = FormLoader.FormBupHome,
 
                 };
 

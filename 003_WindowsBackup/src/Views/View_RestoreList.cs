@@ -130,8 +130,7 @@ namespace WindowsBackup.Views
         /// </summary>
         public static void ShowRestorePanelStatus(string type)
         {
-            // This is process-wide. It is turned off because this method is also called from the
-            // thread-pool work in CheckIfAlreadyBackup.
+            // This is process-wide; the other views turn it off too.
             Control.CheckForIllegalCrossThreadCalls = false;
             if (type == "RestoreNoBackup")
             {
@@ -278,6 +277,10 @@ namespace WindowsBackup.Views
             {
 
                 List<FormBackupHome.DataHostItem> dataHost = getHostList();
+                // The controls are changed on the main window's thread; the engine is waited on
+                // here.
+                FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                {
                 // getHostList always puts a "Please_Select" entry first, so a count above 1 means
                 // at least one real host.
                 if (dataHost.Count > 1)
@@ -297,6 +300,7 @@ namespace WindowsBackup.Views
                 {
                     RestoreTreeViewSetting.initCombobox(FormLoader.FormBupHome.CB_Restore_Select_Host, dataHost, null);
                 }
+                });
 
                 List<FormBackupHome.DataTimeItem> dataTime = new List<FormBackupHome.DataTimeItem>();
                 if (dataHost.Count > 1)
@@ -330,7 +334,7 @@ namespace WindowsBackup.Views
                     dataTime.Add(new FormBackupHome.DataTimeItem("0", FormLoader.rm.GetString("Restore_no_record")));
                 }
 
-                RestoreTreeViewSetting.initCombobox(FormLoader.FormBupHome.CB_Restore_Select_Time, null, dataTime);
+                FormLoader.FormBupHome.Invoke((MethodInvoker)(() => RestoreTreeViewSetting.initCombobox(FormLoader.FormBupHome.CB_Restore_Select_Time, null, dataTime)));
             });
 
             return doesUserBackup;
@@ -441,9 +445,12 @@ namespace WindowsBackup.Views
                     }
                     // These are reached only when no exception occurs. After an exception, the
                     // loading indicator and the combobox enabled state stay as they were.
+                    FormLoader.FormBupHome.Invoke((MethodInvoker)delegate
+                    {
                     FormLoader.FormBupHome.CB_Restore_Select_Time.Enabled = true;
                     FormLoader.FormBupHome.lab_Retrieving_Data.Visible = false;
                     FormLoader.FormBupHome.lab_loadinggif.Visible = false;
+                    });
                 }
                 catch (Exception ex)
                 {

@@ -281,6 +281,7 @@ namespace WindowsBackup.Views
                     watcher.Filter = "events.json";
                     watcher.IncludeSubdirectories = false;
                     watcher.EnableRaisingEvents = true;
+                    watcher.SynchronizingObject = FormLoader.FormBupHome;
 					// 針對事件 Changed進行訂閱
 					watcher.Changed +=new FileSystemEventHandler((senderObject, ea) => {
 						DateTime writeTime = File.GetLastWriteTime(ea.FullPath);
