@@ -18,6 +18,12 @@ namespace WindowsBackup.Controller
 {
     class RKey
     {
+        /// <summary>
+        /// Under Mono the open RegistryKey objects of one key share a handle, and closing one
+        /// invalidates the others. Code that opens a key, uses it and closes it holds this lock,
+        /// so that no other thread closes the same key in between.
+        /// </summary>
+        public static readonly object RegistryLock = new object();
        
         #region key2be1
 
@@ -31,6 +37,8 @@ namespace WindowsBackup.Controller
         /// <returns></returns>
         public static string GetRegistryKey(string path, string keyName, string defaultValue)
         {
+            lock (RegistryLock)
+            {
             string temp;
 
             RegistryKey RegHKCU = Registry.CurrentUser;
@@ -72,6 +80,7 @@ namespace WindowsBackup.Controller
 
                 return temp;
             }
+            }
         }
         public static string GetRegistryKey(string path, string keyName)
         {
@@ -85,6 +94,7 @@ namespace WindowsBackup.Controller
         /// <param name="keyValue"></param>
         public static void SetRegistryKey(string path, string keyName, string keyValue)
         {
+            lock (RegistryLock)
             try
             {
                 //若為USPD，則將USPD轉base64儲存
@@ -124,6 +134,7 @@ namespace WindowsBackup.Controller
         /// <param name="type"></param>
         public static void DeleteValueRegistryKey(string keyPath, string type)
         {
+            lock (RegistryLock)
             try
             {
             RegistryKey RegHKCU = Registry.CurrentUser;

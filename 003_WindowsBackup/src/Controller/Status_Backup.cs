@@ -135,7 +135,7 @@ namespace WindowsBackup.Controller
                         if (!String.IsNullOrEmpty(getBackupPath))
                         {
 
-                            string[] getBackupPathArr = RKUserPathCheck.GetValue(getBackupPath).ToString().Split('|');
+                            string[] getBackupPathArr = RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, getBackupPath, "").Split('|');
                             if (getBackupPathArr.Length >= 2)
                             {
 

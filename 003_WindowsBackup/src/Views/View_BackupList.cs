@@ -47,6 +47,7 @@ namespace WindowsBackup.Views
         /// </param>
         public static void ShowBackup_ListView(string setStatus)
         {
+            lock (RKey.RegistryLock)
             try
             {
                 RegistryKey RegistryPath = Registry.CurrentUser;
@@ -301,6 +302,8 @@ namespace WindowsBackup.Views
         /// </summary>
         public static void ShowBackupPanelStatus(string type)
         {
+            lock (RKey.RegistryLock)
+            {
             // This is a process-wide switch. It stops WinForms from throwing
             // InvalidOperationException when the control properties below are set from a thread
             // other than the one that created them.
@@ -484,6 +487,7 @@ namespace WindowsBackup.Views
                 }
             }
             #endregion
+            }
         }
 
         /// <summary>

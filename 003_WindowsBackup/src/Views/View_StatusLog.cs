@@ -56,6 +56,7 @@ namespace WindowsBackup.Views
 		///   RestoreFileTotal 回復
 		///   BackUpFileTotal  備份 檔案數
         public static void WriteUserStatusLogRKey(string type, string DateTimelog, string StatusPath){
+			lock (RKey.RegistryLock){
 			// Record format is "type|StatusPath|uploaded|total" for backup (001) and
 			// "type|StatusPath|count" for restore (002). The value name is DateTimelog.
 			string count = "";
@@ -123,6 +124,7 @@ namespace WindowsBackup.Views
 			if (rkUserStatusLog != null){
 				rkUserStatusLog.Close();
 			}
+			}
 		}
  
 		#region showStatusUserLog_ListView 
@@ -131,6 +133,7 @@ namespace WindowsBackup.Views
 			// Writes the empty-named value first. This ensures the key exists. It is also why the
 			// list needs ValueCount > 1 and skips the empty name.
 			RKey.SetRegistryKey(RUtility.UserStatusLogRegistryPath , "" , "" ); 
+			lock (RKey.RegistryLock){
 			RegistryKey rk = Registry.CurrentUser;
             RegistryKey rkUserStatusLog  = rk.OpenSubKey(RUtility.UserStatusLogRegistryPath );
 			if( rkUserStatusLog != null){
@@ -208,6 +211,7 @@ namespace WindowsBackup.Views
 			}else{
 				FormLoader.FormBupHome.listViewEvent.Items.Clear();
 		    }
+			}
         }
         /// <summary>
         /// Splits a stored record for display. For example, key "T_0" with data "001|D:\a|5|12"
