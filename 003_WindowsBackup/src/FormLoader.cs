@@ -168,6 +168,9 @@ namespace WindowsBackup
                         Controller.Account.UpdateShow_FomeNewHandTeaching("Backup");
                     }
                 }
+                // Under Mono a dialog gives back the windows it disabled only when it closes with
+                // a result; the intro and the hints above end by hiding.
+                FormBupHome.Enabled = true;
 
                 System.IO.FileSystemWatcher watcher = null;
                 watcher = Controller.Account.call_SyncWatchStatus_FileSystemWatcher(watcher);
