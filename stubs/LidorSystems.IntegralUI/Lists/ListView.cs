@@ -170,7 +170,10 @@ namespace LidorSystems.IntegralUI.Lists
                     e.Graphics.DrawLine(pen, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
         }
 
-        /// <summary>Puts each control a sub-item hosts into the sub-item's cell.</summary>
+        /// <summary>
+        /// Puts each control a sub-item hosts over the sub-item's cell. They are children of this
+        /// control, above the WinForms list: Mono keeps a list's own children below its item area.
+        /// </summary>
         internal void PlaceHostedControls()
         {
             if (updateLevel > 0)
@@ -193,9 +196,9 @@ namespace LidorSystems.IntegralUI.Lists
                     int width = Columns[i].Width;
                     foreach (Control control in sub.Controls)
                     {
-                        if (control.Parent != NativeList)
-                            NativeList.Controls.Add(control);
-                        control.Location = new Point(row.X + x + (width - control.Width) / 2, row.Y + (row.Height - control.Height) / 2);
+                        if (control.Parent != this)
+                            Controls.Add(control);
+                        control.Location = PointToClient(NativeList.PointToScreen(new Point(row.X + x + (width - control.Width) / 2, row.Y + (row.Height - control.Height) / 2)));
                         control.Visible = sub.Visible && width > 0 && row.Height > 0 && row.Y >= 0;
                         control.BringToFront();
                     }
@@ -208,8 +211,8 @@ namespace LidorSystems.IntegralUI.Lists
         {
             foreach (ListViewSubItem sub in item.SubItems)
                 foreach (Control control in sub.Controls)
-                    if (control.Parent == NativeList)
-                        NativeList.Controls.Remove(control);
+                    if (control.Parent == this)
+                        Controls.Remove(control);
         }
     }
 }
