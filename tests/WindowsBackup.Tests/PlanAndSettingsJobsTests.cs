@@ -286,6 +286,19 @@ namespace WindowsBackup.Tests
             Assert.Equal(new[] { documents, downloads }.OrderBy(p => p), Rows());
         }
 
+        [Fact]
+        public void A_folder_added_by_the_right_click_extension_appears_in_the_list()
+        {
+            AddToPlan(Path.Combine(temp, "Personal"));
+            SyncCore.call_Sync_FileSystemWatcher("Contextmenu", null);
+
+            // What 002 does: the folder under the plan key, then a line in Ui-AddContextMenu.
+            string added = Path.Combine(temp, "Desktop");
+            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, added, "-99|-99");
+            PumpUntil(() => Rows().Contains(added),
+                () => File.AppendAllText(Path.Combine(Config, "Ui-AddContextMenu"), DateTime.Now.ToString("s") + " " + added + Environment.NewLine));
+        }
+
         // ---- Job 2: remove folders ----
 
         [Fact]
