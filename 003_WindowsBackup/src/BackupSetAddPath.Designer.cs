@@ -541,6 +541,9 @@ namespace WindowsBackup
 
             // 開啟自訂路徑  
             this.To_BackupPathAdd_ShowFolderBrowserDialog();
+
+            // 以取消結束(同隱藏)，Mono 才會還原被停用的主視窗  
+            DialogResult = DialogResult.Cancel;
         }
 
         // BackupPathAdd_ShowFolderBrowserDialog視窗顯示   
