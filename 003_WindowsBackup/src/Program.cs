@@ -256,6 +256,13 @@ namespace WindowsBackup
         {
             
 
+            // The change is reported on another thread; the controls are changed on the main
+            // window's.
+            if (FormLoader.FormBupHome.InvokeRequired)
+            {
+                FormLoader.FormBupHome.BeginInvoke(new EventHandler(NetworkAddressChanged), sender, e);
+                return;
+            }
             // Language resources are reloaded first because the status label is compared against
             // localized strings below.
             FormLoader.rm = Controller.GetLanguage.LoadLanguage();
