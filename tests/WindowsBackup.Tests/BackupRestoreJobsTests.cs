@@ -196,6 +196,8 @@ namespace WindowsBackup.Tests
             IntPtr handle = FormLoader.FormBupHome.Handle;
             FormLoader.FormBupHome.btn_BackupNow_Click(null, EventArgs.Empty);
             WaitFor(() => FormLoader.CP.WatcherType == "");
+            // The engine's end gives the advanced settings back.
+            WaitFor(() => FormLoader.FormBupHome.pic_Advanced_setting.Enabled);
 
             string id = RKey.GetRegistryKey(RUtility.UserRegistryPath, "backupCurrent_time", "");
             Assert.Equal("0|-99", Plan(Docs));

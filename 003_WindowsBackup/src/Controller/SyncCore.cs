@@ -716,6 +716,9 @@ namespace WindowsBackup.Controller
                         });
 
                         proc.Exited += processBackup_Exited;
+                        // Raised on the main window's thread when the engine ends.
+                        proc.SynchronizingObject = FormLoader.FormBupHome;
+                        proc.EnableRaisingEvents = true;
                     }
                     else if (ConfigName == "runRestore.json" || ConfigName == "runRestore.cfg")
                     {
@@ -735,6 +738,9 @@ namespace WindowsBackup.Controller
                         Obsaza.Utility.SystemSleep.Systemtray_Setup("set");
 
                         proc.Exited += processRestore_Exited;
+                        // Raised on the main window's thread when the engine ends.
+                        proc.SynchronizingObject = FormLoader.FormBupHome;
+                        proc.EnableRaisingEvents = true;
                     }
 
                     // This call blocks until sync_core exits, so callers get the real exit code. 0

@@ -223,7 +223,7 @@ namespace WindowsBackup.Views
                                             {
                                                 if (Status_Backup.backup_status_msg == "5")
                                                 {
-                                                    sub2.Text = FormLoader.rm.GetString("Unlimited_backup_versions");
+                                                    sub2.Text = FormLoader.rm.GetString("Scan_Virus_Before_Backup");
                                                 }
                                                 else
                                                 {
