@@ -168,8 +168,8 @@ namespace WindowsBackup
                         Controller.Account.UpdateShow_FomeNewHandTeaching("Backup");
                     }
                 }
-                // Under Mono a dialog gives back the windows it disabled only when it closes with
-                // a result; the intro and the hints above end by hiding.
+                // Under Mono a dialog gives back the windows it disabled (hidden ones too) only
+                // when it really closes; the intro and the hints above end by hiding.
                 FormBupHome.Enabled = true;
 
                 System.IO.FileSystemWatcher watcher = null;
@@ -188,6 +188,10 @@ namespace WindowsBackup
             }
             else
             {
+                // The sign-in windows, hidden, were disabled the same way (by the sign-in's success
+                // window and the loader it shows); they are given back before one is shown.
+                foreach (Form form in Application.OpenForms)
+                    form.Enabled = true;
                 if (View_LoadUI.ToggleSwitchUI())
                 {
                     // With no signed-in user and an automatic start, no window is shown.

@@ -66,6 +66,9 @@ namespace WindowsBackup
                     FormLoader.Formloader.showOOBE = true;
                     // ShowDialog blocks until the main window closes, so every step below runs
                     // only after that. Hiding first keeps this window off screen in the meantime.
+                    // Mono disables hidden windows too for this window's own dialog and keeps them
+                    // so when it ends by hiding; the loader is shown again at a later sign-in.
+                    FormLoader.Formloader.Enabled = true;
                     FormLoader.Formloader.ShowDialog(this);
                     FormLoader.BackupSetAD.strNowExcludeListSetting.Clear();
                     View_PageInfo.Set_Timer_Space_Expired_Msg();
