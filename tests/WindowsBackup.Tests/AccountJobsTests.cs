@@ -1,103 +1,52 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using WindowsBackup.Controller;
 using Xunit;
+using static WindowsBackup.Tests.Jobs;
 
 namespace WindowsBackup.Tests
 {
-    // The account jobs as the program runs them, against the sync_core stand-in placed beside the
-    // program (stubs/sync_core) and a store of its own: register, sign in with the consent pages
-    // and the welcome window, the account page, wrong password and captcha, the free-space offer,
-    // sign-out. Dialogs the program shows modally are answered by a timer that records them.
+    // The account jobs as the program runs them: register, sign in with the consent pages and the
+    // welcome window, the account page, wrong password and captcha, the free-space offer, sign-out.
     [Collection("RUtility")]
-    public class AccountJobsTests : IDisposable
+    public class AccountJobsTests : SignedOutJobs
     {
-        const string ProgramKey = @"Software\OBSAZA\Snapshot\WebStorageBackup";
-        readonly string store = Path.Combine(Path.GetTempPath(), "sync_core_store_" + Guid.NewGuid().ToString("N"));
-        readonly string config = Path.Combine(Path.GetTempPath(), "sync_core_cfg_" + Guid.NewGuid().ToString("N"));
-        string user = NewUser();
-        readonly List<string> shown = new List<string>();
-        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
         readonly Dictionary<string, string> hardware = new Dictionary<string, string>();
         string rightPassword;
         bool acceptOffer;
 
         public AccountJobsTests()
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", store);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
-            {
-                key.DeleteValue("CurrentUser", false);
-                key.SetValue("NeedHasprivilege", "false");
-            }
-            FormLoader.CP.SetAutoStart = false;
-            new FormLoader().Show();
-            SyncCore.addFolderSync();
             foreach (string name in new[] { "manufacturer", "productname", "machineid", "uuid", "mac" })
                 hardware[name] = RKey.GetRegistryKey(FormLoader.RUKeyHWPath, name, "");
-            answerer.Tick += (s, e) => Answer();
-            answerer.Start();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            answerer.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.Visible && !(f is FormLoader))
-                    f.Hide();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
-                key.DeleteValue("CurrentUser", false);
+            base.Dispose();
             foreach (var v in hardware)
                 RKey.SetRegistryKey(FormLoader.RUKeyHWPath, v.Key, v.Value);
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
-            foreach (string folder in new[] { store, config })
-                if (Directory.Exists(folder))
-                    Directory.Delete(folder, true);
         }
 
-        // Closes the program's modal dialogs as a person would, noting each one.
-        void Answer()
+        protected override bool Answer(Form f)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            if (f == FormLoader.FormCaptcha)
             {
-                if (!f.Visible || !f.Modal)
-                    continue;
-                if (f == FormLoader.FormCaptcha)
-                {
-                    // The person reads the picture (the stand-in keeps its text) and types the
-                    // right password this time.
-                    shown.Add(FormLoader.FormCaptcha.pic_captcha.Image != null ? "captcha picture" : "captcha");
-                    FormLoader.Formlogin.txt_Password.Text = rightPassword;
-                    FormLoader.FormCaptcha.txt_captcha.Text = StoreValue("captcha_text");
-                    Click(FormLoader.FormCaptcha.btn_OK);
-                    continue;
-                }
-                if (f == FormLoader.FormMsgHasprivilege && acceptOffer)
-                {
-                    shown.Add(f.Name);
-                    Click(FormLoader.FormMsgHasprivilege.btn_Confirm_get);
-                    continue;
-                }
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                shown.Add(text != null ? (string)text.GetValue(f) : f.Name);
-                f.Close();
+                // The person reads the picture (the stand-in keeps its text) and types the right
+                // password this time.
+                shown.Add(FormLoader.FormCaptcha.pic_captcha.Image != null ? "captcha picture" : "captcha");
+                FormLoader.Formlogin.txt_Password.Text = rightPassword;
+                FormLoader.FormCaptcha.txt_captcha.Text = StoreValue("captcha_text");
+                Click(FormLoader.FormCaptcha.btn_OK);
+                return true;
             }
-        }
-
-        static string NewUser()
-        {
-            return "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+            if (f != FormLoader.FormMsgHasprivilege || !acceptOffer)
+                return false;
+            shown.Add(f.Name);
+            Click(FormLoader.FormMsgHasprivilege.btn_Confirm_get);
+            return true;
         }
 
         // This machine's hardware values as GaltaNia writes them (3DES with the machine key); the
@@ -116,22 +65,6 @@ namespace WindowsBackup.Tests
             SignIn("Passw0rd!");
         }
 
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        static void PumpUntil(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out");
-        }
-
         // An account given in the store: a password, the consents, and plan keys if any.
         void GiveAccount(string password, bool consents, params string[] planKeys)
         {
@@ -142,22 +75,11 @@ namespace WindowsBackup.Tests
             File.WriteAllText(Path.Combine(folder, "account.ini"), text);
         }
 
-        string StoreValue(string key)
-        {
-            string line = File.ReadAllLines(Path.Combine(store, "accounts", user, "account.ini")).FirstOrDefault(l => l.StartsWith(key + "="));
-            return line == null ? null : line.Substring(key.Length + 1);
-        }
-
         void SignIn(string password, string captcha = "-1")
         {
             FormLoader.Formlogin.txt_UserID.Text = user;
             FormLoader.Formlogin.txt_Password.Text = password;
             FormLoader.Formlogin.Login_Judgment(captcha);
-        }
-
-        bool AccountPageShown()
-        {
-            return FormLoader.FormBupHome.lab_account.Text == user;
         }
 
         [Fact]
@@ -292,7 +214,7 @@ namespace WindowsBackup.Tests
             File.WriteAllText(Path.Combine(store, "service.ini"), "[SERVICE]\r\nmin_client_version=99.0\r\n");
             // The download page opens in the browser (stubs/browser, which writes browser.log).
             string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/browser")) + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("PATH", Stub("browser") + Path.PathSeparator + path);
             SignIn("Passw0rd!");
             PumpUntil(() => File.Exists(Path.Combine(store, "browser.log")));
             Environment.SetEnvironmentVariable("PATH", path);

@@ -2,9 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Win32;
@@ -13,105 +10,44 @@ using Newtonsoft.Json.Linq;
 using WindowsBackup.Controller;
 using WindowsBackup.Views;
 using Xunit;
+using static WindowsBackup.Tests.Jobs;
 
 namespace WindowsBackup.Tests
 {
     // Backup and restore as the program runs them: it writes the request through its own writers,
-    // starts the sync_core stand-in placed beside it (stubs/sync_core, with a store of its own) and
-    // reads the status files the engine writes, as the backup and restore loops of
-    // SyncCore.call_BackUpSyncCore / call_RestoreSyncCore do.
+    // starts the sync_core stand-in placed beside it and reads the status files the engine writes,
+    // as the backup and restore loops of SyncCore.call_BackUpSyncCore / call_RestoreSyncCore do.
     [Collection("RUtility")]
-    public class BackupRestoreJobsTests : IDisposable
+    public class BackupRestoreJobsTests : SignedInJobs
     {
-        const string Root = @"Software\WindowsBackup.Tests";
-        const string Guid1 = "0123456789abcdef0123456789abcdef";
-        readonly string temp = Path.Combine(Path.GetTempPath(), "backup_jobs_" + Guid.NewGuid().ToString("N"));
-        readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
-        readonly string[] saved = { RUtility.UserRegistryPath, RUtility.UserBackupPlanRegistryPath, RUtility.UserRestoreRegistryHistoryPath,
-            RUtility.UserErrorLogRegistryPath, RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigHistoryEventsPath, FormLoader.RUKeyPath,
-            RUtility.UserStatusLogRegistryPath, RUtility.ProgramRegistryPath, FormLoader.RKeyPath };
-        string Store { get { return Path.Combine(temp, "store"); } }
-        string Config { get { return Path.Combine(temp, "config"); } }
         string Docs { get { return Path.Combine(temp, "Documents"); } }
         string Pics { get { return Path.Combine(temp, "Pictures"); } }
         string Device { get { return Path.Combine(Store, "accounts", user, "devices", Guid1); } }
-        string StatusFolder { get { return Path.Combine(Config, "Users", user, "SyncStatus"); } }
 
         public BackupRestoreJobsTests()
         {
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", Store);
-            Directory.CreateDirectory(Path.Combine(Store, "accounts", user));
-            Directory.CreateDirectory(StatusFolder);
-            Directory.CreateDirectory(Path.Combine(Config, "Users", user, "HistoryEvents"));
             Directory.CreateDirectory(Path.Combine(Docs, "letters"));
             Directory.CreateDirectory(Pics);
             File.WriteAllText(Path.Combine(Docs, "report.docx"), "quarterly report");
             File.WriteAllText(Path.Combine(Docs, "letters", "to bob.txt"), "Dear Bob");
             File.WriteAllText(Path.Combine(Docs, "scratch.tmp"), "excluded");
             File.WriteAllBytes(Path.Combine(Pics, "cat.png"), Enumerable.Range(0, 70000).Select(i => (byte)i).ToArray());
-            Account("TotalCapacity=5120", "SnapshotTotalDevices=1");
+            GiveAccount("TotalCapacity=5120", "SnapshotTotalDevices=1");
             Pace(0);
-
-            // What FormLoader_Load sets up (registry keys, language, tray menu), then the signed-in
-            // user as the program keeps it.
-            View_LoadUI.setPrivateCloudValue();
-            View_LoadUI.IniLangUI();
-            View_Tool.createMenu();
-            RUtility.UserRegistryPath = Root + "\\" + user;
-            RUtility.UserBackupPlanRegistryPath = RUtility.UserRegistryPath + @"\Backup\Snapshot";
-            RUtility.UserRestoreRegistryHistoryPath = RUtility.UserRegistryPath + @"\Restore\History";
-            RUtility.UserErrorLogRegistryPath = RUtility.UserRegistryPath + @"\ErrorLog";
-            RUtility.UserSyncCoreConfigPath = Config;
-            RUtility.UserSyncCoreConfigHistoryEventsPath = Path.Combine(Config, "Users", user, "HistoryEvents");
-            FormLoader.RUKeyPath = Root + @"\UKEY\";
-            RKey.SetRegistryKey(FormLoader.RUKeyPath, user, Guid1);
-            foreach (string[] v in new[] { new[] { "USID", user }, new[] { "entryid", "Snapshot" }, new[] { "LocalHostName", "DESKTOP-1" },
-                new[] { "SyncStatuspath", StatusFolder }, new[] { "backup_exclude_list", "TMP" }, new[] { "packageattrs", "1,P,0" } })
-                RKey.SetRegistryKey(RUtility.UserRegistryPath, v[0], v[1]);
-            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, "", "");
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_exclude_list", "TMP");
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "packageattrs", "1,P,0");
             RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, Docs, "0|-99");
             RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, Pics, "0|-99");
-            FormLoader.CP.userid = user;
-            SyncCore.Sync_password("Passw0rd!");
-            SyncCoreReadWriteIni.WriteIni_runGetUserInfo(Config, "0", user, FormLoader.CP.Sync_password, Guid1);
-            Assert.Equal(0, SyncCore.Open_SyncCore("runGetUserInfo.cfg", "0"));
+            GetUserInfo();
             FormLoader.CP.CheckBackuStop = false;
             Status_Backup.return_backupPaths();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            RUtility.UserRegistryPath = saved[0];
-            RUtility.UserBackupPlanRegistryPath = saved[1];
-            RUtility.UserRestoreRegistryHistoryPath = saved[2];
-            RUtility.UserErrorLogRegistryPath = saved[3];
-            RUtility.UserSyncCoreConfigPath = saved[4];
-            RUtility.UserSyncCoreConfigHistoryEventsPath = saved[5];
-            FormLoader.RUKeyPath = saved[6];
-            RUtility.UserStatusLogRegistryPath = saved[7];
-            RUtility.ProgramRegistryPath = saved[8];
-            FormLoader.RKeyPath = saved[9];
             FormLoader.CP.CheckBackuStop = false;
             FormLoader.FormBupHome.Hide();
-            Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
-            using (RegistryKey ukey = Registry.CurrentUser.OpenSubKey(Root + @"\UKEY", true))
-                ukey.DeleteValue(user, false);
-            using (RegistryKey root = Registry.CurrentUser.OpenSubKey(Root, true))
-                root.DeleteValue("CurrentUser", false);
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
-            try
-            {
-                Directory.Delete(temp, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        void Account(params string[] planKeys)
-        {
-            File.WriteAllText(Path.Combine(Store, "accounts", user, "account.ini"),
-                "[ACCOUNT]\r\nuserid=" + user + "\r\npassword=Passw0rd!\r\n[PLAN]\r\n" + string.Join("\r\n", planKeys) + "\r\n");
+            base.Dispose();
         }
 
         // How long the engine takes per file (service.ini of the store).
@@ -128,17 +64,6 @@ namespace WindowsBackup.Tests
         string Plan(string path)
         {
             return RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, path, "");
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (!done() && DateTime.Now < until)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(done(), "timed out");
         }
 
         static string Stored(string file)
@@ -158,7 +83,7 @@ namespace WindowsBackup.Tests
         {
             Pace(400);
             Task<int> run = Task.Run(() => SyncCore.GetBackupStatus(id));
-            WaitFor(() => Status("STATUS", id) == "3" && Status("SCHEDULE_BACKUP_PROGRESS", id).Contains("{1("));
+            PumpUntil(() => Status("STATUS", id) == "3" && Status("SCHEDULE_BACKUP_PROGRESS", id).Contains("{1("));
             return run;
         }
 
@@ -167,37 +92,18 @@ namespace WindowsBackup.Tests
             return Directory.GetDirectories(Device).SingleOrDefault(d => Path.GetFileName(d) == id);
         }
 
-        // A gateway on this machine that answers any request, as the backup checks it first.
-        static string Gateway()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            new Thread(() =>
-            {
-                while (true)
-                    using (TcpClient c = listener.AcceptTcpClient())
-                    {
-                        c.GetStream().Read(new byte[4096], 0, 4096);
-                        byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 0\r\n\r\n");
-                        c.GetStream().Write(answer, 0, answer.Length);
-                    }
-            }) { IsBackground = true }.Start();
-            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-        }
-
         [Fact]
         public void Back_up_now_copies_the_plan_folders_less_excluded_types_and_logs_the_run()
         {
             FormLoader.CP.SGUrl = Gateway();
-            FormLoader.CP.WatcherType = "";
             RUtility.UserStatusLogRegistryPath = RUtility.UserRegistryPath + @"\StatusLog";
             RKey.SetRegistryKey(RUtility.UserStatusLogRegistryPath, "", "");
 
             IntPtr handle = FormLoader.FormBupHome.Handle;
             FormLoader.FormBupHome.btn_BackupNow_Click(null, EventArgs.Empty);
-            WaitFor(() => FormLoader.CP.WatcherType == "");
+            PumpUntil(() => FormLoader.CP.WatcherType == "");
             // The engine's end gives the advanced settings back.
-            WaitFor(() => FormLoader.FormBupHome.pic_Advanced_setting.Enabled);
+            PumpUntil(() => FormLoader.FormBupHome.pic_Advanced_setting.Enabled);
 
             string id = RKey.GetRegistryKey(RUtility.UserRegistryPath, "backupCurrent_time", "");
             Assert.Equal("0|-99", Plan(Docs));
@@ -217,16 +123,14 @@ namespace WindowsBackup.Tests
             Assert.True(BackUp(id));
 
             // The restore tab of the main window lists the devices; choosing one lists its runs.
-            RUtility.ProgramRegistryPath = FormLoader.RKeyPath = Root + "\\";
-            RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", user);
             FormLoader.FormBupHome.Show();
             FormLoader.FormBupHome.TabControl_Backup.SelectedPage = FormLoader.FormBupHome.TabPage_RestoreList;
-            WaitFor(() => FormLoader.FormBupHome.CB_Restore_Select_Host.Items.Count == 2 && FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 1);
+            PumpUntil(() => FormLoader.FormBupHome.CB_Restore_Select_Host.Items.Count == 2 && FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 1);
             FormLoader.FormBupHome.CB_Restore_Select_Host.SelectedIndex = 1;
             Assert.Equal("DESKTOP-1", FormLoader.FormBupHome.CB_Restore_Select_Host.Text);
             typeof(FormBackupHome).GetMethod("CB_Restore_Select_Host_DropDownClosed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(FormLoader.FormBupHome, new object[] { null, EventArgs.Empty });
-            WaitFor(() => FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 2);
+            PumpUntil(() => FormLoader.FormBupHome.CB_Restore_Select_Time.Items.Count == 2);
             var times = ((System.Collections.Generic.List<FormBackupHome.DataTimeItem>)FormLoader.FormBupHome.CB_Restore_Select_Time.DataSource).Skip(1).ToList();
             string[] time = times.Single().Id.Split('|');
             Assert.Equal("1", time[0]);
@@ -280,7 +184,7 @@ namespace WindowsBackup.Tests
             Status_Backup.Set_BackUpWatchStatusToRKey();
             Assert.Equal("3|" + before, Plan(Docs));
             string files = View_BackupList.returnBackupProgressArrays(before)[1];
-            WaitFor(() => FormLoader.FormBupHome.lab_FilesBackup1.Text == files + "/3");
+            PumpUntil(() => FormLoader.FormBupHome.lab_FilesBackup1.Text == files + "/3");
             Assert.False(run.IsCompleted);
             Assert.Equal("sync_core", Process.GetProcessById(pid).ProcessName);
 
@@ -305,7 +209,7 @@ namespace WindowsBackup.Tests
             Assert.Equal("-1|-99", Plan(Docs));
             LogInHelper.SetDeleteTimeFolder("User_Stop1");
 
-            WaitFor(() => !Directory.Exists(Device));
+            PumpUntil(() => !Directory.Exists(Device));
         }
 
         [Fact]

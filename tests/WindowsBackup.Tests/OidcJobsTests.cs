@@ -1,115 +1,43 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using WindowsBackup.Controller;
 using Xunit;
+using static WindowsBackup.Tests.Jobs;
 
 namespace WindowsBackup.Tests
 {
     // Sign-in through Google / Facebook, linking and completing an OIDC account, and the
-    // private-cloud screen, as the program runs them: against the sync_core stand-in beside the
-    // program with a store and a config folder of their own, and the browser stand-in
+    // private-cloud screen, as the program runs them, with the browser stand-in
     // (stubs/browser/xdg-open) on PATH, which records the sign-in page the program opens. The
-    // person signing in is the identity the store's keycloak/identities.ini gives. Dialogs the
-    // program shows modally are answered by a timer that records them.
+    // person signing in is the identity the store's keycloak/identities.ini gives.
     [Collection("RUtility")]
-    public class OidcJobsTests : IDisposable
+    public class OidcJobsTests : SignedOutJobs
     {
-        const string ProgramKey = @"Software\OBSAZA\Snapshot\WebStorageBackup";
-        readonly string store = Path.Combine(Path.GetTempPath(), "sync_core_store_" + Guid.NewGuid().ToString("N"));
-        readonly string xdgConfig = Path.Combine(Path.GetTempPath(), "sync_core_xdg_" + Guid.NewGuid().ToString("N"));
-        readonly string user = "o" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
-        readonly List<string> shown = new List<string>();
-        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
         readonly string resx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "PrivateCloud.resx");
         readonly byte[] resxBefore;
         readonly string pathBefore = Environment.GetEnvironmentVariable("PATH");
-        TcpListener gateway;
 
         public OidcJobsTests()
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             resxBefore = File.ReadAllBytes(resx);
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", store);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdgConfig);
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoFolder(), "stubs", "browser") + Path.PathSeparator + pathBefore);
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
-            {
-                key.DeleteValue("CurrentUser", false);
-                key.SetValue("NeedHasprivilege", "false");
-            }
-            FormLoader.CP.SetAutoStart = false;
-            new FormLoader().Show();
-            SyncCore.addFolderSync();
-            answerer.Tick += (s, e) => Answer();
-            answerer.Start();
+            Environment.SetEnvironmentVariable("PATH", Stub("browser") + Path.PathSeparator + pathBefore);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            answerer.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.Visible && !(f is FormLoader))
-                    f.Hide();
-            if (gateway != null)
-                gateway.Stop();
+            base.Dispose();
             FormLoader.CP.is_private_cloud = "0";
             File.WriteAllBytes(resx, resxBefore);
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
-            {
-                key.DeleteValue("CurrentUser", false);
                 key.DeleteSubKeyTree(user, false);
-            }
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
             Environment.SetEnvironmentVariable("PATH", pathBefore);
-            foreach (string dir in new[] { store, xdgConfig })
-                try { Directory.Delete(dir, true); } catch (IOException) { }
-        }
-
-        static string RepoFolder([CallerFilePath] string source = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", ".."));
-        }
-
-        // Closes the program's modal dialogs as a person would, noting each one.
-        void Answer()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (!f.Visible || !f.Modal)
-                    continue;
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                shown.Add(text != null ? (string)text.GetValue(f) : f.Name);
-                f.Close();
-            }
-        }
-
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        void PumpUntil(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out; shown: " + string.Join(" | ", shown));
         }
 
         // The person who signs in at the provider's page.
@@ -128,13 +56,6 @@ namespace WindowsBackup.Tests
                 + "\r\nprivacypolicy=" + (consents ? "1" : "0") + "\r\n[OIDC]\r\n" + string.Join("\r\n", oidc) + "\r\n");
         }
 
-        string StoreValue(string key)
-        {
-            string file = Path.Combine(store, "accounts", user, "account.ini");
-            string line = File.Exists(file) ? File.ReadAllLines(file).FirstOrDefault(l => l.StartsWith(key + "=")) : null;
-            return line == null ? null : line.Substring(key.Length + 1);
-        }
-
         string UserRegistry(string name)
         {
             return RKey.GetRegistryKey(FormLoader.RKeyPath + user, name, "");
@@ -148,11 +69,6 @@ namespace WindowsBackup.Tests
             return !SyncCore.IsProcessExist("sync_core");
         }
 
-        bool AccountPageShown()
-        {
-            return FormLoader.FormBupHome.lab_account.Text == user;
-        }
-
         bool LinkDialogShown(FormMSGDialog before)
         {
             return FormLoader.FormMSGDialog != before && FormLoader.FormMSGDialog.Visible;
@@ -161,31 +77,6 @@ namespace WindowsBackup.Tests
         bool OidcRegisterShown()
         {
             return FormLoader.FormOIDCRegister.Visible && FormLoader.FormOIDCRegister.CB_OIDC_Register_CountryList.Items.Count > 0;
-        }
-
-        // A gateway on this machine that answers any request.
-        string StartGateway()
-        {
-            gateway = new TcpListener(IPAddress.Loopback, 0);
-            gateway.Start();
-            TcpListener listener = gateway;
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                        using (TcpClient c = listener.AcceptTcpClient())
-                        {
-                            c.GetStream().Read(new byte[4096], 0, 4096);
-                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 0\r\n\r\n");
-                            c.GetStream().Write(answer, 0, answer.Length);
-                        }
-                }
-                catch (Exception)
-                {
-                }
-            }) { IsBackground = true }.Start();
-            return "http://127.0.0.1:" + ((IPEndPoint)gateway.LocalEndpoint).Port;
         }
 
         static string UnreachableUrl()
@@ -281,7 +172,7 @@ namespace WindowsBackup.Tests
             Assert.Equal(new[] { FormLoader.rm.GetString("login_error2"), FormLoader.rm.GetString("login_error3") }, shown);
             Assert.True(screen.Visible);
 
-            string url = StartGateway();
+            string url = Gateway();
             screen.txt_SGUrl.Text = url;
             screen.CB_remember_service_url.Checked = true;
             Click(screen.btn_login);
@@ -340,7 +231,7 @@ namespace WindowsBackup.Tests
         [Fact]
         public void The_SSO_link_reports_only_a_gateway_that_does_not_answer()
         {
-            string url = StartGateway();
+            string url = Gateway();
             Directory.CreateDirectory(store);
             FormLogin_Private screen = FormLoader.login_privat;
             screen.Show();

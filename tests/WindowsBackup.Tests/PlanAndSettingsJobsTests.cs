@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using ListViewItem = LidorSystems.IntegralUI.Lists.ListViewItem;
@@ -13,69 +12,35 @@ using Microsoft.Win32;
 using WindowsBackup.Controller;
 using WindowsBackup.Views;
 using Xunit;
+using static WindowsBackup.Tests.Jobs;
 
 namespace WindowsBackup.Tests
 {
     // The main window's jobs around the backup plan and the settings, as the program runs them for
-    // a signed-in user with a key of its own under a test root, a config folder and a sync_core
-    // store of its own: choosing folders, removing
-    // them, the advanced settings and the scheduled backup, the settings tab and the shutdown after
-    // a backup (answered by the shutdown.exe stand-in of stubs/shutdown, put first on PATH; it only
-    // records the request). The program's modal dialogs are answered by a timer, as a person would.
+    // a signed-in user: choosing folders, removing them, the advanced settings and the scheduled
+    // backup, the settings tab and the shutdown after a backup (answered by the shutdown.exe
+    // stand-in of stubs/shutdown, put first on PATH; it only records the request). The program's
+    // message boxes are answered "Yes" by a timer, as a person would.
     [Collection("RUtility")]
-    public class PlanAndSettingsJobsTests : IDisposable
+    public class PlanAndSettingsJobsTests : SignedInJobs
     {
-        const string Root = @"Software\WindowsBackup.Tests";
         const string ShellFolders = @"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders";
         static readonly string[] ShellNames = { "Desktop", "Personal", "My Pictures", "My Video", "My Music" };
-        readonly string temp = Path.Combine(Path.GetTempPath(), "plan_jobs_" + Guid.NewGuid().ToString("N"));
-        readonly string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
-        readonly string[] saved = { RUtility.ProgramRegistryPath, RUtility.UserRegistryPath, RUtility.UserBackupPlanRegistryPath,
-            RUtility.UserSyncCoreConfigPath, RUtility.UserSyncCoreConfigPathIni, FormLoader.RUKeyPath, FormLoader.CP.SGUrl, FormLoader.CP.SP_DomainURL, FormLoader.RKeyPath };
         readonly Dictionary<string, object> savedShellFolders = new Dictionary<string, object>();
         readonly string pathBefore = Environment.GetEnvironmentVariable("PATH");
         readonly CultureInfo previousUICulture = Thread.CurrentThread.CurrentUICulture;
-        readonly List<string> shown = new List<string>();
-        readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
-        Func<Form, bool> onDialog = f => false;
-        string answer = "Yes";
+        readonly List<string> shown;
+        readonly Answerer answerer;
 
-        string Store { get { return Path.Combine(temp, "store"); } }
-        string Config { get { return Path.Combine(temp, "config"); } }
         string Disk { get { return Path.Combine(temp, "disk"); } }
 
         public PlanAndSettingsJobsTests()
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", Store);
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(RepoFolder(), "stubs", "shutdown") + Path.PathSeparator + pathBefore);
-            string status = Path.Combine(Config, "Users", user, "SyncStatus");
-            Directory.CreateDirectory(status);
-            Directory.CreateDirectory(Path.Combine(Store, "accounts", user));
-            Plan("packageattrs=0,C,0", "SnapshotEnableScheduledBackup=0");
-
-            View_LoadUI.setPrivateCloudValue();
-            RUtility.ProgramRegistryPath = Root + "\\";
-            FormLoader.RKeyPath = Root + "\\";
-            RUtility.UserRegistryPath = Root + "\\" + user;
-            RUtility.UserBackupPlanRegistryPath = RUtility.UserRegistryPath + @"\Backup\Snapshot";
-            RUtility.UserSyncCoreConfigPath = Config;
-            RUtility.UserSyncCoreConfigPathIni = Path.Combine(Config, "Users", user, "config.ini");
-            FormLoader.RUKeyPath = Root + @"\UKEY\";
-            RKey.SetRegistryKey(FormLoader.RUKeyPath, user, "0123456789abcdef0123456789abcdef");
-            foreach (string[] v in new[] { new[] { "USID", user }, new[] { "entryid", "Snapshot" }, new[] { "LocalHostName", "DESKTOP-1" },
-                new[] { "SyncStatuspath", status }, new[] { "language", "en-us" }, new[] { "NewHandTeaching_Backup_check", "1.0.0.0|true" } })
-                RKey.SetRegistryKey(RUtility.UserRegistryPath, v[0], v[1]);
-            RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, "", "");
-            RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", user);
-            View_LoadUI.IniLangUI();
-            View_Tool.createMenu();
-            FormLoader.CP.userid = user;
-            FormLoader.CP.SGUrl = "";
-            FormLoader.CP.SP_DomainURL = "";
-            FormLoader.CP.WatcherType = "";
-            SyncCore.Sync_password("Passw0rd!");
+            Environment.SetEnvironmentVariable("PATH", Stub("shutdown") + Path.PathSeparator + pathBefore);
+            GiveAccount("packageattrs=0,C,0", "SnapshotEnableScheduledBackup=0");
+            RKey.SetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", "1.0.0.0|true");
             SignIn();
 
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ShellFolders))
@@ -92,16 +57,14 @@ namespace WindowsBackup.Tests
 
             IntPtr handle = FormLoader.FormBupHome.Handle;
             handle = FormLoader.FormBupHome.ListView_BackUp.Handle;
-            answerer.Tick += (s, e) => Answer();
-            answerer.Start();
+            answerer = new Answerer(AnswerYes);
+            shown = answerer.Shown;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            answerer.Stop();
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.Visible && f != FormLoader.Formloader)
-                    f.Hide();
+            answerer.Dispose();
+            HideWindows();
             RKey.SetRegistryKey(RUtility.UserRegistryPath, "SetSheduleTime", "");
             UserSchedule.SetTimeingRun();
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ShellFolders))
@@ -110,90 +73,28 @@ namespace WindowsBackup.Tests
                         key.DeleteValue(v.Key, false);
                     else
                         key.SetValue(v.Key, v.Value);
-            // The user-info refresh that opening the advanced settings starts may still be writing.
-            for (int i = 0; ; i++)
-            {
-                try
-                {
-                    Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
-                    break;
-                }
-                catch (Exception) when (i < 50)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
-            }
-            using (RegistryKey root = Registry.CurrentUser.CreateSubKey(Root))
-                root.DeleteValue("CurrentUser", false);
-            using (RegistryKey ukey = Registry.CurrentUser.CreateSubKey(Root + @"\UKEY"))
-                ukey.DeleteValue(user, false);
-            RUtility.ProgramRegistryPath = saved[0];
-            RUtility.UserRegistryPath = saved[1];
-            RUtility.UserBackupPlanRegistryPath = saved[2];
-            RUtility.UserSyncCoreConfigPath = saved[3];
-            RUtility.UserSyncCoreConfigPathIni = saved[4];
-            FormLoader.RUKeyPath = saved[5];
-            FormLoader.CP.SGUrl = saved[6];
-            FormLoader.CP.SP_DomainURL = saved[7];
-            FormLoader.RKeyPath = saved[8];
-            FormLoader.CP.WatcherType = "";
+            base.Dispose();
             Environment.SetEnvironmentVariable("PATH", pathBefore);
-            Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
             Thread.CurrentThread.CurrentUICulture = previousUICulture;
-            try
-            {
-                Directory.Delete(temp, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        // The plan of the account in the store; the program reads it through the engine's user info.
-        void Plan(params string[] keys)
-        {
-            File.WriteAllText(Path.Combine(Store, "accounts", user, "account.ini"),
-                "[ACCOUNT]\r\nuserid=" + user + "\r\npassword=Passw0rd!\r\n[PLAN]\r\n" + string.Join("\r\n", keys) + "\r\n");
         }
 
         // What sign-in keeps of the user info: config.ini from the engine, its values in the registry.
         void SignIn()
         {
-            SyncCoreReadWriteIni.WriteIni_runGetUserInfo(Config, "0", user, FormLoader.CP.Sync_password, "0123456789abcdef0123456789abcdef");
-            Assert.Equal(0, SyncCore.Open_SyncCore("runGetUserInfo.cfg", "0"));
+            GetUserInfo();
             foreach (string key in File.ReadAllLines(RUtility.UserSyncCoreConfigPathIni).SkipWhile(l => l != "[USER_INFO]").Skip(1)
                 .TakeWhile(l => !l.StartsWith("[")).Where(l => l.Contains("=")).Select(l => l.Substring(0, l.IndexOf('='))))
                 RKey.SetRegistryKey(RUtility.UserRegistryPath, key, SyncCoreReadWriteIni.ReadIniData(RUtility.UserSyncCoreConfigPathIni, "USER_INFO", key));
         }
 
-        static string RepoFolder([CallerFilePath] string source = "")
+        bool AnswerYes(Form f)
         {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", ".."));
-        }
-
-        // Answers the program's modal dialogs: a message box gets the chosen answer, any other
-        // dialog goes to onDialog.
-        void Answer()
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (!f.Visible || !f.Modal)
-                    continue;
-                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text == null)
-                {
-                    if (onDialog(f))
-                        shown.Add(f.Name);
-                    continue;
-                }
-                shown.Add((string)text.GetValue(f));
-                Button button = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
-                if (button != null)
-                    button.PerformClick();
-                else
-                    f.Close();
-            }
+            Button yes = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+            if (MessageText(f) == null || yes == null)
+                return false;
+            shown.Add(MessageText(f));
+            yes.PerformClick();
+            return true;
         }
 
         static IEnumerable<Control> AllControls(Control parent)
@@ -206,38 +107,15 @@ namespace WindowsBackup.Tests
             }
         }
 
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
         static void Handler(object target, string name, object e = null)
         {
             target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(target, new object[] { null, e ?? EventArgs.Empty });
         }
 
-        static void PumpUntil(Func<bool> done, Action meanwhile = null)
-        {
-            DateTime until = DateTime.Now.AddSeconds(60);
-            while (!done() && DateTime.Now < until)
-            {
-                if (meanwhile != null)
-                    meanwhile();
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(done(), "timed out");
-        }
-
         static string Message(string key)
         {
             return FormLoader.rm.GetString(key);
-        }
-
-        string Value(string name)
-        {
-            return RKey.GetRegistryKey(RUtility.UserRegistryPath, name, "");
         }
 
         string[] PlanFolders()
@@ -383,7 +261,7 @@ namespace WindowsBackup.Tests
         [InlineData("1,P,0", "1", true)]
         public void A_schedule_runs_only_on_a_paid_plan_that_allows_it(string packageattrs, string scheduledBackup, bool allowed)
         {
-            Plan("packageattrs=" + packageattrs, "SnapshotEnableScheduledBackup=" + scheduledBackup);
+            GiveAccount("packageattrs=" + packageattrs, "SnapshotEnableScheduledBackup=" + scheduledBackup);
             SignIn();
             RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_schedule_switch", "1");
             RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_schedule", "0");

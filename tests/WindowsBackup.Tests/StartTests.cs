@@ -12,14 +12,13 @@ namespace WindowsBackup.Tests
     [Collection("RUtility")]
     public class StartTests : IDisposable
     {
-        const string ProgramKey = @"Software\OBSAZA\Snapshot\WebStorageBackup";
         readonly CultureInfo previousUICulture = Thread.CurrentThread.CurrentUICulture;
         readonly object previousCurrentUser;
 
         public StartTests()
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Jobs.ProgramKey))
             {
                 previousCurrentUser = key.GetValue("CurrentUser");
                 key.DeleteValue("CurrentUser", false);
@@ -32,7 +31,7 @@ namespace WindowsBackup.Tests
             FormLoader.Formlogin.Hide();
             if (previousCurrentUser != null)
             {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProgramKey))
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Jobs.ProgramKey))
                 {
                     key.SetValue("CurrentUser", previousCurrentUser);
                 }

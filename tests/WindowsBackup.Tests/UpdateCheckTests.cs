@@ -14,7 +14,7 @@ namespace WindowsBackup.Tests
     public class UpdateCheckTests : IDisposable
     {
         readonly string temp = Path.Combine(Path.GetTempPath(), "update_check_" + Guid.NewGuid().ToString("N"));
-        readonly string savedConfig = RUtility.UserSyncCoreConfigPath;
+        readonly SavedPaths saved = new SavedPaths();
 
         public UpdateCheckTests()
         {
@@ -27,7 +27,7 @@ namespace WindowsBackup.Tests
 
         public void Dispose()
         {
-            RUtility.UserSyncCoreConfigPath = savedConfig;
+            saved.Dispose();
             Environment.SetEnvironmentVariable("SYNC_CORE_STORE", null);
             Directory.Delete(temp, true);
         }
@@ -54,13 +54,7 @@ namespace WindowsBackup.Tests
                 closer.Tick += (s, e) => { if (FormLoader.FormDLDialog.Visible) { shown = true; FormLoader.FormDLDialog.Close(); } };
                 closer.Start();
                 View_Tool.Set_Timer_UpdateServer("Now");
-                DateTime until = DateTime.Now.AddSeconds(60);
-                while (!(File.Exists(log) && File.ReadAllText(log).Contains(answer)) && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                Assert.Contains(answer, File.ReadAllText(log));
+                Jobs.PumpUntil(() => File.Exists(log) && File.ReadAllText(log).Contains(answer));
             }
             return shown;
         }
