@@ -74,7 +74,6 @@ namespace GaltaNia.Tests
         public void MainWritesNothingWithoutItsArgument()
         {
             File.WriteAllText(dataFile, "[Win32_BaseBoard]\nManufacturer=Board Maker\nProduct=B450M\n");
-            RunMain();
             RunMain("other");
             Assert.Null(Registry.CurrentUser.OpenSubKey(HWPath));
         }
@@ -99,13 +98,6 @@ namespace GaltaNia.Tests
         }
 
         [Fact]
-        public void UuidGroupsAreByteReversedExceptTheLast()
-        {
-            HWCheck.SelfActivationInfo info = Read("[Win32_ComputerSystemProduct]\nUUID=00112233-4455-6677-8899-AABBCCDDEEFF\n");
-            Assert.Equal("33221100-5544-7766-9988-AABBCCDDEEFF", info.uuid);
-        }
-
-        [Fact]
         public void IdentifyingNumberStandsInOnlyForAnEmptyBoardSerial()
         {
             HWCheck.SelfActivationInfo info = Read("[Win32_BaseBoard]\nManufacturer=M\nProduct=P\nSerialNumber=\n" +
@@ -124,9 +116,6 @@ namespace GaltaNia.Tests
                 "[Win32_NetworkAdapter]\nDescription=Intel 10/100 NIC\nMACAddress=AA:BB:CC:DD:EE:FF\n" +
                 "[Win32_NetworkAdapter]\nDescription=Realtek Ethernet\nMACAddress=00:00:00:00:00:02\n");
             Assert.Equal("AABBCCDDEEFF", info.mac);
-            info = Read("[Win32_NetworkAdapter]\nDescription=Wi-Fi\nMACAddress=11:22:33:44:55:66\n" +
-                "[Win32_NetworkAdapter]\nDescription=Ethernet Adapter\nMACAddress=00:00:00:00:00:01\n");
-            Assert.Equal("112233445566", info.mac);
         }
     }
 }

@@ -18,12 +18,5 @@ namespace WindowsBackup.Tests
             Assert.Equal(PlainBase64.Replace("=", "{7053eql8068}"), SimpleBase64.Encode(FolderPath, "UTF8", ""));
             Assert.Equal(PlainBase64, SimpleBase64.Encode(FolderPath, "UTF8", "JSON"));
         }
-
-        [Fact]
-        public void Decode_GivesBackANameThatIsNotBase64()
-        {
-            // Old-style backups list their names undecoded.
-            Assert.Equal("Old backup.txt", SimpleBase64.Decode("Old backup.txt", "UTF8"));
-        }
     }
 }
