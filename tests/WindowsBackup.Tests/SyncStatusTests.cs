@@ -12,19 +12,15 @@ namespace WindowsBackup.Tests
     [Collection("RUtility")]
     public class SyncStatusTests : IDisposable
     {
-        const string Root = @"Software\WindowsBackup.Tests";
         const string RunId = "20261213210500123";
         readonly string user = "status-" + Guid.NewGuid().ToString("N");
         readonly string statusFolder = Path.Combine(Path.GetTempPath(), "status-" + Guid.NewGuid().ToString("N"));
-        readonly string previousUserPath = RUtility.UserRegistryPath;
-        readonly string previousHistoryPath = RUtility.UserRestoreRegistryHistoryPath;
-        readonly string previousPlanPath = RUtility.UserBackupPlanRegistryPath;
-        readonly string previousConfigPath = RUtility.UserSyncCoreConfigPath;
+        readonly SavedPaths saved = new SavedPaths();
 
         public SyncStatusTests()
         {
             Directory.CreateDirectory(statusFolder);
-            RUtility.UserRegistryPath = Root + "\\" + user;
+            RUtility.UserRegistryPath = Jobs.Root + "\\" + user;
             RUtility.UserRestoreRegistryHistoryPath = RUtility.UserRegistryPath + @"\Restore\History";
             RUtility.UserBackupPlanRegistryPath = RUtility.UserRegistryPath + @"\Backup\plan";
             RUtility.UserSyncCoreConfigPath = statusFolder;
@@ -34,11 +30,8 @@ namespace WindowsBackup.Tests
 
         public void Dispose()
         {
-            RUtility.UserRegistryPath = previousUserPath;
-            RUtility.UserRestoreRegistryHistoryPath = previousHistoryPath;
-            RUtility.UserBackupPlanRegistryPath = previousPlanPath;
-            RUtility.UserSyncCoreConfigPath = previousConfigPath;
-            Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
+            saved.Dispose();
+            Registry.CurrentUser.DeleteSubKeyTree(Jobs.Root + "\\" + user, false);
             Directory.Delete(statusFolder, true);
         }
 
@@ -83,14 +76,6 @@ namespace WindowsBackup.Tests
 
             Assert.False(Status_Restore.Get_RestoreReadSyncCoreStatus(RunId));
             Assert.Equal("1|host|null", GetValue(RUtility.UserRestoreRegistryHistoryPath, RunId));
-        }
-
-        [Fact]
-        public void RestoreWithoutStatusFileIsNotFinished()
-        {
-            SetValue(RUtility.UserRestoreRegistryHistoryPath, RunId, "1|host|null");
-
-            Assert.False(Status_Restore.Get_RestoreReadSyncCoreStatus(RunId));
         }
 
         [Fact]

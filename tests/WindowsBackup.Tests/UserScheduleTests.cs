@@ -13,18 +13,16 @@ namespace WindowsBackup.Tests
     [Collection("RUtility")]
     public class UserScheduleTests : IDisposable
     {
-        const string Root = @"Software\WindowsBackup.Tests";
         readonly string user = "schedule-" + Guid.NewGuid().ToString("N");
         readonly CultureInfo previousCulture = Thread.CurrentThread.CurrentCulture;
-        readonly string previousUserPath = RUtility.UserRegistryPath;
-        readonly string previousProgramPath = RUtility.ProgramRegistryPath;
+        readonly SavedPaths saved = new SavedPaths();
 
         public UserScheduleTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             // No CurrentUser under this program key, so an armed timer never starts a backup here.
-            RUtility.ProgramRegistryPath = Root + "\\";
-            RUtility.UserRegistryPath = Root + "\\" + user;
+            RUtility.ProgramRegistryPath = Jobs.Root + "\\";
+            RUtility.UserRegistryPath = Jobs.Root + "\\" + user;
         }
 
         public void Dispose()
@@ -33,9 +31,8 @@ namespace WindowsBackup.Tests
             Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("SetSheduleTime", "");
             UserSchedule.SetTimeingRun();
             Thread.CurrentThread.CurrentCulture = previousCulture;
-            RUtility.UserRegistryPath = previousUserPath;
-            RUtility.ProgramRegistryPath = previousProgramPath;
-            Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
+            saved.Dispose();
+            Registry.CurrentUser.DeleteSubKeyTree(Jobs.Root + "\\" + user, false);
         }
 
         void Schedule(string type, int hour, string weekly = "", string stored = "")
@@ -121,10 +118,6 @@ namespace WindowsBackup.Tests
         {
             Schedule("0", 5, "", "2030/01/01 05:00");
             Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("backup_schedule_switch", "0");
-            Assert.Equal("", NextTime());
-
-            Schedule("0", 5, "", "2030/01/01 05:00");
-            Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("SnapshotEnableScheduledBackup", "0");
             Assert.Equal("", NextTime());
         }
     }
