@@ -8,7 +8,6 @@ using Xunit;
 
 namespace WeldeTro.Tests
 {
-    // Every test signs in a user of its own and removes it afterwards; CurrentUser is put back as it was.
     // The tests share the one CurrentUser value, so they run one at a time (a single class).
     public class AddToBackupPathTests : IDisposable
     {

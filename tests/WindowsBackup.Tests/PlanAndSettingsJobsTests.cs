@@ -289,25 +289,15 @@ namespace WindowsBackup.Tests
             Assert.Equal("de-de", Value("language"));
             Assert.Equal("de_DE", Value("backup_finish_send_email_language"));
             // German, not the zh-tw file the loader falls back to when a language has none.
-            ResXResourceSetText de = new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "de-de.resx"));
-            Assert.Equal(de["Backup_immediately"], FormLoader.FormBupHome.btn_BackupNow.Text);
-            Assert.Contains(FormLoader.Formloader.Icon_done.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == de["Backup_advanced_setting"]);
-            Assert.NotEqual(FormLoader.rm.GetString("Backup_immediately"), new ResXResourceSetText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "zh-tw.resx"))["Backup_immediately"]);
+            Assert.Equal(LanguageText("de-de", "Backup_immediately"), FormLoader.FormBupHome.btn_BackupNow.Text);
+            Assert.Contains(FormLoader.Formloader.Icon_done.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == LanguageText("de-de", "Backup_advanced_setting"));
+            Assert.NotEqual(FormLoader.rm.GetString("Backup_immediately"), LanguageText("zh-tw", "Backup_immediately"));
         }
 
-        sealed class ResXResourceSetText
+        static string LanguageText(string language, string key)
         {
-            readonly System.Resources.ResXResourceSet set;
-
-            public ResXResourceSetText(string file)
-            {
-                set = new System.Resources.ResXResourceSet(file);
-            }
-
-            public string this[string key]
-            {
-                get { return set.GetString(key); }
-            }
+            using (System.Resources.ResXResourceSet set = new System.Resources.ResXResourceSet(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", language + ".resx")))
+                return set.GetString(key);
         }
 
         [Fact]

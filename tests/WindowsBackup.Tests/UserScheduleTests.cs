@@ -9,7 +9,6 @@ namespace WindowsBackup.Tests
 {
     // The next backup time that UserSchedule.SetBackUpSchedule works out from the schedule kept in
     // the user's registry key (as BackupSetAdvanced writes it) and stores as SetSheduleTime.
-    // Each test uses a user key of its own under a test root, removed afterwards.
     [Collection("RUtility")]
     public class UserScheduleTests : IDisposable
     {
