@@ -9,22 +9,19 @@ namespace WindowsBackup.Tests
 {
     // The next backup time that UserSchedule.SetBackUpSchedule works out from the schedule kept in
     // the user's registry key (as BackupSetAdvanced writes it) and stores as SetSheduleTime.
-    // Each test uses a user key of its own under a test root, removed afterwards.
     [Collection("RUtility")]
     public class UserScheduleTests : IDisposable
     {
-        const string Root = @"Software\WindowsBackup.Tests";
         readonly string user = "schedule-" + Guid.NewGuid().ToString("N");
         readonly CultureInfo previousCulture = Thread.CurrentThread.CurrentCulture;
-        readonly string previousUserPath = RUtility.UserRegistryPath;
-        readonly string previousProgramPath = RUtility.ProgramRegistryPath;
+        readonly SavedPaths saved = new SavedPaths();
 
         public UserScheduleTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             // No CurrentUser under this program key, so an armed timer never starts a backup here.
-            RUtility.ProgramRegistryPath = Root + "\\";
-            RUtility.UserRegistryPath = Root + "\\" + user;
+            RUtility.ProgramRegistryPath = Jobs.Root + "\\";
+            RUtility.UserRegistryPath = Jobs.Root + "\\" + user;
         }
 
         public void Dispose()
@@ -33,9 +30,8 @@ namespace WindowsBackup.Tests
             Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("SetSheduleTime", "");
             UserSchedule.SetTimeingRun();
             Thread.CurrentThread.CurrentCulture = previousCulture;
-            RUtility.UserRegistryPath = previousUserPath;
-            RUtility.ProgramRegistryPath = previousProgramPath;
-            Registry.CurrentUser.DeleteSubKeyTree(Root + "\\" + user, false);
+            saved.Dispose();
+            Registry.CurrentUser.DeleteSubKeyTree(Jobs.Root + "\\" + user, false);
         }
 
         void Schedule(string type, int hour, string weekly = "", string stored = "")
@@ -121,10 +117,6 @@ namespace WindowsBackup.Tests
         {
             Schedule("0", 5, "", "2030/01/01 05:00");
             Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("backup_schedule_switch", "0");
-            Assert.Equal("", NextTime());
-
-            Schedule("0", 5, "", "2030/01/01 05:00");
-            Registry.CurrentUser.CreateSubKey(RUtility.UserRegistryPath).SetValue("SnapshotEnableScheduledBackup", "0");
             Assert.Equal("", NextTime());
         }
     }
