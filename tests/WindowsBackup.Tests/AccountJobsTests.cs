@@ -186,10 +186,11 @@ namespace WindowsBackup.Tests
             Assert.NotEqual("", StoreValue("token"));
 
             Account.UserlogOutMode().Wait(0);
-            PumpUntil(() => StoreValue("token") == "");
+            // The engine ends the session, then writes the signed-out status.
+            PumpUntil(() => File.ReadAllText(Path.Combine(RUtility.UserSyncCoreConfigPath, "status.cfg")).Contains("SetupUserStatus=3"));
 
+            Assert.Equal("", StoreValue("token"));
             Assert.Equal("", RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", ""));
-            Assert.Contains("SetupUserStatus=3", File.ReadAllText(Path.Combine(RUtility.UserSyncCoreConfigPath, "status.cfg")));
         }
 
         [Fact]
