@@ -20,8 +20,7 @@ namespace WindowsBackup {
         #region 開啟官方網站升級方案
 
         /// <summary>
-        /// The button's DialogResult is OK, so a modally shown dialog also closes with OK after the
-        /// page opens.
+        /// Opens the upgrade page; the dialog stays open until the user closes it.
         /// </summary>
         private void btn_upgrade_Click(object sender, EventArgs e) {
             string u = Controller.Account.GetURLMarketing("12");
