@@ -206,7 +206,9 @@ namespace WindowsBackup.Views
                     FormLoader.FormDLDialog.lab_loadinggif.Visible = false;
                     FormLoader.FormDLDialog.ShowDialog();
                 }
-            }, TaskScheduler.FromCurrentSynchronizationContext());
+                // HideScheduler: tasks the dialog starts run on the thread pool, not on this
+                // continuation's window scheduler.
+            }, System.Threading.CancellationToken.None, TaskContinuationOptions.HideScheduler, TaskScheduler.FromCurrentSynchronizationContext());
         }
     }
 }
