@@ -34,7 +34,7 @@ namespace SyncCore
             { "runGetSPMemberMerchandise.json", new Handler { Run = MemberInfo.Merchandise } },
             { "runCheckHardwareHasprivilege.json", new Handler { Run = Privilege.Check } },
             { "runAccumulatePrivilege.json", new Handler { Run = Privilege.Accumulate } },
-            { "runSendOmniutilsMsg.json", new Handler { Run = Omniutils.Run } },
+            { "runSendOmniutilsMsg.json", new Handler { Run = Omniutils.Run, Locked = false } },
             { "runCheckAndDownloadUpdate.cfg", new Handler { Run = Update.Run } },
             { "runCheckUpdate.cfg", new Handler { Run = Update.Check } },
             { "runBackup.json", new Handler { Run = Backup.Run, Locked = false } },

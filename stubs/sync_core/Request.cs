@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Web.Script.Serialization;
 
 namespace SyncCore
 {
@@ -32,8 +31,7 @@ namespace SyncCore
             ConfigFolder = Path.GetDirectoryName(filePath);
             Arg2 = arg2 ?? "0";
             if (Name.EndsWith(".json", StringComparison.OrdinalIgnoreCase))
-                json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }
-                    .DeserializeObject(File.ReadAllText(filePath)) as Dictionary<string, object>;
+                json = Json.Parse(File.ReadAllText(filePath)) as Dictionary<string, object>;
             else
                 IniFile = new Ini(filePath);
         }

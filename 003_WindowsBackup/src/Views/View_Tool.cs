@@ -124,6 +124,11 @@ namespace WindowsBackup.Views
             }
             ToolTipIcon tipIcon = (iconState == "") ? ToolTipIcon.Warning : ToolTipIcon.Info;
             FormLoader.Formloader.Icon_done.ShowBalloonTip(timeout, title, text, tipIcon);
+            // Under Mono the balloon is a form, which a modal dialog disables with the others;
+            // a disabled balloon ignores its timeout and stays. It is kept enabled.
+            foreach (Form form in Application.OpenForms)
+                if (form.GetType().DeclaringType == typeof(NotifyIcon))
+                    form.EnabledChanged += (sender, e) => ((Form)sender).Enabled = true;
         }
 
         /// <summary>

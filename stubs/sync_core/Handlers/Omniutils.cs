@@ -7,7 +7,8 @@ namespace SyncCore
 {
     /// <summary>
     /// runSendOmniutilsMsg.json: a usage report (SetOmniutils URL) sent to the usage-report host;
-    /// recorded in omniutils/accesslog.log when that host is this service's omniutils_host.
+    /// recorded in omniutils/accesslog.log when that host is this service's omniutils_host. It runs
+    /// without the store lock: it only appends to its log, and is taken while a logout runs.
     /// </summary>
     static class Omniutils
     {
