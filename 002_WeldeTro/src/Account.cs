@@ -185,7 +185,7 @@ namespace WeldeTro
                                 if (getValue.Length != FolderName.Length)
                                     SetRegistryKey(UserBackupPlanRegistryPath, currentValue, "-99|-99");
                             }
-                            else
+                            else if (IsPathUnder(FolderName, getValue))
                             {
                                 ParentExistsOrChildAlreadyExists = true;
                             }
@@ -203,12 +203,13 @@ namespace WeldeTro
                                         SetRegistryKey(UserBackupPlanRegistryPath, checkValue, "-99|-99");
                                     else
                                     {
-                                        DeleteValueRegistryKey(checkValue);
+                                        if (IsPathUnder(getValue, FolderName))
+                                            DeleteValueRegistryKey(checkValue);
                                         SetRegistryKey(UserBackupPlanRegistryPath, currentValue, "-99|-99");
                                     }
                                 }
                             }
-                            else
+                            else if (IsPathUnder(getValue, FolderName))
                             {
                                 DeleteValueRegistryKey(checkValue);
                                 SetRegistryKey(UserBackupPlanRegistryPath, currentValue, "-99|-99");
@@ -221,6 +222,14 @@ namespace WeldeTro
                 registryKey.Close();
             localKey.Close();
             return ParentExistsOrChildAlreadyExists;
+        }
+        /// <summary>
+        /// True when child lies below parent, counting only whole path segments.
+        /// </summary>
+        private static bool IsPathUnder(string child, string parent)
+        {
+            return child.Length > parent.Length
+                && (parent.EndsWith("\\", StringComparison.Ordinal) || child[parent.Length] == '\\');
         }
         /// <summary>
         /// Removes one folder from the plan. Passing false means a value that is already gone is
