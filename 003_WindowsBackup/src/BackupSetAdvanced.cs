@@ -143,6 +143,11 @@ namespace WindowsBackup
                             selectversion = MaxVersion;
                         }
 
+                        if (selectversion > this.numericUpDown_Clearup_Version.Maximum)
+                        {
+                            this.numericUpDown_Clearup_Version.Maximum = selectversion;
+                        }
+
                         numericUpDown_Clearup_Version.Value = selectversion;
                         RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit_by_count", Convert.ToString(selectversion));
                     }
@@ -891,7 +896,7 @@ namespace WindowsBackup
         /// <param name="e">Click event</param>
         private void button_Exclude_Add_Click(object sender, EventArgs e)
         {
-            if (this.textBox_Exclude_Add.Text.Trim().Length == 0)
+            if (this.textBox_Exclude_Add.Text.Trim().Length == 0 || this.textBox_Exclude_Add.Text == FormLoader.rm.GetString("Backup_Exclude_Tip"))
                 return;
 
             // The duplicate check and the stored entry both use the trimmed, upper-cased text, so
