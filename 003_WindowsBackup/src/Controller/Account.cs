@@ -218,6 +218,7 @@ namespace WindowsBackup.Controller
                 RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_folder_limit", "count");
                 RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_clean", "1");
                 SyncCore.WriteLogUiError("log_SetSnapshotMaxReserveVers_" + SnapshotMaxReserveVers + ".no setting.");
+                SnapshotMaxReserveVers = "-1";
             }
             long SetSnapshotMaxReserveVers = Convert.ToInt64(SnapshotMaxReserveVers);
             if (SetSnapshotMaxReserveVers >= 999 || SetSnapshotMaxReserveVers == 0)
@@ -368,7 +369,7 @@ namespace WindowsBackup.Controller
         /// <returns>Number of milliseconds</returns>
         public static long GetUNIX(DateTime dateTime)
         {
-            return ((dateTime.Ticks - BaseTime.Ticks) / 10000000 - 28800) * 1000;
+            return ((dateTime.ToUniversalTime().Ticks - BaseTime.Ticks) / 10000000) * 1000;
         }
         static DateTime BaseTime = new DateTime(1970, 1, 1);
 
@@ -518,7 +519,7 @@ namespace WindowsBackup.Controller
                     DateTime t1 = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                     DateTime t2 = File.GetLastWriteTime(e.FullPath);
                     TimeSpan span = t2.Subtract(t1);
-                    if ((span.Ticks / (1000 * 10000)) > 1)
+                    if (Math.Abs(span.Ticks / (1000 * 10000)) <= 1)
                     {
                         Watcher_JSON_ParseStatusEvents(senderObject, e);
                     }
@@ -539,7 +540,7 @@ namespace WindowsBackup.Controller
                 FormLoader.FormBupHome.BeginInvoke((MethodInvoker)delegate
                 {
                     SETUP_USER_STATUS = BackupConfigIniManager.Singleton.Instance.GetINIString(filepath, "SETUP_USER_STATUS", "SetupUserStatus", "");
-                    if (!String.IsNullOrEmpty(SETUP_USER_STATUS) && SETUP_USER_STATUS != "0")                    //0=up|3=log-out|7=login error|
+                    if (!String.IsNullOrEmpty(SETUP_USER_STATUS) && SETUP_USER_STATUS != "0" && !FormLoader.CP.CheckLogout)                    //0=up|3=log-out|7=login error|
                     {
                         //登出
                         SyncCore.WriteLogUiError("logOutError_status.cfg!SETUP_USER_STATUS!=0, SETUP_" + SETUP_USER_STATUS);
