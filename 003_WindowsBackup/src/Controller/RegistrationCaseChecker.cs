@@ -111,7 +111,7 @@ namespace WindowsBackup.Controller
 		}
 		
 		/// <summary>
-		/// Builds the country list on a pool thread and binds both register combo boxes from there.
+		/// Builds the country list on a pool thread and binds both register combo boxes on the caller's thread.
 		/// The outer try covers only the queueing, so failures inside the worker are not logged.
 		/// </summary>
 		public static void JSON_ParseCountryList()
@@ -119,6 +119,7 @@ namespace WindowsBackup.Controller
 			try
 			{
 				System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+				System.Threading.SynchronizationContext uiContext = System.Threading.SynchronizationContext.Current;
 				System.Threading.ThreadPool.QueueUserWorkItem(delegate
 		                                                      {
 		                                                      	string path = Application.StartupPath + "\\Resources\\list_country_info.json";
@@ -205,6 +206,8 @@ namespace WindowsBackup.Controller
 					            	}
 								}
 					            
+					            uiContext.Send(delegate
+					            {
 					            // Set combo box "Country"
 					            FormLoader.FormReg.CB_Register_CountryList.DisplayMember = "Key";
 					            FormLoader.FormReg.CB_Register_CountryList.ValueMember = "Value";
@@ -222,6 +225,7 @@ namespace WindowsBackup.Controller
 					            // same list, so the index matches.
 					            FormLoader.FormOIDCRegister.CB_OIDC_Register_CountryList.SelectedIndex = FormLoader.FormReg.CB_Register_CountryList.FindStringExact(currentRegionStr);
 					            View_SetUIStyle.SetUIDropDownClosed(FormLoader.FormOIDCRegister.CB_OIDC_Register_CountryList);
+					            }, null);
 		                	}
 		                }
 		            }
