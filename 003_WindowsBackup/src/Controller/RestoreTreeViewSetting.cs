@@ -95,19 +95,19 @@ namespace WindowsBackup.Controller
         /// <summary>
         /// Turns the checked tree nodes into Restorepath. The tag fields split on '|' are: 0 the
         /// source ("1" new backup, "0" old), 2 the key, 3 isFolder and 4 the decoded key or id. The
-        /// lists are cleared only when at least one node is checked.
+        /// lists and Restorepath are cleared on every call.
         /// </summary>
         public static void getRestoreSelectData()
         {
             int cou;
             int ii;
+            lstSelFoder.Clear();
+            lstMergeFoder.Clear();
+            lstSelFile.Clear();
+
+            FormLoader.FormBupHome.Restorepath = new RESTORE_PATH[0];
             if (FormLoader.FormBupHome.treeListView_RestoreSET.CheckedNodes.Count > 0)
             {
-                lstSelFoder.Clear();
-                lstMergeFoder.Clear();
-                lstSelFile.Clear();
-
-                FormLoader.FormBupHome.Restorepath = null;
                 foreach (LidorSystems.IntegralUI.Lists.TreeListViewNode tn in FormLoader.FormBupHome.treeListView_RestoreSET.CheckedNodes)
                 {
                     if (tn != null && tn.Tag != null)
@@ -169,13 +169,12 @@ namespace WindowsBackup.Controller
                                 PathStr = FolderName.Replace(@"\", "");
                             }
 
-                            // Case-insensitive prefix test, limited to paths with the same number
-                            // of '\' segments and different lengths. For example, keyPath2
-                            // "C:\Data" and FolderName "C:\Data2" both have 2 segments, so
-                            // "C:\Data2" is dropped.
-                            if (FolderName.ToLower(CultureInfo.InvariantCulture).IndexOf(keyPath2.ToLower(CultureInfo.InvariantCulture)) == 0)
+                            // Case-insensitive test for FolderName nested below keyPath2, which
+                            // drops FolderName. For example, keyPath2 "C:/Data" drops
+                            // "C:/Data/Sub" and keeps the sibling "C:/Data2".
+                            if (FolderName.ToLower(CultureInfo.InvariantCulture).IndexOf(keyPath2.TrimEnd('/').ToLower(CultureInfo.InvariantCulture) + "/") == 0)
                             {
-                                if (keyPath2Array.Count() != 0 && FolderNameArray.Count() != 0 && keyPath2Array.Count() == FolderNameArray.Count())
+                                if (keyPath2Array.Count() != 0 && FolderNameArray.Count() != 0 && keyPath2Array.Count() <= FolderNameArray.Count())
                                 {
                                     if (keyPath2.Length != FolderName.Length)
                                     {
@@ -184,12 +183,12 @@ namespace WindowsBackup.Controller
                                     }
                                 }
                             }
-                            // This is the mirror of the test above. When keyPath2 is the longer
-                            // path with the same prefix and depth, keyPath2 is dropped, so each
-                            // pair keeps only the shorter path.
-                            if (keyPath2.ToLower(CultureInfo.InvariantCulture).IndexOf(FolderName.ToLower(CultureInfo.InvariantCulture)) == 0)
+                            // This is the mirror of the test above. When keyPath2 is nested below
+                            // FolderName, keyPath2 is dropped, so each pair keeps only the outer
+                            // folder.
+                            if (keyPath2.ToLower(CultureInfo.InvariantCulture).IndexOf(FolderName.TrimEnd('/').ToLower(CultureInfo.InvariantCulture) + "/") == 0)
                             {
-                                if (keyPath2Array.Count() != 0 && FolderNameArray.Count() != 0 && keyPath2Array.Count() == FolderNameArray.Count())
+                                if (keyPath2Array.Count() != 0 && FolderNameArray.Count() != 0 && FolderNameArray.Count() <= keyPath2Array.Count())
                                 {
 
                                     if (keyPath2.Length != FolderName.Length)
@@ -317,13 +316,13 @@ namespace WindowsBackup.Controller
                 }, CancellationToken.None, TaskCreationOptions.DenyChildAttach, TaskScheduler.Default);
 
                 // The continuation runs on the synchronization context captured here, so this
-                // method must be called from the UI thread to touch the controls. Result rethrows
-                // if the background task faulted.
+                // method must be called from the UI thread to touch the controls. A faulted
+                // background task counts as a non-zero result.
                 task.ContinueWith((C_antecendent) =>
                 {
-                    int c_b = C_antecendent.Result;
-                    // Only a result of 0 updates the screen. Any other value leaves the host list
-                    // and loading labels as they were.
+                    int c_b = C_antecendent.Exception != null ? -1 : C_antecendent.Result;
+                    // Only a result of 0 updates the tree. The host list and loading labels are
+                    // restored for every result.
                     if (c_b == 0)
                     {
                         // Output path: <config>\Users\<USID>\Folder\browse.json. If the file is
@@ -348,12 +347,11 @@ namespace WindowsBackup.Controller
                             FormLoader.FormBupHome.treeListView_RestoreSET.ResumeUpdate();
                             FormBackupHome.GetRestoreTreeViewTotalVisibleNodeCount(FormLoader.FormBupHome.treeListView_RestoreSET.Nodes);
                         }
-
-
-                        FormLoader.FormBupHome.CB_Restore_Select_Host.Enabled = true;
-                        FormLoader.FormBupHome.lab_Retrieving_Data.Visible = false;
-                        FormLoader.FormBupHome.lab_loadinggif.Visible = false;
                     }
+
+                    FormLoader.FormBupHome.CB_Restore_Select_Host.Enabled = true;
+                    FormLoader.FormBupHome.lab_Retrieving_Data.Visible = false;
+                    FormLoader.FormBupHome.lab_loadinggif.Visible = false;
                 }, TaskScheduler.FromCurrentSynchronizationContext());
             }
 
@@ -387,11 +385,11 @@ namespace WindowsBackup.Controller
                         FormLoader.FormBupHome.treeListView_RestoreSET.ResumeUpdate();
                         FormBackupHome.GetRestoreTreeViewTotalVisibleNodeCount(FormLoader.FormBupHome.treeListView_RestoreSET.Nodes);
                     }
-
-                    FormLoader.FormBupHome.CB_Restore_Select_Host.Enabled = true;
-                    FormLoader.FormBupHome.lab_Retrieving_Data.Visible = false;
-                    FormLoader.FormBupHome.lab_loadinggif.Visible = false;
                 }
+
+                FormLoader.FormBupHome.CB_Restore_Select_Host.Enabled = true;
+                FormLoader.FormBupHome.lab_Retrieving_Data.Visible = false;
+                FormLoader.FormBupHome.lab_loadinggif.Visible = false;
             }
         }
 
