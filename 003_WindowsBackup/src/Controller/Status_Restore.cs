@@ -198,7 +198,7 @@ namespace WindowsBackup.Controller
                                             // The "-99" and "null" markers mean no progress has
                                             // been recorded, so there is nothing to compare
                                             // against.
-                                            if (gvalue[0] != "" && gvalue[2] != "-99" && gvalue[2] != "null") {
+                                            if (gvalue.Length > 2 && gvalue[0] != "" && gvalue[2] != "-99" && gvalue[2] != "null") {
                                             string[] array1 = View_RestoreList.returnRestoreProgressArrays(rt_progress);
                                             string[] array2 = View_RestoreList.returnRestoreProgressArrays(gvalue[2]);
                                             if (array1.Length > 0) { 
