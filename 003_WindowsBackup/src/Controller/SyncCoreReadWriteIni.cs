@@ -790,25 +790,31 @@ namespace WindowsBackup.Controller
                     jsonSB.Append("\"");
                     if (line == backup_list.Last().ToString())
                     {
-                        jsonSB.Append(line);
+                        jsonSB.Append(EscapeJsonText(line));
                         jsonSB.Append("\"");
                     }
                     else
                     {
-                        jsonSB.Append(line);                     
+                        jsonSB.Append(EscapeJsonText(line));                     
                         jsonSB.Append("\",");
                     }                   
                 }
             }else
             {
                 jsonSB.Append("\"");
-                jsonSB.Append(backuplist);
+                jsonSB.Append(EscapeJsonText(backuplist));
                 jsonSB.Append("\"");
             }
 
             jsonSB.Append("]}");
             return jsonSB.ToString();
 
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            string quoted = JsonConvert.ToString(value);
+            return quoted.Substring(1, quoted.Length - 2);
         }
     }
 }
