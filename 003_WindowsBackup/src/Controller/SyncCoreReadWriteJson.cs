@@ -691,13 +691,12 @@ namespace WindowsBackup.Controller
                 //使用IDP(keycloak)登入 , 取出 Access Token、Refresh Toke、Keycloak Url、Client secret。
                 int statustAuthin;
                 SyncCoreReadWriteIni.WriteIni_runOpenidGetAuthinfo(RUtility.UserSyncCoreConfigPath, "", "", "1");
-                // The sync core run is started on a background task and not waited for, so this
-                // method goes on at once, and the authinfo.json read below is whatever file exists
-                // at that moment.
-                Task.Factory.StartNew(() =>
+                // The sync core run is started on a background task and waited for, so the
+                // authinfo.json read below is the file left by that run.
+                Task.Run(() =>
                 {
                     statustAuthin = SyncCore.Open_SyncCore("runOpenidGetAuthinfo.cfg", "0");
-                });
+                }).Wait();
 
                 json_auth_type = "2";
                 json_Sync_password = "";
