@@ -72,6 +72,7 @@ namespace WindowsBackup.Controller
 
                     XmlElement clienttype = xmlDoc.CreateElement("clienttype");
                     clienttype.InnerText = "0";
+                    provision.AppendChild(clienttype);
 
                     XmlElement clientversion = xmlDoc.CreateElement("clientversion");
                     // The version sent is the executing assembly's version, so it changes with
