@@ -102,6 +102,8 @@ namespace WindowsBackup
                     {
                         Account.SigninSuccessCallUserInfo("").GetAwaiter();                  
                     }
+                pnl_info.Paint -= new PaintEventHandler(FormLoader.FormBupHome.Panel_Paint4);
+                pnl_Promotion_inf.Paint -= new PaintEventHandler(FormLoader.FormBupHome.Panel_Paint4);
                 pnl_info.Paint += new PaintEventHandler(FormLoader.FormBupHome.Panel_Paint4);
                 pnl_Promotion_inf.Paint += new PaintEventHandler(FormLoader.FormBupHome.Panel_Paint4);
                 Views.View_SetUIStyle.SetPanelRadius(split_info, 15);
