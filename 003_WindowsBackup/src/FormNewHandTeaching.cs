@@ -98,12 +98,14 @@ namespace WindowsBackup {
                     // like the overlay.
                     if (FormLoader.FormNoviceTeaching?.IsDisposed ?? false) {
                         FormLoader.FormNoviceTeaching = new FormNewHandTeaching();
+                        FormLoader.FormNoviceTeaching.F_NoviceTeaching = F_NoviceTeaching;
                         FormLoader.FormNoviceTeaching.StartPosition = FormStartPosition.Manual;
                         FormLoader.FormNoviceTeaching.Location = F_NoviceTeaching.Location;
                         FormLoader.FormNoviceTeaching.Owner = FormLoader.FormBupHome;
                         FormLoader.FormNoviceTeaching.ShowDialog();
                     }
                     else {
+                        FormLoader.FormNoviceTeaching.F_NoviceTeaching = F_NoviceTeaching;
                         FormLoader.FormNoviceTeaching.StartPosition = FormStartPosition.Manual;
                         FormLoader.FormNoviceTeaching.Location = F_NoviceTeaching.Location;
                         FormLoader.FormNoviceTeaching.Owner = FormLoader.FormBupHome;
