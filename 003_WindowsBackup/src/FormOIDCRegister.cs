@@ -108,9 +108,10 @@ namespace WindowsBackup
 
         private void FormOIDCRegister_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled, whatever its reason, so the form is only ever
+            // A close request by the user is cancelled, so the form is only ever
             // hidden and the same instance with its token fields is reused; closing returns the
             // user to the login form.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             FormLoader.Formlogin.Show();
             this.Hide();
