@@ -43,6 +43,7 @@ namespace WindowsBackup
         public AltoControls.AltoButton btn_file_restore;
         public AltoControls.AltoButton btnCancel;
         private IList<string> keys = null;
+        private int browseGeneration = 0;
         public System.Windows.Forms.ComboBox CB_Restore_Select_Time;
         System.ComponentModel.IContainer components = null;
         public RestoreDATASetting()
@@ -245,6 +246,7 @@ namespace WindowsBackup
             // The tree is cleared and restore is disabled before loading. A selection from the
             // previous backup time can then never be returned.
             treeView_RestoreSET.Nodes.Clear();
+            browseGeneration++;
             btnControlSwitch(false, btn_file_restore);
             if (CB_Restore_Select_Time.SelectedValue != null && CB_Restore_Select_Time.SelectedValue.ToString() != "0")
             {
@@ -364,6 +366,7 @@ namespace WindowsBackup
             string Obj_json = Newtonsoft.Json.JsonConvert.SerializeObject(Obj);
             // The config file is written and SyncCore runs on the thread pool, which keeps the
             // dialog responsive.
+            int generation = browseGeneration;
             System.Threading.Tasks.Task<int> oTask = System.Threading.Tasks.Task.Run(() =>
             {
                 SyncRequest.SaveJSON(Path.Combine(RUtility.UserSyncCoreConfigPath, "runTimelineBackupBrowseBase.json"), Obj_json);
@@ -375,7 +378,7 @@ namespace WindowsBackup
             oTask.ContinueWith((C_antecendent) =>
             {
                 int isSyncCoreFinish = C_antecendent.Result;
-                if (isSyncCoreFinish == 0)
+                if (isSyncCoreFinish == 0 && generation == browseGeneration)
                 {
                     // SyncCore leaves its result in a fixed browse.json. Only a run result of 0
                     // leads to reading it.
@@ -615,7 +618,7 @@ namespace WindowsBackup
             this.btnCancel.Active2 = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(243)))), ((int)(((byte)(255)))));
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnCancel.BackColor = System.Drawing.Color.White;
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(80)))), ((int)(((byte)(172)))));
             this.btnCancel.Inactive1 = System.Drawing.Color.White;
