@@ -114,7 +114,7 @@ namespace WindowsBackup.Views
                     kk = str.IndexOf("%", k + 1);
                     txtname.Links.Add(i, ii - i - 1, urls);
                     // The second link's length is kk - k - 1, taken from the second pair.
-                    txtname.Links.Add(ii + 1, kk - k - 1, urls2);
+                    txtname.Links.Add(k - 2, kk - k - 1, urls2);
                 }
                 else
                 {
