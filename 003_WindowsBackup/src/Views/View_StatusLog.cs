@@ -515,7 +515,7 @@ namespace WindowsBackup.Views
 		// 比較內存跟json error
 		public static void RegistryKeyCompareDataErrorJson(){
             // The registry side collects only entries with status 4021. The JSON side collects
-            // only the others. The registry copy is rewritten only when Except returns more than
+            // only the others. The registry copy is rewritten only when Except returns at least
             // one entry.
             bool write = false;
 			List<ERRORData> user_logs = new List<ERRORData>();
@@ -567,7 +567,7 @@ namespace WindowsBackup.Views
 			}
             //count difference
             var difference_Result = json_logs.Except(user_logs);
-            if (difference_Result.Count() > 1){
+            if (difference_Result.Count() > 0){
                 write = true;
             }
 			if (write){
