@@ -195,7 +195,7 @@ namespace WindowsBackup.Views
                                             RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, strFolderName, "-99|-99");
                                         }
                                     }
-                                    else
+                                    else if (IsPathUnder(FolderName, valName))
                                         isRepeat = true;
                                 }
 
@@ -223,7 +223,7 @@ namespace WindowsBackup.Views
                                         }
 
                                     }
-                                    else
+                                    else if (IsPathUnder(valName, FolderName))
                                     {
                                         RKey.DeleteValueRegistryKey(strValName, "Backup");
                                         RKey.SetRegistryKey(RUtility.UserBackupPlanRegistryPath, strFolderName, "-99|-99");
@@ -246,6 +246,15 @@ namespace WindowsBackup.Views
                 MessageBox.Show(ex.ToString(), FormLoader.FormTitle);
             }
             return false;
+        }
+
+        /// <summary>
+        /// True when child lies below parent, counting only whole path segments.
+        /// </summary>
+        private static bool IsPathUnder(string child, string parent)
+        {
+            return child.Length > parent.Length
+                && (parent.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal) || child[parent.Length] == System.IO.Path.DirectorySeparatorChar);
         }
         #endregion
 
