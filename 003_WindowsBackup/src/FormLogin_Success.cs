@@ -99,8 +99,9 @@ namespace WindowsBackup
         }
         private void FormLogin_Success_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so the same instance can be shown
-            // again.
+            // A close by the user is cancelled and the form is only hidden, so the same
+            // instance can be shown again.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             base.Hide();
         }

@@ -117,6 +117,7 @@ namespace WindowsBackup
         {
             // Cancelling keeps the form and its page state alive for reopening; hiding it still
             // ends the modal ShowDialog.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
             View_Tool.createIcon("done", "backup");            //icon改成藍色

@@ -632,8 +632,9 @@ namespace WindowsBackup
 
         private void FormRegister_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled, so the form is only ever hidden. On Reg1, Reg4 or Reg5
+            // A close by the user is cancelled, so the form is only ever hidden. On Reg1, Reg4 or Reg5
             // the login form is shown again. On Reg2 or Reg3 the wizard rewinds to Reg1 instead.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             if (TabControl_Register.SelectedTab == Reg1 || TabControl_Register.SelectedTab == Reg4 || TabControl_Register.SelectedTab == Reg5)
             {
