@@ -501,7 +501,7 @@ namespace WindowsBackup.Controller
         //進度條與狀態列  在這一邊判斷 工具列
         public static FileSystemWatcher call_SyncWatchStatus_FileSystemWatcher(FileSystemWatcher watcher)
         {
-            string WatchPath = RUtility.UserSyncCoreConfigPath;
+            string WatchPath = RUtility.UserSyncCoreConfigPath.Replace(@"\", "/");
             if (Directory.Exists(WatchPath))
             {
                 watcher = new FileSystemWatcher()
