@@ -113,6 +113,7 @@ namespace GaltaNia.Tests
             HWCheck.SelfActivationInfo info = Read(
                 "[Win32_NetworkAdapter]\nDescription=Wi-Fi\nMACAddress=11:22:33:44:55:66\n" +
                 "[Win32_NetworkAdapter]\nDescription=Ethernet Adapter\nMACAddress=00:00:00:00:00:01\n" +
+                "[Win32_NetworkAdapter]\nDescription=Virtual Ethernet Adapter\n" +       // no address: skipped
                 "[Win32_NetworkAdapter]\nDescription=Intel 10/100 NIC\nMACAddress=AA:BB:CC:DD:EE:FF\n" +
                 "[Win32_NetworkAdapter]\nDescription=Realtek Ethernet\nMACAddress=00:00:00:00:00:02\n");
             Assert.Equal("AABBCCDDEEFF", info.mac);

@@ -100,6 +100,8 @@ namespace WeldeTro.Tests
         [InlineData(@"C:\Data\Sub", @"C:\Data", @"C:\Data")]                     // parent replaces the stored child
         [InlineData(@"C:\Data", @"C:\Data2", @"C:\Data|C:\Data2")]               // same depth, shared name prefix
         [InlineData(@"C:\Data2", @"C:\Data", @"C:\Data|C:\Data2")]
+        [InlineData(@"C:\Data", @"C:\Database\Sub", @"C:\Data|C:\Database\Sub")] // other depth, shared name prefix
+        [InlineData(@"C:\Database\Sub", @"C:\Data", @"C:\Data|C:\Database\Sub")]
         [InlineData("", @"C:\", "C:")]                                          // drive root stored as "C:"
         [InlineData(@"C:\Data", @"C:\", "C:")]
         [InlineData("C:", @"C:\Data", "C:")]

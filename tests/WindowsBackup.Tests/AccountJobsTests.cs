@@ -148,7 +148,7 @@ namespace WindowsBackup.Tests
 
             // A purchase made on the web site: the test sets the paid plan in the store.
             GiveAccount("Passw0rd!", true, "PackageDisplay=Premium 1TB", "packageattrs=1,P,0", "TotalCapacity=1048576",
-                "expire=2031/01/31 00:00:00", "SnapshotTotalDevices=3");
+                "expire=2031/01/31 00:00:00", "SnapshotTotalDevices=3", "SnapshotMaxReserveVers=default");
             FormLoader.FormBupHome.lab_account.Text = "";
             Account.SigninSuccessCallUserInfo("R").Wait(0);
             PumpUntil(AccountPageShown);
@@ -273,6 +273,25 @@ namespace WindowsBackup.Tests
             GiveAccount("Changed-on-the-web", true);
             Account.SigninSuccessCallUserInfo("R").Wait(0);
             PumpUntil(() => RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", "") == "");
+        }
+
+        // The engine reports in its status file that the session ended: the program signs out.
+        [Fact]
+        public void An_ended_session_in_the_status_file_signs_out()
+        {
+            GiveAccount("Passw0rd!", true);
+            SignIn("Passw0rd!");
+            PumpUntil(AccountPageShown);
+
+            // Watched as a start with a signed-in user has it, beside the main window.
+            IntPtr handle = FormLoader.FormBupHome.Handle;
+            using (Account.call_SyncWatchStatus_FileSystemWatcher(null))
+            {
+                File.WriteAllText(Path.Combine(RUtility.UserSyncCoreConfigPath, "status.cfg"), "[SETUP_USER_STATUS]\r\nSetupUserStatus=7\r\n");
+                PumpUntil(() => RKey.GetRegistryKey(RUtility.ProgramRegistryPath, "CurrentUser", "") == "");
+                // The sign-out's own engine run ends with the signed-out status, then the engines are stopped.
+                PumpUntil(() => File.ReadAllText(Path.Combine(RUtility.UserSyncCoreConfigPath, "status.cfg")).Contains("SetupUserStatus=3") && !SyncCore.IsProcessExist("sync_core"));
+            }
         }
 
         [Fact]

@@ -252,13 +252,41 @@ namespace WindowsBackup.Tests
             Assert.Equal("987|-99", Plan(Docs));
             Assert.Equal("987|-99", Plan(Pics));
             Assert.Null(Run(id));
-            View_StatusLog.SaveUserErrorLog();
-            using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserErrorLogRegistryPath))
+            // Copied to the error log at start, and by the status tab's refresh when it is new.
+            foreach (Action copy in new Action[] { View_StatusLog.RegistryKeyCompareDataErrorJson, View_StatusLog.SaveUserErrorLog })
             {
-                string entry = log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != "");
-                Assert.Equal("report.docx.locky", Path.GetFileName(Obsaza.Utility.SimpleBase64.Decode(entry.Split('|')[1], "UTF8")));
-                Assert.Equal("102|987", string.Join("|", entry.Split('|').Skip(2).Take(2)));
+                copy();
+                using (RegistryKey log = Registry.CurrentUser.OpenSubKey(RUtility.UserErrorLogRegistryPath))
+                {
+                    string entry = log.GetValueNames().Select(n => (string)log.GetValue(n)).Single(v => v != "");
+                    Assert.Equal("report.docx.locky", Path.GetFileName(Obsaza.Utility.SimpleBase64.Decode(entry.Split('|')[1], "UTF8")));
+                    Assert.Equal("102|987", string.Join("|", entry.Split('|').Skip(2).Take(2)));
+                }
             }
+        }
+
+        [Fact]
+        public void A_restore_selection_keeps_outer_folders_and_siblings_and_starts_afresh()
+        {
+            LidorSystems.IntegralUI.Lists.TreeListViewNode Folder(string path)
+            {
+                return new LidorSystems.IntegralUI.Lists.TreeListViewNode { Tag = "1|name|key:" + path + "|1|" + path, Checked = true };
+            }
+            var tree = FormLoader.FormBupHome.treeListView_RestoreSET;
+            tree.Nodes.Clear();
+            var data = Folder("C:/Data");
+            tree.Nodes.Add(data);
+            data.Nodes.Add(Folder("C:/Data/Sub"));
+            tree.Nodes.Add(Folder("C:/Data2"));
+
+            RestoreTreeViewSetting.getRestoreSelectData();
+            Assert.Equal(new[] { "key:C:/Data", "key:C:/Data2" }, FormLoader.FormBupHome.Restorepath.Select(p => p.path).OrderBy(p => p));
+
+            foreach (var node in tree.CheckedNodes)
+                node.Checked = false;
+            RestoreTreeViewSetting.getRestoreSelectData();
+            Assert.Empty(FormLoader.FormBupHome.Restorepath);
+            tree.Nodes.Clear();
         }
     }
 }

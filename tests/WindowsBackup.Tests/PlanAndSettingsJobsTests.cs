@@ -238,7 +238,8 @@ namespace WindowsBackup.Tests
             AddToPlan(data);
             View_BackupPathAdd.BackupPathAdd(data);
             View_BackupPathAdd.BackupPathAdd(Path.Combine(data, "Letters"));
-            Assert.Equal(new[] { data }, PlanFolders());
+            View_BackupPathAdd.BackupPathAdd(Path.Combine(data + "base", "Sub"));
+            Assert.Equal(new[] { data, Path.Combine(data + "base", "Sub") }, PlanFolders());
             Assert.Equal(new[] { Message("path_repeat"), Message("path_repeat") }, shown);
         }
 
@@ -246,9 +247,9 @@ namespace WindowsBackup.Tests
         public void A_parent_folder_takes_the_place_of_the_planned_folders_inside_it_and_a_sibling_stays()
         {
             string data = Path.Combine(Disk, "Data");
-            AddToPlan(Path.Combine(data, "Letters"), Path.Combine(data, "Photos", "2024"), data + "2", Path.Combine(Disk, "Music"));
+            AddToPlan(Path.Combine(data, "Letters"), Path.Combine(data, "Photos", "2024"), data + "2", Path.Combine(data + "base", "Sub"), Path.Combine(Disk, "Music"));
             View_BackupPathAdd.BackupPathAdd(data);
-            Assert.Equal(new[] { data, data + "2", Path.Combine(Disk, "Music") }, PlanFolders());
+            Assert.Equal(new[] { data, data + "2", Path.Combine(data + "base", "Sub"), Path.Combine(Disk, "Music") }, PlanFolders());
             Assert.Equal("-99|-99", RKey.GetRegistryKey(RUtility.UserBackupPlanRegistryPath, data, ""));
             Assert.Empty(shown);
         }
