@@ -9,7 +9,7 @@ namespace WindowsBackup
 {
     public partial class FormBackupHome : Form
     {
-        #region 使用者改變螢幕大小  // 2015.12.23 #0012
+        #region 使用者改變螢幕大小
         private void FormReSizeChangeItemSize()
         {
             /*Max or Nor*/
@@ -29,7 +29,6 @@ namespace WindowsBackup
                 }
             }
 
-            /*project backup1.0 #0189 (resize remebered)*/
             if (TabControl_Backup.SelectedPage != TabPage_RestoreList)
             {
 
@@ -118,9 +117,9 @@ namespace WindowsBackup
                     ListView_BackUp.Size = new Size(750, 350);
                     PBar_BackUP.Size = new Size(710, 10);
                     btn_BackupNow.Location = new Point(594, 580);
-                    Btn__Advanced_setting.Location = new Point(418, 580);  // 2015.12.23 #0012
+                    Btn__Advanced_setting.Location = new Point(418, 580);
                 }
-                else if (this.WindowState == FormWindowState.Maximized)  // 2015.12.23 #0012
+                else if (this.WindowState == FormWindowState.Maximized)
                 {
                     Screen myScreen = Screen.FromControl(this);
                     int screenHeight = myScreen.Bounds.Height;
@@ -138,8 +137,8 @@ namespace WindowsBackup
                 // left of the picture.
                 pic_BackupMsg.Location = new Point(pan_backup.Size.Width - lab1_BackupMsg.Width - 15, 32);
                 lab1_BackupMsg.Location = new Point(pan_backup.Size.Width - lab1_BackupMsg.Width + 10, 34);
-                lab_Advanced_setting.Location = new Point(pic_BackupMsg.Location.X - lab_Advanced_setting.Width - 10, 34);  // 2015.12.23 #0012
-                pic_Advanced_setting.Location = new Point(lab_Advanced_setting.Location.X - 25, 32);  // 2015.12.23 #0012
+                lab_Advanced_setting.Location = new Point(pic_BackupMsg.Location.X - lab_Advanced_setting.Width - 10, 34);
+                pic_Advanced_setting.Location = new Point(lab_Advanced_setting.Location.X - 25, 32);
 
                 int ListviewBkWidth = ListView_BackUp.Size.Width;
                 // Widths are taken from the current list width and truncated. For example, 750
@@ -207,7 +206,7 @@ namespace WindowsBackup
                     // modal and is skipped while the first-run screen is showing.
                     FormLoader.FormBupHome.TabPage_Backup.Enabled = false;
                     Btn__Advanced_setting.ForeColor = Color.White;
-                    /*project backup1.0 #0051 (for new user:SnapshotEnable = 0)*/
+                    // For a new user: SnapshotEnable = 0
                     if (!FormLoader.Formloader.showOOBE)
                     {
                         Views.View_LoadUI.IniLangUI_FormMsgPOPUP();
@@ -298,7 +297,6 @@ namespace WindowsBackup
                     CB_Restore_Select_Time.SelectedIndex = CB_Restore_Select_Time.FindString(FormLoader.CP.RestoreSelectTimeItem);
                 }
             }
-            /*project backup1.0 #0190 (& #0191)*/
             else if (TabControl_Backup.SelectedPage == TabPage_Status)
             {
                 TabControlStatuschang();
@@ -507,7 +505,6 @@ namespace WindowsBackup
                 // ru-ru keeps the base column widths and only changes the padding and fonts.
                 case "ru-ru":
                     {
-                        //20150601-05 #0009
                         TabControl_Backup.PageFormatStyle.Padding = new Padding(10, 14, 5, 14);
                         TabControl_Backup.PageFormatStyle.Font = new System.Drawing.Font("微軟正黑體", 10F);
                         Button_logout.Font = new System.Drawing.Font("微軟正黑體", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
@@ -523,10 +520,8 @@ namespace WindowsBackup
             }
         }
 
-        //2015.12.28 #0012
         private void Form_Finetuning()
         {
-            //20150601-05 #0009
             //概覽左側
             lab_Upgrade_plan.Font = new System.Drawing.Font("微軟正黑體", 10F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             //備份
@@ -548,7 +543,7 @@ namespace WindowsBackup
             FormLoader.FormMsgShutdown.btn_cancel.Font = new System.Drawing.Font("微軟正黑體", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
         }
 
-        private void FormBackupHome_FormClosing(object sender, FormClosingEventArgs e) /*project backup1.0 #0189 (for shutdown event)*/
+        private void FormBackupHome_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only a Windows shutdown lets the form close. Every other close reason is cancelled
             // and the form is hidden, so the this.Close() in the logout path above hides the

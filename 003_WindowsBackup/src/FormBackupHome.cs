@@ -344,14 +344,12 @@ namespace WindowsBackup
         }
         #endregion
 
-        //AIX-4216
         private void TabControl_Backup_Enter(object sender, EventArgs e)
         {
             //avoid the method suspending when enter in the tab page.
             ((sender as LidorSystems.IntegralUI.Containers.TabControl).Pages[TabControl_Backup.SelectedPage.Index]).Focus();
         }
 
-        //AIX-4216
         private void TabControl_Backup_SelectedPageChanged(object sender, ObjectEventArgs e)
         {
             // errorWatcher is static, so every instance shares it. Switching tabs stops it raising
