@@ -369,7 +369,7 @@ namespace WindowsBackup.Controller
         /// <returns>Number of milliseconds</returns>
         public static long GetUNIX(DateTime dateTime)
         {
-            return ((dateTime.ToUniversalTime().Ticks - BaseTime.Ticks) / 10000000) * 1000;
+            return ((dateTime.ToUniversalTime().Ticks - BaseTime.Ticks) / TimeSpan.TicksPerSecond) * 1000;
         }
         static DateTime BaseTime = new DateTime(1970, 1, 1);
 
@@ -519,7 +519,7 @@ namespace WindowsBackup.Controller
                     DateTime t1 = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                     DateTime t2 = File.GetLastWriteTime(e.FullPath);
                     TimeSpan span = t2.Subtract(t1);
-                    if (Math.Abs(span.Ticks / (1000 * 10000)) <= 1)
+                    if (Math.Abs(span.Ticks / TimeSpan.TicksPerSecond) <= 1)
                     {
                         Watcher_JSON_ParseStatusEvents(senderObject, e);
                     }
