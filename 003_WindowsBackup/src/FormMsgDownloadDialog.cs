@@ -70,7 +70,7 @@ namespace WindowsBackup
 
                 // The continuation is scheduled on the UI context captured in this click handler,
                 // so it may touch controls.
-                task.ContinueWith((antecendent) => { 
+                task.ContinueWith((antecedent) => { 
 
                     // This error text in lab_version_msg is what the confirm branch later reads to
                     // return Cancel.

@@ -92,7 +92,7 @@ namespace WindowsBackup
                     keycloakData = OIDCLogInHelper.GetKeycloakRelay();
                     return 0;
                 });
-                task.ContinueWith((antecendent) =>
+                task.ContinueWith((antecedent) =>
                 {
                     // The checks run from null to status to hostData, so each dereference is
                     // guarded. A null host falls through silently and the spinner keeps running.
@@ -176,9 +176,9 @@ namespace WindowsBackup
 
                     return statusOpenidGetCode;
                 }, CancellationToken.None, TaskCreationOptions.DenyChildAttach, TaskScheduler.Default);
-                task.ContinueWith((D_antecendent) =>
+                task.ContinueWith((antecedent) =>
                 {
-                    int result = D_antecendent.Result;
+                    int result = antecedent.Result;
                     // A result of 0 does not finish sign-in on its own. A missing or empty
                     // code.json, a non-zero status or an empty authCode ends here with no message.
                     if (result == 0)
@@ -225,9 +225,9 @@ namespace WindowsBackup
                 int statusOpenidGetAuthinfo = SyncCore.Open_SyncCore("runOpenidGetAuthinfo.cfg", "0");
                 return statusOpenidGetAuthinfo;
             }, CancellationToken.None, TaskCreationOptions.DenyChildAttach, TaskScheduler.Default);
-            task.ContinueWith((C_antecendent) =>
+            task.ContinueWith((antecedent) =>
             {
-                int result = C_antecendent.Result;
+                int result = antecedent.Result;
                 // A non-zero result ends silently. Only a first sign-in, with is_refresh "0",
                 // makes the window TopMost.
                 if (result == 0)

@@ -375,9 +375,9 @@ namespace WindowsBackup
             });
             // The continuation runs on the UI synchronization context because WriteTextSafe adds
             // tree nodes. So this method must be called from the UI thread.
-            oTask.ContinueWith((C_antecendent) =>
+            oTask.ContinueWith((antecedent) =>
             {
-                int isSyncCoreFinish = C_antecendent.Result;
+                int isSyncCoreFinish = antecedent.Result;
                 if (isSyncCoreFinish == 0 && generation == browseGeneration)
                 {
                     // SyncCore leaves its result in a fixed browse.json. Only a run result of 0

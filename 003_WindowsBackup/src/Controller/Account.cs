@@ -295,9 +295,9 @@ namespace WindowsBackup.Controller
                     SyncCore.WriteLogUiError("runGetUserInfo_Status1_" + runGetUserInfoStatus.ToString());
                     return runGetUserInfoStatus;
                 });
-                await task.ContinueWith((antecendent) =>
+                await task.ContinueWith((antecedent) =>
                 {
-                    int runGetUserInfoStatus = antecendent.Result;
+                    int runGetUserInfoStatus = antecedent.Result;
                     logtxt = "runGetUserInfoStatus=" + runGetUserInfoStatus.ToString();
                     if (runGetUserInfoStatus == 0)
                     {
@@ -676,9 +676,9 @@ namespace WindowsBackup.Controller
                 var varSetRefreshRKUserInfo = SetRefreshRKUserInfo("Up_SnapshotWormLockedEnable");
                 return varSetRefreshRKUserInfo;
             }, System.Threading.CancellationToken.None, TaskCreationOptions.DenyChildAttach, TaskScheduler.Default);
-            task1.ContinueWith((C_antecendent) =>
+            task1.ContinueWith((antecedent) =>
             {
-                int runGetUserInfoStatus = C_antecendent.Result;
+                int runGetUserInfoStatus = antecedent.Result;
                 if (runGetUserInfoStatus == 0)
                 {
                     if (type == "UP_TotalCapacity")

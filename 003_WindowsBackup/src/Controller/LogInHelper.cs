@@ -36,7 +36,7 @@ namespace WindowsBackup.Controller
             });
 			// The continuation runs only after the task finishes, so the captured loginStatus
 			// already holds the sync-core result.
-			task.ContinueWith(antecendent => 
+			task.ContinueWith(antecedent => 
 			{	
 				FormLoader.FormOIDCLoginView.Hide();
 				ShowLoginStatus(loginStatus, form, str_chaptcha);
@@ -176,9 +176,9 @@ namespace WindowsBackup.Controller
 						   	}, System.Threading.CancellationToken.None,
 						                                     TaskCreationOptions.DenyChildAttach,
 						                                     TaskScheduler.Default);
-						   	task.ContinueWith(D_antecendent =>
+						   	task.ContinueWith(antecedent =>
 						   	{
-						   		int Status = D_antecendent.Result;
+						   		int Status = antecedent.Result;
 						   		SyncCore.WriteLogUiError("runCheckHardwareHasprivilege.json_Status_"+Status.ToString());
 						   		// On 0, member info is fetched next so the dialog can decide
 						   		// whether to show the subscription reminder.
@@ -207,9 +207,9 @@ namespace WindowsBackup.Controller
 											}, System.Threading.CancellationToken.None,
 							                                     TaskCreationOptions.DenyChildAttach,
 							                                     TaskScheduler.Default);
-											task_update.ContinueWith(F_antecendent =>
+											task_update.ContinueWith(updateAntecedent =>
 											{
-												int status = F_antecendent.Result;
+												int status = updateAntecedent.Result;
 							                    SyncCore.WriteLogUiError("runGetSPMemberInfo.json_Status_"+status.ToString());
 												if(status == 0)
 												{
@@ -277,9 +277,9 @@ namespace WindowsBackup.Controller
 				   	}, System.Threading.CancellationToken.None,
 				                                     TaskCreationOptions.DenyChildAttach,
 				                                     TaskScheduler.Default);
-				   	task.ContinueWith(D_antecendent =>
+				   	task.ContinueWith(antecedent =>
 				   	{
-				   		int Status = D_antecendent.Result;	
+				   		int Status = antecedent.Result;	
 				   		if(Status == 0)
 				   		{
 				   			Account.UpdateConfigInI("UP_TotalCapacity");

@@ -318,9 +318,9 @@ namespace WindowsBackup.Controller
                 // The continuation runs on the synchronization context captured here, so this
                 // method must be called from the UI thread to touch the controls. A faulted
                 // background task counts as a non-zero result.
-                task.ContinueWith((C_antecendent) =>
+                task.ContinueWith((antecedent) =>
                 {
-                    int c_b = C_antecendent.Exception != null ? -1 : C_antecendent.Result;
+                    int c_b = antecedent.Exception != null ? -1 : antecedent.Result;
                     // Only a result of 0 updates the tree. The host list and loading labels are
                     // restored for every result.
                     if (c_b == 0)

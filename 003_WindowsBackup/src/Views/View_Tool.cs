@@ -198,7 +198,7 @@ namespace WindowsBackup.Views
                 statusUPMsg = SyncCore.Open_SyncCore("runCheckUpdate.cfg", "0");
                 return statusUPMsg;
             });
-            task.ContinueWith((antecendent) =>
+            task.ContinueWith((antecedent) =>
             {
                 SyncCore.WriteLogUiError("runCheckUpdate_Status_" + statusUPMsg.ToString());
                 if (statusUPMsg == 0)
