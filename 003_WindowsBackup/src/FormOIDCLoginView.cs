@@ -113,16 +113,16 @@ namespace WindowsBackup
                     {
                         RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "KeycloakHost", keycloakData.hostData.host);
                         RKey.SetRegistryKey(RUtility.ProgramRegistryPath, "KeycloakClientSecret", keycloakData.hostData.clientSecret);
-                        string omniutilesa_uri = "";
+                        string redirectUri = "";
                         string statepost = "";
                         string labState = RKey.GetRegistryKey(FormLoader.RKeyPath, "IsLabMode", "");
                         if (labState == "1")
                         {
-                            omniutilesa_uri = "https://syncportal01.example/rest/openid/login";
+                            redirectUri = "https://syncportal01.example/rest/openid/login";
                         }
                         else
                         {
-                            omniutilesa_uri = "https://" + FormLoader.CP.SP_DomainURL + "/rest/openid/login";
+                            redirectUri = "https://" + FormLoader.CP.SP_DomainURL + "/rest/openid/login";
                         }
                         // A new state is made for each attempt, as "<SID>-<new GUID>". The same
                         // value goes into the code request.
@@ -133,7 +133,7 @@ namespace WindowsBackup
                                   "/auth/realms/omnistor/protocol/openid-connect/auth?" +
                                   "response_type=code&scope=openid&" +
                                   "state=" + statepost + "&" +
-                                  "redirect_uri=" + omniutilesa_uri + "&" +
+                                  "redirect_uri=" + redirectUri + "&" +
                                   "kc_idp_hint=" + FormLoader.FormOIDCLoginView.loginType + "&" +
                                   "client_id=" + FormLoader.CP.SID + "&x-asc-sid=" + FormLoader.CP.SID + "&" +
                                   "x-asc-sid-version=" + FormLoader.CP.client_version + "&x-asc-device-name=" + System.Web.HttpUtility.UrlEncode(FormLoader.CP.device_name) + "&x-asc-device-maker=" + FormLoader.CP.device_maker + "&" +
@@ -145,7 +145,7 @@ namespace WindowsBackup
                         // Opens the default browser. Waiting for the code starts immediately,
                         // without waiting for the user.
                         View_RegUI.Open_Url(keycloakURL);
-                        getOpenIDCode(statepost, omniutilesa_uri);
+                        getOpenIDCode(statepost, redirectUri);
 
                     }
                 }, TaskScheduler.FromCurrentSynchronizationContext());
@@ -153,7 +153,7 @@ namespace WindowsBackup
             
         }
 
-        private void getOpenIDCode(String state, String omniutilesa_uri)//關鍵是取得authCode
+        private void getOpenIDCode(String state, String redirectUri)//關鍵是取得authCode
         {
             object obj = SyncCoreReadWriteJson.WriteJson_runOpenidGetCode(state, keycloakData.hostData.frequency);
             String FilePathCode = Path.Combine(RUtility.UserSyncCoreConfigPath, "code.json");
@@ -195,7 +195,7 @@ namespace WindowsBackup
                                     string authCode = (new System.Web.Script.Serialization.JavaScriptSerializer()).Deserialize<SyncRequest.Response_code>(json).data.authCode;
                                     if (!string.IsNullOrEmpty(authCode))
                                     {
-                                        getAuthInfo(omniutilesa_uri, authCode, "0");
+                                        getAuthInfo(redirectUri, authCode, "0");
                                     }
                                 }
                             }
@@ -216,9 +216,9 @@ namespace WindowsBackup
             }
         }
 
-        public void getAuthInfo(string omniutilesa_uri, string authCode, string is_refresh)//關鍵是取得認證資訊
+        public void getAuthInfo(string redirectUri, string authCode, string is_refresh)//關鍵是取得認證資訊
         {
-            SyncCoreReadWriteIni.WriteIni_runOpenidGetAuthinfo(RUtility.UserSyncCoreConfigPath, authCode, omniutilesa_uri, is_refresh);
+            SyncCoreReadWriteIni.WriteIni_runOpenidGetAuthinfo(RUtility.UserSyncCoreConfigPath, authCode, redirectUri, is_refresh);
             Task<int> task = Task.Factory.StartNew(() =>
             {
                 //這個工作會佔用掉thread

@@ -336,17 +336,17 @@ namespace WindowsBackup.Controller
         public static int SetRefreshRKUserInfo(string type)
         {
 
-            var SnapshotWormLockedEnable = string.Empty;
+            var backupClientGuid = string.Empty;
             if (type == "Up_SnapshotWormLockedEnable")
             {
-                SnapshotWormLockedEnable = RKey.GetRegistryKey(FormLoader.RUKeyPath, RKey.GetRegistryKey(RUtility.UserRegistryPath, "USID", ""), "").ToString();
+                backupClientGuid = RKey.GetRegistryKey(FormLoader.RUKeyPath, RKey.GetRegistryKey(RUtility.UserRegistryPath, "USID", ""), "").ToString();
             }
 
             SyncCore.Sync_password(FormLoader.CP.password);
 
             // runGetUserInfo.cfg
             SyncCoreReadWriteIni.WriteIni_Config(RUtility.UserSyncCoreConfigPath, FormLoader.CP.userid, FormLoader.CP.Sync_password);
-            SyncCoreReadWriteIni.WriteIni_runGetUserInfo(RUtility.UserSyncCoreConfigPath, FormLoader.CP.is_private_cloud, FormLoader.CP.userid, FormLoader.CP.Sync_password, SnapshotWormLockedEnable);
+            SyncCoreReadWriteIni.WriteIni_runGetUserInfo(RUtility.UserSyncCoreConfigPath, FormLoader.CP.is_private_cloud, FormLoader.CP.userid, FormLoader.CP.Sync_password, backupClientGuid);
 
             int runGetUserInfoStatus = SyncCore.Open_SyncCore("runGetUserInfo.cfg", "0");
             if (runGetUserInfoStatus == 0)
