@@ -303,8 +303,8 @@ namespace WindowsBackup.Controller
             if (FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue != null && FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString() != "0")
             {
 
-                var wjbb = SyncCoreReadWriteJson.WriteJson_runTimelineBackupBrowseBase(SharedFunction.GetSplitStringArray(FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString(), 2), FormLoader.FormBupHome.CB_Restore_Select_Time.Text.ToString(), base64_browse_path);
-                string Obj_json = JsonConvert.SerializeObject(wjbb);
+                var browseRequest = SyncCoreReadWriteJson.WriteJson_runTimelineBackupBrowseBase(SharedFunction.GetSplitStringArray(FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString(), 2), FormLoader.FormBupHome.CB_Restore_Select_Time.Text.ToString(), base64_browse_path);
+                string Obj_json = JsonConvert.SerializeObject(browseRequest);
 
                 // The config file is written before Open_SyncCore is given its name. Both run off
                 // the UI thread.
@@ -320,10 +320,10 @@ namespace WindowsBackup.Controller
                 // background task counts as a non-zero result.
                 task.ContinueWith((antecedent) =>
                 {
-                    int c_b = antecedent.Exception != null ? -1 : antecedent.Result;
+                    int exitCode = antecedent.Exception != null ? -1 : antecedent.Result;
                     // Only a result of 0 updates the tree. The host list and loading labels are
                     // restored for every result.
-                    if (c_b == 0)
+                    if (exitCode == 0)
                     {
                         // Output path: <config>\Users\<USID>\Folder\browse.json. If the file is
                         // missing, only the busy indicators are cleared.
@@ -368,8 +368,8 @@ namespace WindowsBackup.Controller
             {
                 SyncCoreReadWriteIni.WriteIni_runBrowseFolder(RUtility.UserSyncCoreConfigPath, entryid);
 
-                int checkbrowse = SyncCore.Open_SyncCore("runBrowseFolder.cfg", "0");
-                if (checkbrowse == 0)
+                int exitCode = SyncCore.Open_SyncCore("runBrowseFolder.cfg", "0");
+                if (exitCode == 0)
                 {
                     string jsonfile = RUtility.UserSyncCoreConfigPath + @"\Users\" + RKey.GetRegistryKey(RUtility.UserRegistryPath, "USID", "") + @"\Folder\" + entryid + ".json";
                     if (File.Exists(jsonfile))
