@@ -164,14 +164,14 @@ namespace WindowsBackup.Controller
                                                     }
  
                                                 }
-                                                WindowsBackup.Views.View_Tool.m_menu.Items[2].Enabled = false;
+                                                WindowsBackup.Views.View_Tool.trayMenu.Items[2].Enabled = false;
                                                 DialogResult dr = MessageBoxEX.Show(FormLoader.rm.GetString("Continue_Backup_Msg"), FormLoader.FormTitle, MessageBoxButtons.YesNo, new string[]
                                                 { FormLoader.rm.GetString("btn_confirm"), FormLoader.rm.GetString("btn_cancel")});
 
                                                 if (dr == DialogResult.Yes)
                                                 {
                                                     SyncCore.call_BackUpSyncCore("Continue_Backup", "199");
-                                                    WindowsBackup.Views.View_Tool.m_menu.Items[2].Enabled = true;
+                                                    WindowsBackup.Views.View_Tool.trayMenu.Items[2].Enabled = true;
                                                     return;
                                                 }
                                                 else

@@ -712,7 +712,7 @@ namespace WindowsBackup.Controller
                         //高階設定-關閉
                         FormLoader.FormBupHome.pic_Advanced_setting.Enabled = false;
                         FormLoader.FormBupHome.lab_Advanced_setting.Enabled = false;
-                        View_Tool.ts_4.Enabled = false;
+                        View_Tool.ts_AdvancedSetting.Enabled = false;
                         });
 
                         proc.Exited += processBackup_Exited;
@@ -782,7 +782,7 @@ namespace WindowsBackup.Controller
 
             FormLoader.FormBupHome.pic_Advanced_setting.Enabled = true;
             FormLoader.FormBupHome.lab_Advanced_setting.Enabled = true;
-            View_Tool.ts_4.Enabled = true;
+            View_Tool.ts_AdvancedSetting.Enabled = true;
 
 
         }

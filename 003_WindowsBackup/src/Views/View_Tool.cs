@@ -13,12 +13,12 @@ namespace WindowsBackup.Views
     /// </summary>
     class View_Tool
     {
-        public static ContextMenuStrip m_menu;
-        public static ToolStripMenuItem ts_1; // 開啟主視窗
-        public static ToolStripMenuItem ts_2; // 開啟網頁
-        public static ToolStripMenuItem ts_3; // 立即備份
-        public static ToolStripMenuItem ts_4; // 高階設定
-        public static ToolStripMenuItem ts_5; // 登出
+        public static ContextMenuStrip trayMenu;
+        public static ToolStripMenuItem ts_OpenMainWindow; // 開啟主視窗
+        public static ToolStripMenuItem ts_OpenWebStorage; // 開啟網頁
+        public static ToolStripMenuItem ts_BackupNow; // 立即備份
+        public static ToolStripMenuItem ts_AdvancedSetting; // 高階設定
+        public static ToolStripMenuItem ts_Logout; // 登出
 
         private static System.Windows.Forms.Timer Timer_UpdateServer;
 
@@ -48,26 +48,26 @@ namespace WindowsBackup.Views
         }
 
         /// <summary>
-        /// Builds the tray menu again in the current language. Item 2 is "back up now" and ts_4 the
-        /// advanced settings; callers switch both on and off by those names.
+        /// Builds the tray menu again in the current language. Item 2 is "back up now" and
+        /// ts_AdvancedSetting the advanced settings; callers switch both on and off by those names.
         /// </summary>
         public static void createMenu()
         {
             NotifyIcon notifyIcon = FormLoader.Formloader.Icon_done;
 
-            ts_1 = new ToolStripMenuItem(FormLoader.CP.ClientName, null, ts_1_Click);
-            ts_1.Font = new Font(ts_1.Font, FontStyle.Bold);
-            ts_2 = new ToolStripMenuItem(FormLoader.rm.GetString("Open_WebStorage_BTN"), null, ts_2_Click);
-            ts_3 = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_immediately"), null, ts_3_Click);
-            ts_4 = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_advanced_setting"), null, ts_4_Click);
-            ts_5 = new ToolStripMenuItem(FormLoader.rm.GetString("Info_logout"), null, ts_5_Click);
+            ts_OpenMainWindow = new ToolStripMenuItem(FormLoader.CP.ClientName, null, ts_OpenMainWindow_Click);
+            ts_OpenMainWindow.Font = new Font(ts_OpenMainWindow.Font, FontStyle.Bold);
+            ts_OpenWebStorage = new ToolStripMenuItem(FormLoader.rm.GetString("Open_WebStorage_BTN"), null, ts_OpenWebStorage_Click);
+            ts_BackupNow = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_immediately"), null, ts_BackupNow_Click);
+            ts_AdvancedSetting = new ToolStripMenuItem(FormLoader.rm.GetString("Backup_advanced_setting"), null, ts_AdvancedSetting_Click);
+            ts_Logout = new ToolStripMenuItem(FormLoader.rm.GetString("Info_logout"), null, ts_Logout_Click);
             // A backup already running keeps the advanced settings closed.
-            ts_4.Enabled = FormLoader.CP.WatcherType != "Backup";
+            ts_AdvancedSetting.Enabled = FormLoader.CP.WatcherType != "Backup";
 
-            ContextMenuStrip oldMenu = m_menu;
-            m_menu = new ContextMenuStrip();
-            m_menu.Items.AddRange(new ToolStripItem[] { ts_1, ts_2, ts_3, ts_4, new ToolStripSeparator(), ts_5 });
-            notifyIcon.ContextMenuStrip = m_menu;
+            ContextMenuStrip oldMenu = trayMenu;
+            trayMenu = new ContextMenuStrip();
+            trayMenu.Items.AddRange(new ToolStripItem[] { ts_OpenMainWindow, ts_OpenWebStorage, ts_BackupNow, ts_AdvancedSetting, new ToolStripSeparator(), ts_Logout });
+            notifyIcon.ContextMenuStrip = trayMenu;
             if (oldMenu != null)
             {
                 oldMenu.Dispose();
@@ -85,28 +85,28 @@ namespace WindowsBackup.Views
             }
         }
 
-        private static void ts_1_Click(object sender, EventArgs e)
+        private static void ts_OpenMainWindow_Click(object sender, EventArgs e)
         {
             ShowForm(FormLoader.FormBupHome, 0);
         }
 
-        private static void ts_2_Click(object sender, EventArgs e)
+        private static void ts_OpenWebStorage_Click(object sender, EventArgs e)
         {
             FormLoader.FormBupHome.pic_BackupMsg_Click(sender, e);
         }
 
-        private static void ts_3_Click(object sender, EventArgs e)
+        private static void ts_BackupNow_Click(object sender, EventArgs e)
         {
             FormLoader.FormBupHome.btn_BackupNow_Click(sender, e);
         }
 
-        private static void ts_4_Click(object sender, EventArgs e)
+        private static void ts_AdvancedSetting_Click(object sender, EventArgs e)
         {
             ShowForm(FormLoader.FormBupHome, 0);
             FormLoader.FormBupHome.Btn__advanced_setting_Click(sender, e);
         }
 
-        private static void ts_5_Click(object sender, EventArgs e)
+        private static void ts_Logout_Click(object sender, EventArgs e)
         {
             ShowForm(FormLoader.FormBupHome, 0);
             FormLoader.FormBupHome.btn_logout_Click(sender, e);
