@@ -116,7 +116,7 @@ namespace WeldeTro
             str.Close();
             b.Dispose();
             e.Graphics.DrawString(e.MenuItem.Caption, SystemInformation.MenuFont,
-            new SolidBrush(e.ForeColor), 17, (float)(top + 2));
+            new SolidBrush(e.ForeColor), 17, top + 2);
             e.DrawFocusRectangle();
         }
         protected override void OnDrawMenuItem(EZSDrawItemEventArgs e)

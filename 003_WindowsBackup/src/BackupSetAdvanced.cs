@@ -878,13 +878,13 @@ namespace WindowsBackup
                 // designer sets RowCount to 23.
                 if (inx % 2 == 0)
                 {
-                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedLab, 0, (int)(Math.Floor((decimal)inx / 2)) + 1);
-                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedDelBtn, 1, (int)(Math.Floor((decimal)inx / 2)) + 1);
+                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedLab, 0, inx / 2 + 1);
+                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedDelBtn, 1, inx / 2 + 1);
                 }
                 else
                 {
-                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedLab, 2, (int)(Math.Floor((decimal)inx / 2)) + 1);
-                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedDelBtn, 3, (int)(Math.Floor((decimal)inx / 2)) + 1);
+                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedLab, 2, inx / 2 + 1);
+                    this.tableLayoutPanel_Exclude_list.Controls.Add(skippedDelBtn, 3, inx / 2 + 1);
                 }
             }
         }

@@ -654,7 +654,7 @@ namespace WindowsBackup
             {
                 View_SetUIStyle.checkByMouse = true;
                 LidorSystems.IntegralUI.Lists.TreeListViewNode node = (LidorSystems.IntegralUI.Lists.TreeListViewNode)e.Object;
-                string[] ModernGroupExpandRestore = ((object)node.Tag).ToString().Split('|');
+                string[] ModernGroupExpandRestore = node.Tag.ToString().Split('|');
                 
                 if (ModernGroupExpandRestore.Length >= 2)
                 {
@@ -691,11 +691,11 @@ namespace WindowsBackup
                         // is always taken as the service ID. A third field, present only when
                         // there are exactly three, is the user path; otherwise the path is
                         // cleared.
-                        if (((object)node.Tag).ToString().IndexOf('|') > -1)
+                        if (node.Tag.ToString().IndexOf('|') > -1)
                         {
                             //only file Or Folder
-                            string[] ModernGroupCheckRestore = ((object)node.Tag).ToString().Split('|');
-                            Console.WriteLine(((object)node.Tag).ToString().Split('|').Length);
+                            string[] ModernGroupCheckRestore = node.Tag.ToString().Split('|');
+                            Console.WriteLine(node.Tag.ToString().Split('|').Length);
                             RestoreTreeViewSetting.Return_RestoreServiceID = ModernGroupCheckRestore[1];
                             //if no devicename
                             if (ModernGroupCheckRestore.Length == 3)
