@@ -146,7 +146,7 @@ namespace WindowsBackup
             // 新手教學畫面 
             if (!string.IsNullOrEmpty(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", "")))
             {
-                bool result = Convert.ToBoolean(SharedFunction.GetSplitStringArray(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
+                bool result = Convert.ToBoolean(SharedFunction.GetSplitField(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
 
                 // 判斷代碼是否為false  
                 if (!result)
@@ -534,7 +534,7 @@ namespace WindowsBackup
         private void lab_Choose_other_folder_Click(object sender, EventArgs e)
         {
             // 讀取新手教學狀態
-            NewHand_result_Backup = Convert.ToBoolean(SharedFunction.GetSplitStringArray(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
+            NewHand_result_Backup = Convert.ToBoolean(SharedFunction.GetSplitField(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
             Console.WriteLine(NewHand_result_Backup.ToString());
 
             this.Hide();

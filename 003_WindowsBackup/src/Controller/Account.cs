@@ -716,7 +716,7 @@ namespace WindowsBackup.Controller
                 {
                     RKey.SetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + "|false");
                 }
-                bool var_NewHandTeaching_Backup_check = Convert.ToBoolean(SharedFunction.GetSplitStringArray(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
+                bool var_NewHandTeaching_Backup_check = Convert.ToBoolean(SharedFunction.GetSplitField(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
                 if (var_NewHandTeaching_Backup_check == false)
                 {
                     FormLoader.FormBupHome.WindowState = FormWindowState.Normal;

@@ -116,13 +116,13 @@ namespace WindowsBackup.Controller
                         string tag2 = tn.TagString;
                         if (!String.IsNullOrEmpty(tag))
                         {
-                            string isFolder = SharedFunction.GetSplitStringArray(tag, 3);
+                            string isFolder = SharedFunction.GetSplitField(tag, 3);
                             if (isFolder == "1")
                             {
                                 // A checked folder goes into both lists. lstSelFoder keeps every
                                 // selection, and lstMergeFoder is pruned below.
-                                lstSelFoder.Add(new DataPathItem(tag, SharedFunction.GetSplitStringArray(tag, 4)));
-                                lstMergeFoder.Add(new DataPathItem(tag, SharedFunction.GetSplitStringArray(tag, 4)));
+                                lstSelFoder.Add(new DataPathItem(tag, SharedFunction.GetSplitField(tag, 4)));
+                                lstMergeFoder.Add(new DataPathItem(tag, SharedFunction.GetSplitField(tag, 4)));
                             }
                             else if (isFolder == "0")
                             {
@@ -226,16 +226,16 @@ namespace WindowsBackup.Controller
                     foreach (DataPathItem tn in lstMergeFoder.ToArray())
                     {
                         string Dis_text = string.Empty;
-                        string tag_path_type = SharedFunction.GetSplitStringArray(tn.Tag, 0);
+                        string tag_path_type = SharedFunction.GetSplitField(tn.Tag, 0);
                         // New-backup tags give field 2, the key. Old-backup tags give field 4, the
                         // id. Any other source leaves the path empty.
                         if (tag_path_type == "1")
                         {
-                            Dis_text = SharedFunction.GetSplitStringArray(tn.Tag, 2);
+                            Dis_text = SharedFunction.GetSplitField(tn.Tag, 2);
                         }
                         else if (tag_path_type == "0")
                         {
-                            Dis_text = SharedFunction.GetSplitStringArray(tn.Tag, 4);
+                            Dis_text = SharedFunction.GetSplitField(tn.Tag, 4);
                         }
                         FormLoader.FormBupHome.Restorepath[ii] = new RESTORE_PATH { path = Dis_text, is_folder = 1 };
                         ii++;
@@ -247,14 +247,14 @@ namespace WindowsBackup.Controller
                     foreach (string tn in lstSelFile.ToArray())
                     {
                         string Dis_text = string.Empty;
-                        string tag_path_type = SharedFunction.GetSplitStringArray(tn, 0);
+                        string tag_path_type = SharedFunction.GetSplitField(tn, 0);
                         if (tag_path_type == "1")
                         {
-                            Dis_text = SharedFunction.GetSplitStringArray(tn, 2);
+                            Dis_text = SharedFunction.GetSplitField(tn, 2);
                         }
                         else if (tag_path_type == "0")
                         {
-                            Dis_text = SharedFunction.GetSplitStringArray(tn, 4);
+                            Dis_text = SharedFunction.GetSplitField(tn, 4);
                         }
                         FormLoader.FormBupHome.Restorepath[ii] = new RESTORE_PATH { path = Dis_text, is_folder = 0 };
                         ii++;
@@ -303,7 +303,7 @@ namespace WindowsBackup.Controller
             if (FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue != null && FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString() != "0")
             {
 
-                var browseRequest = SyncCoreReadWriteJson.WriteJson_runTimelineBackupBrowseBase(SharedFunction.GetSplitStringArray(FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString(), 2), FormLoader.FormBupHome.CB_Restore_Select_Time.Text.ToString(), base64_browse_path);
+                var browseRequest = SyncCoreReadWriteJson.WriteJson_runTimelineBackupBrowseBase(SharedFunction.GetSplitField(FormLoader.FormBupHome.CB_Restore_Select_Time.SelectedValue.ToString(), 2), FormLoader.FormBupHome.CB_Restore_Select_Time.Text.ToString(), base64_browse_path);
                 string Obj_json = JsonConvert.SerializeObject(browseRequest);
 
                 // The config file is written before Open_SyncCore is given its name. Both run off

@@ -243,7 +243,7 @@ namespace WindowsBackup.Controller
                         }
                         else
                         {
-                            Boolean ShowBackup_NewHandTeaching = Convert.ToBoolean(SharedFunction.GetSplitStringArray(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
+                            Boolean ShowBackup_NewHandTeaching = Convert.ToBoolean(SharedFunction.GetSplitField(RKey.GetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check", ""), 1));
                             if (ShowBackup_NewHandTeaching == false)
                             {
                                 RKey.SetRegistryKey(RUtility.UserRegistryPath, "NewHandTeaching_Backup_check",
