@@ -74,7 +74,7 @@ namespace WindowsBackup.Tests
         // The backup loop of call_BackUpSyncCore for one run: engine, then the status it left.
         bool BackUp(string id)
         {
-            Assert.Equal(0, SyncCore.GetBackupStatus(id));
+            Assert.Equal(0, SyncCore.RunBackup(id));
             return Status_Backup.Get_BackupReadSyncCoreStatus(id, FormLoader.CP.BackupPath);
         }
 
@@ -82,7 +82,7 @@ namespace WindowsBackup.Tests
         Task<int> BackUpSlowly(string id)
         {
             Pace(400);
-            Task<int> run = Task.Run(() => SyncCore.GetBackupStatus(id));
+            Task<int> run = Task.Run(() => SyncCore.RunBackup(id));
             PumpUntil(() => Status("STATUS", id) == "3" && Status("SCHEDULE_BACKUP_PROGRESS", id).Contains("{1("));
             return run;
         }
@@ -153,7 +153,7 @@ namespace WindowsBackup.Tests
             FormLoader.FormBupHome.Restorepath = new[] { new SyncRequest.RESTORE_PATH { path = lettersKey, is_folder = 1 }, new SyncRequest.RESTORE_PATH { path = reportKey, is_folder = 0 } };
             RKey.SetRegistryKey(RUtility.UserRestoreRegistryHistoryPath, restoreId, "1|report|null");
 
-            Assert.Equal(0, SyncCore.GetRestoreStatus(restoreId));
+            Assert.Equal(0, SyncCore.RunRestore(restoreId));
             Assert.True(Status_Restore.Get_RestoreReadSyncCoreStatus(restoreId));
 
             Assert.Equal("Dear Bob", File.ReadAllText(Path.Combine(destination, "letters", "to bob.txt")));

@@ -485,7 +485,7 @@ namespace WindowsBackup.Controller
                                         {
                                         Thread.Sleep(1000);
                                         FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupNow")));
-                                        SyncCore.GetBackupStatus(FormLoader.CP.BackupCurrent_time);
+                                        SyncCore.RunBackup(FormLoader.CP.BackupCurrent_time);
                                         FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackup_ListView("0")));
                                         FormLoader.FormBupHome.Invoke((MethodInvoker)(() => WindowsBackup.Views.View_BackupList.ShowBackupPanelStatus("BackupFinish")));
                                         });

@@ -224,7 +224,7 @@ namespace WindowsBackup.Controller
                                     }).Start();
 
                                     //config.json(backup)
-                                    statusMSG = GetBackupStatus(current_time);
+                                    statusMSG = RunBackup(current_time);
 
                                     // The loop ends when the stop button was pressed or the status
                                     // read reports the run finished.
@@ -252,7 +252,7 @@ namespace WindowsBackup.Controller
                                             {
                                                 WriteLogUiError("==========No Internet.Restart Backup!=========");
 
-                                                statusMSG = GetBackupStatus(current_time);
+                                                statusMSG = RunBackup(current_time);
                                             }
                                             else
                                             {
@@ -499,7 +499,7 @@ namespace WindowsBackup.Controller
                     else if (RestoreTreeViewSetting.Return_RestoreNewOldBackup == "1")
                     {
                         //3.new restore JSON
-                        statusMsg = GetRestoreStatus(current_time);
+                        statusMsg = RunRestore(current_time);
                     }
 
                     while (true)
@@ -537,7 +537,7 @@ namespace WindowsBackup.Controller
                                 }
                                 else if (RestoreTreeViewSetting.Return_RestoreNewOldBackup == "1")
                                 {
-                                    statusMsg = GetRestoreStatus(current_time);
+                                    statusMsg = RunRestore(current_time);
                                 }
 
                                 FormLoader.FormBupHome.Invoke((MethodInvoker)(() => FormLoader.FormBupHome.btn_RestoreStop.Visible = true));
@@ -841,7 +841,7 @@ namespace WindowsBackup.Controller
         }
 
         //Restore Json data
-        public static int GetRestoreStatus(string current_time)
+        public static int RunRestore(string current_time)
         {
             int statusMgs = -99;
 
@@ -849,8 +849,6 @@ namespace WindowsBackup.Controller
                 FormLoader.FormBupHome.txt_restore_data_location.Text.Replace("\\", "/"),
                 FormLoader.FormBupHome.CB_Restore_Select_Time.Text.ToString());
 
-
-            string savepath = Path.Combine(RUtility.UserSyncCoreConfigPath, "runRestore.json");
 
             string postString = JsonConvert.SerializeObject(obj_runRestore);
 
@@ -868,14 +866,12 @@ namespace WindowsBackup.Controller
         /// Writes runBackup.json for this id and runs the engine, blocking until it exits. Returns
         /// -99 when the serialized text is empty.
         /// </summary>
-        public static int GetBackupStatus(string current_time)
+        public static int RunBackup(string current_time)
         {
             int statusMgs = -99;
 
 
             object obj_runBackup = SyncCoreReadWriteJson.WriteJson_runBackup(current_time);
-
-            string savepath = Path.Combine(RUtility.UserSyncCoreConfigPath, "runBackup.json");
 
             string postString = JsonConvert.SerializeObject(obj_runBackup);
 
