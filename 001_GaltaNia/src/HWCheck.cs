@@ -245,9 +245,9 @@ namespace GaltaNia
                             s_mac = s_mac.Replace(":", "");
                         }
                         string s_Description = (string)queryObj["Description"];
-                        // An adapter with an address whose description has "10/100" or "Ethernet" after its first
-                        // char replaces that fallback and ends the search. A description starting
-                        // with either word does not match.
+                        // An adapter with an address whose description has "10/100" or "Ethernet"
+                        // after its first char replaces that fallback and ends the search. A
+                        // description starting with either word does not match.
                         if (((s_Description.IndexOf("10/100") > 0) | (s_Description.IndexOf("Ethernet") > 0)) && (string.IsNullOrEmpty((string)queryObj["MACAddress"]) == false))
                         {
                             s_mac = (string)queryObj["MACAddress"];

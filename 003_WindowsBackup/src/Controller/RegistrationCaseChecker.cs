@@ -111,7 +111,8 @@ namespace WindowsBackup.Controller
 		}
 		
 		/// <summary>
-		/// Builds the country list on a pool thread and binds both register combo boxes on the caller's thread.
+		/// Builds the country list on a pool thread and binds both register combo boxes on the
+		/// caller's thread.
 		/// The outer try covers only the queueing, so failures inside the worker are not logged.
 		/// </summary>
 		public static void JSON_ParseCountryList()
