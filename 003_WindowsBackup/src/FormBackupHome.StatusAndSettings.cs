@@ -208,7 +208,7 @@ namespace WindowsBackup
                 else if (FormLoader.FormBupHome.rb_B_Customize.Checked)
                 {
                     RKey.SetRegistryKey(RUtility.UserRegistryPath, "backup_speed_limit", "false");
-                    RKey.SetRegistryKey(RUtility.UserRegistryPath, "upload_limit_speed", CB_Backup_speed_limit.SelectedText);
+                    RKey.SetRegistryKey(RUtility.UserRegistryPath, "upload_limit_speed", CB_Backup_speed_limit.Text);
                 }
             }
             View_SetPage.SetInternet_Transfer_Speed_UI();
@@ -242,7 +242,7 @@ namespace WindowsBackup
                 else if (FormLoader.FormBupHome.rb_R_Customize.Checked)
                 {
                     RKey.SetRegistryKey(RUtility.UserRegistryPath, "restore_speed_limit", "false");
-                    RKey.SetRegistryKey(RUtility.UserRegistryPath, "download_limit_speed", CB_Restore_speed_limit.SelectedText);
+                    RKey.SetRegistryKey(RUtility.UserRegistryPath, "download_limit_speed", CB_Restore_speed_limit.Text);
                 }
             }
             View_SetPage.SetInternet_Transfer_Speed_UI();

@@ -305,10 +305,14 @@ namespace WindowsBackup.Tests
         public void Speed_limits_ransomware_check_and_shutdown_after_backup_are_kept_for_the_engine()
         {
             FormBackupHome home = FormLoader.FormBupHome;
+            // What the settings tab shows when it opens.
+            View_SetPage.SetInternet_Transfer_Speed_UI();
             Click(home.rb_B_Customize);
+            Assert.Equal("1", Value("upload_limit_speed"));
             home.CB_Backup_speed_limit.SelectedIndex = home.CB_Backup_speed_limit.FindStringExact("5");
             Handler(home, "CB_Backup_speed_limit_DropDownClosed");
             Click(home.rb_R_Customize);
+            Assert.Equal("1", Value("download_limit_speed"));
             home.CB_Restore_speed_limit.SelectedIndex = home.CB_Restore_speed_limit.FindStringExact("10");
             Handler(home, "CB_Restore_speed_limit_DropDownClosed");
             Click(home.CB_Protect_backups);
