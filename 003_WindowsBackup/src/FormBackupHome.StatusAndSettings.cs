@@ -304,10 +304,11 @@ namespace WindowsBackup
                 if (restoreTreeViewScrollPos_Y <= 0) return;
 
                 // With no wheel sequence in progress, the position is re-based on the first
-                // visible node index, offset by 8. Within a sequence it only steps by 4.
+                // visible node index, offset by 8 in the wheel's direction. Within a sequence it
+                // only steps by 4.
                 if (restoreTreeViewWheelMoveEvent == RestoreTreeViewWheelMoveEventEnum.none)
                 {
-                    restoreTreeViewScrollPos_Y = restoreTreeViewFirstShowingNode + 8;
+                    restoreTreeViewScrollPos_Y = restoreTreeViewFirstShowingNode - 8;
                 }
                 else
                 {
@@ -320,7 +321,7 @@ namespace WindowsBackup
 
                 if (restoreTreeViewWheelMoveEvent == RestoreTreeViewWheelMoveEventEnum.none)
                 {
-                    restoreTreeViewScrollPos_Y = restoreTreeViewFirstShowingNode - 8;
+                    restoreTreeViewScrollPos_Y = restoreTreeViewFirstShowingNode + 8;
                 }
                 else
                 {

@@ -288,5 +288,25 @@ namespace WindowsBackup.Tests
             Assert.Empty(FormLoader.FormBupHome.Restorepath);
             tree.Nodes.Clear();
         }
+
+        [Fact]
+        public void Turning_the_wheel_over_the_restore_tree_scrolls_it_the_wheel_s_way()
+        {
+            // 30 rows shown, the 11th at the top, and no wheel sequence in progress: the position is
+            // re-based on the first row shown.
+            FormBackupHome home = FormLoader.FormBupHome;
+            home.restoreTreeViewScrollHeight = 27;
+            home.restoreTreeViewFirstShowingNode = 11;
+            home.restoreTreeViewScrollPos_Y = 10;
+            home.restoreTreeViewWheelMoveEvent = FormBackupHome.RestoreTreeViewWheelMoveEventEnum.none;
+            home.restoreTreeView_MouseWheel(home.treeListView_RestoreSET, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, 0, 0, 120));
+            Assert.Equal(3, home.restoreTreeViewScrollPos_Y);
+
+            home.restoreTreeViewFirstShowingNode = 4;
+            home.restoreTreeViewWheelMoveEvent = FormBackupHome.RestoreTreeViewWheelMoveEventEnum.none;
+            home.restoreTreeView_MouseWheel(home.treeListView_RestoreSET, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, 0, 0, -120));
+            Assert.Equal(12, home.restoreTreeViewScrollPos_Y);
+            home.restoreTreeViewScrollHeight = 0;
+        }
     }
 }
