@@ -394,8 +394,8 @@ namespace WindowsBackup.Controller
 		// Show jason in UI
 		public static void GetMerchandise_info_JSON_Value()
 		{
-			// May run off the UI thread, so label creation is marshalled to FormBupHome through
-			// Invoke.
+			// May run off the UI thread, so label creation and showing the promotion tab are
+			// marshalled to FormBupHome through Invoke.
 			string timetext = string.Empty;
             string dataset = string.Empty;
 			string path = Path.Combine(RUtility.UserSyncCoreConfigPath.Replace("\\", "/") + "/Users/" + FormLoader.CP.userid, "merchandise_info.json");
@@ -443,8 +443,8 @@ namespace WindowsBackup.Controller
 			                	FormLoader.FormBupHome.pnl_Promotion_inf.AutoScroll = true;
 			                	labatop += 60;
 		                	}
+		                	FormLoader.FormBupHome.TabPage_Promotion_inf.Visible = true;
 		                });
-                		FormLoader.FormBupHome.TabPage_Promotion_inf.Visible = true;
                 	}
                 }
 			}
